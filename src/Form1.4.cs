@@ -1,0 +1,419 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace WindowsApplication1
+{
+	public partial class Form1 : System.Windows.Forms.Form
+	{
+		internal virtual StatusBar StatusBar1 { get; set; }
+		internal virtual RadioButton RadioButton15 { get; set; }
+		internal virtual RadioButton RadioButton17 { get; set; }
+		internal virtual RadioButton RadioButton19 { get; set; }
+		internal virtual RadioButton RadioButton20 { get; set; }
+		internal virtual RadioButton RadioButton21 { get; set; }
+		internal virtual RadioButton RadioButton14 { get; set; }
+		internal virtual RadioButton RadioButton13 { get; set; }
+		internal virtual ProgressBar ProgressBar1 { get; set; }
+		internal virtual TreeView TreeView1 { get; set; }
+		internal virtual TreeView TreeView2 { get; set; }
+		internal virtual ComboBox ComboBox2 { get; set; }
+		
+		private void Load_Pictures()
+		{
+			StreamWriter logWriter;
+			int pageNumber = 0;
+			int pictureNumber = 0;
+			int picturesOnPage = 0;
+			System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
+			bool hasErrors = false;
+			if (Module1.NodeCount(TreeView1) == 0) {
+				StatusBar1.Panels[0].Text = "No pictures to load.";
+				return;
+			}
+			FileSystem.ChDir(filePath);
+			if (RadioButton15.Checked &
+				(Operators.CompareString(filePath, Module1.DBdir, false) == 0 |
+				 Operators.CompareString(filePath, Strings.LCase(Module1.DBdir + "data\\"), false) == 0)) {
+				Interaction.MsgBox("Do not use the database directory when load TXT or RTF content in the note fields. Use a temp directory instead.", MsgBoxStyle.OkOnly, "WARNING");
+				return;
+			}
+			if ((RadioButton13.Checked | RadioButton14.Checked) & !System.IO.Directory.Exists(Module1.DBdir + "data")) {
+				Interaction.MsgBox("DATA directory not exist.", MsgBoxStyle.OkOnly, "Error");
+				return;
+			}
+			if (Operators.CompareString(Strings.LCase(Module1.DBdir + "data\\"), Strings.LCase(filePath), false) == 0) {
+				StatusBar1.Panels[0].Text = "Do not load in the database DATA folder.";
+				return;
+			}
+			StatusBar1.Panels[0].Text = "File length verification, phase 1/2 started, please wait...";
+			Application.DoEvents();
+			ProgressBar1.Visible = true;
+			ProgressBar1.Minimum = 0;
+			ProgressBar1.Maximum = Module1.NodeCount(TreeView1);
+			ProgressBar1.Value = 0;
+			if (!(Module1.NodeCount(TreeView1) == 0) & !(Module1.NodeCount(TreeView2) == 0))
+				ProgressBar1.Maximum = Module1.NodeCount(TreeView1) + Module1.NodeCount(TreeView2);
+			else if (!(Module1.NodeCount(TreeView1) == 0) & Module1.NodeCount(TreeView2) == 0)
+				ProgressBar1.Maximum = Module1.NodeCount(TreeView1);
+			else if (Module1.NodeCount(TreeView1) == 0 & !(Module1.NodeCount(TreeView2) == 0))
+				ProgressBar1.Maximum = Module1.NodeCount(TreeView2);
+			ProgressBar1.Minimum = 0;
+			ProgressBar1.Maximum = Module1.NodeCount(TreeView1);
+			ProgressBar1.Value = 0;
+			string logFile = null;
+			long processed = default, loaded = 0;
+			System.Data.OleDb.OleDbCommand sqlCommand = null;
+			object foundFile = null;
+			System.Data.OleDb.OleDbTransaction transaction = null;
+			foreach (TreeNode node in TreeView1.Nodes) {
+				if (Strings.Len(node.FullPath) > 255) {
+					StatusBar1.Panels[1].Text = "The picture file name: " + node.FullPath.ToString() + ", is " + Conversion.Str(Strings.Len(node.FullPath)) + " bytes, picture file name cannot exceed 255 bytes.";
+					return;
+				}
+				ProgressBar1.Value += 1;
+				if (Module1.WrkPrg) {
+					Module1.WrkPrg = false;
+					StatusBar1.Panels[0].Text = "File loading stopped.";
+					ProgressBar1.Value = 0;
+					return;
+				}
+				Application.DoEvents();
+			}
+			ProgressBar1.Minimum = 0;
+			ProgressBar1.Maximum = Module1.NodeCount(TreeView2);
+			ProgressBar1.Value = 0;
+			foreach (TreeNode node in TreeView2.Nodes) {
+				if (Strings.Len(node.FullPath) > 255) {
+					StatusBar1.Panels[0].Text = "The movie file name: " + node.FullPath + ", is " + Math.Abs(Strings.Len(node.FullPath)) + " bytes, movie file name cannot exceed 255 bytes.";
+					return;
+				}
+				ProgressBar1.Value += 1;
+				Application.DoEvents();
+				if (Module1.WrkPrg) {
+					Module1.WrkPrg = false;
+					StatusBar1.Panels[0].Text = "File loading stopped.";
+					ProgressBar1.Value = 0;
+					return;
+				}
+				Application.DoEvents();
+			}
+			StatusBar1.Panels[0].Text = "File length verification phase 1/2 passed. Starting phase 2/2, loading " + Conversion.Str(Module1.NodeCount(TreeView1)) + " files, please wait...";
+			Application.DoEvents();
+			Module1.myConnection.Open();
+			command = new System.Data.OleDb.OleDbCommand("select max(numpic), max(numpage) from albumtable", Module1.myConnection);
+			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader();
+			if (reader.HasRows) {
+				reader.Read();
+				if (!Information.IsDBNull(reader[0])) {
+					pictureNumber = Conversions.ToInteger(reader[0]);
+					pageNumber = Conversions.ToInteger(reader[1]);
+				} else {
+					pictureNumber = 0;
+					pageNumber = 1;
+				}
+			}
+			reader.Close();
+			reader = null;
+			command.Dispose();
+			Module1.myConnection.Close();
+
+			if (pictureNumber != 0)
+			{
+				Module1.myConnection.Open();
+				command = Module1.myConnection.CreateCommand();
+				System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
+				tempOleDbCommand2.Connection = Module1.myConnection;
+				System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
+				tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
+				tempOleDbCommand.CommandTimeout = 30;
+				tempOleDbCommand = null;
+				System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
+				if (countReader.HasRows) {
+					countReader.Read();
+					if (!Information.IsDBNull(countReader[0])) {
+						picturesOnPage = Conversions.ToInteger(countReader[0]);
+					}
+				}
+				countReader.Close();
+				countReader = null;
+				command.Dispose();
+				Module1.myConnection.Close();
+			} else {
+				picturesOnPage = 0;
+			}
+
+			logFile = Module1.DBdir + "\\Album load errors.log";
+			ProgressBar1.Minimum = 0;
+			ProgressBar1.Value = 0;
+			ProgressBar1.Maximum = Module1.NodeCount(TreeView1);
+			loaded = 0;
+			Module1.myConnection.Open();
+			transaction = Module1.myConnection.BeginTransaction();
+            
+			try {
+				sqlCommand = Module1.myConnection.CreateCommand();
+				System.Data.OleDb.OleDbCommand tempOleDbCommand2_2 = sqlCommand;
+				tempOleDbCommand2_2.Connection = Module1.myConnection;
+				tempOleDbCommand2_2.Transaction = transaction;
+				System.Data.OleDb.OleDbCommand tempOleDbCommand_2 = tempOleDbCommand2_2;
+				tempOleDbCommand_2.CommandText = "UPDATE [serialtable] SET [numser]=1 WHERE [serialize]='serialize'";
+				tempOleDbCommand_2.CommandTimeout = 30;
+				tempOleDbCommand_2 = null;
+				sqlCommand.ExecuteNonQuery();
+			} catch (System.Data.OleDb.OleDbException) {
+				StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
+				Module1.myConnection.Close();
+				return;
+			} catch (Exception) {
+			}
+			sqlCommand = null;
+			try {
+				processed = 0;
+				foreach (TreeNode node in TreeView1.Nodes) {
+					fileName = node.FullPath;
+					sqlCommand = Module1.myConnection.CreateCommand();
+					System.Data.OleDb.OleDbCommand tempOleDbCommand2_3 = sqlCommand;
+					tempOleDbCommand2_3.Connection = Module1.myConnection;
+					tempOleDbCommand2_3.Transaction = transaction;
+					System.Data.OleDb.OleDbCommand tempOleDbCommand_3 = tempOleDbCommand2_3;
+					tempOleDbCommand_3.CommandText = "select picfile from albumtable where picfile=?";
+					tempOleDbCommand_3.CommandTimeout = 30;
+					tempOleDbCommand_3.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.VarWChar, 255)).Value = fileName;
+					tempOleDbCommand_3 = null;
+					reader = sqlCommand.ExecuteReader();
+					if (reader.HasRows) {
+						hasErrors = true;
+						logWriter = null;
+						try {
+							logWriter = System.IO.File.AppendText(logFile);
+							logWriter.Write(DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString() + " - File name: " + fileName + "\r\n");
+							logWriter.Flush();
+						} catch (Exception ex) {
+							StatusBar1.Panels[0].Text = "File created." + "Exception: " + ex.Message;
+						} finally {
+							if (logWriter != null)
+								logWriter.Close();
+						}
+					} else {
+						hasErrors = false;
+					}
+					reader.Close();
+					reader = null;
+					sqlCommand.Dispose();
+					if (!hasErrors) {
+						movie_max_files = Module1.NodeCount(TreeView2);
+						file_movie = "";
+						string note = "";
+						string additionalNote = "";
+						string reference = "";
+                    
+						// Search for any file with extension different from graphic formats and with the same name as the current directory file:
+						string[] arrFiles = System.IO.Directory.GetFiles(filePath, System.IO.Path.GetFileNameWithoutExtension(fileName) + ".*");
+						for (int cnt = 0; cnt < arrFiles.Length; cnt++) {
+							foundFile = arrFiles[cnt];
+							if (Strings.InStr(".gif .bmp .jpg .png .tif .emf .wmf .rle .ico .tiff .jpeg .exif", Strings.LCase(System.IO.Path.GetExtension(Conversions.ToString(foundFile))), CompareMethod.Binary) == 0 & !(Strings.Len(System.IO.Path.GetExtension(Conversions.ToString(foundFile))) == 0) && Operators.CompareString(Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(fileName)), Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(Conversions.ToString(foundFile))), false) == 0) {
+								file_movie = System.IO.Path.GetFileName(Conversions.ToString(foundFile));
+								if ((-(RadioButton17.Checked ? 1 : 0) & Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(Conversions.ToString(foundFile))), ".txt", CompareMethod.Binary)) == 0)
+									break;
+								if (RadioButton19.Checked) {
+									// Insert in the note field the content of any found file in the current directory.
+									// It must have the same name of the current file with extension different from graphic formats.
+									note = Strings.Format(DateTime.Now, "Long Date") + ", " + Strings.Format(DateTime.Now, "Long Time") + "\r" + System.IO.Path.GetFileNameWithoutExtension(fileName) + "\r";
+									string noteLine = "";
+									System.IO.StreamReader noteReader = System.IO.File.OpenText(filePath + file_movie);
+									noteLine = noteReader.ReadLine();
+									while ((noteLine != null)) {
+										note = note + noteLine;
+										note = note + "\r\n";
+										noteLine = noteReader.ReadLine();
+									}
+									noteReader.Close();
+								}
+								if (RadioButton20.Checked) {
+									// Insert in the additional note field the content of any file found in the current directory.
+									// It must have the same name of the current file with extension different from graphic formats.
+									additionalNote = "";
+									string additionalLine = "";
+									System.IO.StreamReader additionalReader = System.IO.File.OpenText(filePath + file_movie);
+									additionalLine = additionalReader.ReadLine();
+									while ((additionalLine != null)) {
+										additionalNote = additionalNote + additionalLine;
+										additionalNote = additionalNote + "\r\n";
+										additionalLine = additionalReader.ReadLine();
+									}
+									additionalReader.Close();
+								}
+								if (!RadioButton21.Checked)
+									break;
+								reference = "";
+								string referenceLine = "";
+								System.IO.StreamReader referenceReader = System.IO.File.OpenText(filePath + file_movie);
+								referenceLine = referenceReader.ReadLine();
+								while ((referenceLine != null)) {
+									reference = reference + referenceLine;
+									reference = reference + "\r\n";
+									referenceLine = referenceReader.ReadLine();
+								}
+								referenceReader.Close();
+								break;
+							}
+						}
+						sqlCommand = Module1.myConnection.CreateCommand();
+						System.Data.OleDb.OleDbCommand tempOleDbCommand2_4 = sqlCommand;
+						tempOleDbCommand2_4.Connection = Module1.myConnection;
+						tempOleDbCommand2_4.Transaction = transaction;
+						System.Data.OleDb.OleDbCommand tempOleDbCommand_4 = tempOleDbCommand2_4;
+						tempOleDbCommand_4.CommandText = "INSERT INTO albumtable (numpic, numpage, picfile, movfile, dbpic, inoutpic, notes17, addnote, refer17, operdata, opermodif, opermilsec ) VALUES (@numpic, @numpage, @picfile, @movfile, @dbpic, @inoutpic, @notes17, @addnote, @refer17, @justnow, @justmod, @milsec)";
+						tempOleDbCommand_4.CommandTimeout = 30;
+						loaded += 1;
+						if (picturesOnPage == 6) {
+							pageNumber += 1;
+							picturesOnPage = 1;
+						} else {
+							picturesOnPage += 1;
+						}
+						pictureNumber += 1;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Integer)).Value = pictureNumber;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Integer)).Value = pageNumber;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = fileName;
+						if (RadioButton17.Checked) {
+							if (Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), ".txt", CompareMethod.Binary) != 0) {
+								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = DBNull.Value;
+							} else {
+								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
+							}
+						} else {
+							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
+						}
+						if (!RadioButton15.Checked) {
+							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = DBNull.Value;
+							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = DBNull.Value;
+						} else {
+							if (!(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), ".png .tif .rle .wmf .ico .emf .exif", CompareMethod.Binary) == 0) & RadioButton15.Checked) {
+								logWriter = null;
+								hasErrors = true;
+								try {
+									logWriter = System.IO.File.AppendText(logFile);
+									logWriter.Write(DateTime.Now.ToLongTimeString() + " - File name: " + fileName);
+									logWriter.Flush();
+								} catch (Exception logEx) {
+									StatusBar1.Panels[0].Text = "File created." + "Exception: " + logEx.Message;
+								} finally {
+									if (logWriter != null)
+										logWriter.Close();
+								}
+							} else {
+								var pictureStream = new System.IO.MemoryStream();
+								var pictureBox = new PictureBox();
+								pictureBox.Image = Image.FromFile(filePath + fileName);
+								pictureBox.Image.Save(pictureStream, pictureBox.Image.RawFormat);
+								byte[] pictureBytes = pictureStream.GetBuffer();
+								pictureStream.Close();
+								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = pictureBytes;
+								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = 1;
+                        
+								pictureBox.Image.Dispose();
+								pictureBox.Image = null;
+								pictureBox.Refresh();
+								note = fileName;
+							}
+						}
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(note, "", false) == 0, Strings.Format(DateTime.Now, "Long Date") + ", " + Strings.Format(DateTime.Now, "Long Time") + "\r" + System.IO.Path.GetFileNameWithoutExtension(fileName), note));
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@addnote", System.Data.OleDb.OleDbType.LongVarWChar)).Value = additionalNote;
+						if (Operators.CompareString(reference, "", false) == 0) {
+							// Search reference in the string groups of comboboxes to send to record.
+							reference = ComboBox2.Text;
+						}
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@refer17", System.Data.OleDb.OleDbType.WChar)).Value = reference;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justnow", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justmod", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
+						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@milsec", System.Data.OleDb.OleDbType.WChar)).Value = DBNull.Value;
+						if (System.IO.File.Exists(Module1.DBdir + "data\\" + fileName)) {
+							StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
+							transaction.Rollback();
+							Module1.myConnection.Close();
+							return;
+						}
+						if (RadioButton13.Checked) {
+							System.IO.File.Copy(filePath + fileName, Module1.DBdir + "data\\" + fileName, false);
+							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
+								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
+								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
+								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + file_movie);
+							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
+								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
+							}
+						}
+						if (RadioButton14.Checked) {
+							System.IO.File.Move(filePath + fileName, Module1.DBdir + "data\\" + fileName);
+							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
+								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
+								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
+								System.IO.File.Move(filePath + file_movie, Module1.DBdir + file_movie);
+							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
+								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+							}
+						}
+						sqlCommand.ExecuteNonQuery();
+						sqlCommand.Dispose();
+						ProgressBar1.Value = Convert.ToInt32(processed);
+						Application.DoEvents();
+					}
+					processed += 1;
+				}
+            
+				// To unlock serializer record:
+				try {
+					sqlCommand = Module1.myConnection.CreateCommand();
+					System.Data.OleDb.OleDbCommand tempOleDbCommand2_5 = sqlCommand;
+					tempOleDbCommand2_5.Connection = Module1.myConnection;
+					tempOleDbCommand2_5.Transaction = transaction;
+					System.Data.OleDb.OleDbCommand tempOleDbCommand_5 = tempOleDbCommand2_5;
+					tempOleDbCommand_5.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
+					tempOleDbCommand_5.CommandTimeout = 30;
+					tempOleDbCommand_5 = null;
+					sqlCommand.ExecuteNonQuery();
+				} catch (System.Data.OleDb.OleDbException) {
+					StatusBar1.Panels[0].Text = "Error while resetting serialization." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
+					Module1.myConnection.Close();
+					return;
+				} catch (Exception) {
+				}
+				sqlCommand.Dispose();
+            
+				transaction.Commit();
+				Module1.myConnection.Close();
+			} catch (Exception insertEx) {
+				try {
+					transaction.Rollback();
+					MessageBox.Show("Rollack! " + insertEx.Message.ToString() + insertEx.Source.ToString());
+					Module1.myConnection.Close();
+					return;
+				} catch (System.Data.OleDb.OleDbException rollbackEx) {
+					if (transaction.Connection != null) {
+						MessageBox.Show("An exception of type " + rollbackEx.GetType().ToString() + " was encountered while attempting to roll back the transaction.");
+						Module1.myConnection.Close();
+						return;
+					}
+				}
+				MessageBox.Show("An exception of type " + insertEx.GetType().ToString() + " was encountered while inserting the data. Neither record was written to database.");
+				Module1.myConnection.Close();
+				return;
+			}
+			refresh_database();
+			tvwRoot.SelectedNode.Collapse();
+			tvwRoot.SelectedNode.Expand();
+			ProgressBar1.Value = 0;
+			ProgressBar1.Visible = false;
+			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(hasErrors, "There are errors.", "No Errors found.");
+			StatusBar1.Panels[1].Text = "Ready.";
+		}
+	}
+}

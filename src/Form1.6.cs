@@ -1,0 +1,703 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+namespace WindowsApplication1
+{
+	public partial class Form1 : Form
+	{
+		private void thread_Picture2()
+		{
+			MemoryStream icoStream = null;
+			Image origImg = null;
+			if (MenuItem31.Checked)
+			{
+				Module1.constWPictureSize = 120;
+				Module1.constHPictureSize = 120;
+			}
+			else
+			{
+				Module1.constWPictureSize = 334;
+				Module1.constHPictureSize = 168;
+			}
+			string strPath;
+			byte[] picbyte;
+			int origW;
+			int origH;
+			try
+			{
+				PictureBox2.Width = Module1.constWPictureSize;
+				PictureBox2.Height = Module1.constHPictureSize;
+				if (thr2inoutpic == 0)
+				{
+					if ((File.Exists(Module1.DBdir + "data\\" + thr2picfile)))
+					{
+						strPath = Module1.DBdir + "data\\" + thr2picfile;
+						origImg = Image.FromFile(strPath);
+						Label5.Enabled = true;
+						PictureBox2.Enabled = true;
+					}
+					else
+					{
+						return;
+					}
+				}
+				else
+				{
+					picbyte = thr2dbpic;
+					icoStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(icoStream);
+					Label5.Enabled = true;
+					PictureBox2.Enabled = true;
+				}
+				origW = origImg.Width;
+				origH = origImg.Height;
+				int V;
+				int tmpSz2;
+				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
+				{
+					tmpSz2 = origW;
+					V = origH;
+				}
+				else 
+				{
+					if ((origW > origH))
+					{
+						tmpSz2 = Module1.constWPictureSize;
+						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((V > Module1.constHPictureSize))
+						{
+							V = Module1.constHPictureSize;
+							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						}
+					}
+					else 
+					{
+						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((tmpSz2 > Module1.constWPictureSize))
+						{
+							tmpSz2 = Module1.constWPictureSize;
+							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						}
+						V = Module1.constHPictureSize;
+					}
+				}
+				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
+				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				PictureBox2.Width = tmpSz2;
+				PictureBox2.Height = V;
+				if (Module1.TQlty != 6)
+				{
+					Image resultImg = new Bitmap(tmpSz2, V);
+					Graphics g = Graphics.FromImage(resultImg);
+					switch (Module1.TQlty)
+					{
+						case 1:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+							break;
+						case 2:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
+							break;
+						case 3:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
+							break;
+						case 4:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+							break;
+						case 5:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+							break;
+					}
+
+					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					PictureBox2.Image = resultImg;
+					resultImg = null;
+					g.Dispose();
+				}
+				else
+				{
+					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					PictureBox2.Image = resultImg;
+					resultImg = null;
+				}
+			}
+			catch (ThreadAbortException ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ThreadAbortException threadAbortEx;
+				threadAbortEx = (ThreadAbortException)ex;
+				Thread.ResetAbort();
+				ProjectData.ClearProjectError();
+			}
+			if (origImg != null)
+			{
+				origImg.Dispose();
+			}
+			if ((thr2inoutpic != 0) && icoStream != null)
+			{
+				icoStream.Close();
+			}
+			origW = 0;
+			origH = 0;
+			strPath = null;
+			picbyte = null;
+			icoStream = null;
+			thr2dbpic = null;
+		}
+		private void thread_Picture3()
+		{
+			MemoryStream icoStream = null;
+			Image origImg = null;
+			if (MenuItem31.Checked)
+			{
+				Module1.constWPictureSize = 120;
+				Module1.constHPictureSize = 120;
+			}
+			else
+			{
+				Module1.constWPictureSize = 334;
+				Module1.constHPictureSize = 168;
+			}
+			string strPath;
+			byte[] picbyte;
+			int origW;
+			int origH;
+			try
+			{
+				PictureBox3.Width = Module1.constWPictureSize;
+				PictureBox3.Height = Module1.constHPictureSize;
+				if (thr3inoutpic == 0)
+				{
+					if ((File.Exists(Module1.DBdir + "data\\" + thr3picfile)))
+					{
+						strPath = Module1.DBdir + "data\\" + thr3picfile;
+						origImg = Image.FromFile(strPath);
+						Label9.Enabled = true;
+						PictureBox3.Enabled = true;
+					}
+					else
+					{
+						return;
+					}
+				}
+				else
+				{
+					picbyte = thr3dbpic;
+					icoStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(icoStream);
+					Label9.Enabled = true;
+					PictureBox3.Enabled = true;
+				}
+				origW = origImg.Width;
+				origH = origImg.Height;
+				int V;
+				int tmpSz2;
+				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
+				{
+					tmpSz2 = origW;
+					V = origH;
+				}
+				else 
+				{
+					if ((origW > origH))
+					{
+						tmpSz2 = Module1.constWPictureSize;
+						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((V > Module1.constHPictureSize))
+						{
+							V = Module1.constHPictureSize;
+							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						}
+					}
+					else 
+					{
+						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((tmpSz2 > Module1.constWPictureSize))
+						{
+							tmpSz2 = Module1.constWPictureSize;
+							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						}
+						V = Module1.constHPictureSize;
+					}
+				}
+				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
+				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				PictureBox3.Width = tmpSz2;
+				PictureBox3.Height = V;
+				if (Module1.TQlty != 6)
+				{
+					Image resultImg = new Bitmap(tmpSz2, V);
+					Graphics g = Graphics.FromImage(resultImg);
+					switch (Module1.TQlty)
+					{
+						case 1:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+							break;
+						case 2:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
+							break;
+						case 3:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
+							break;
+						case 4:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+							break;
+						case 5:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+							break;
+					}
+
+					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					PictureBox3.Image = resultImg;
+					resultImg = null;
+					g.Dispose();
+				}
+				else
+				{
+					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					PictureBox3.Image = resultImg;
+					resultImg = null;
+				}
+			}
+			catch (ThreadAbortException ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ThreadAbortException threadAbortEx;
+				threadAbortEx = (ThreadAbortException)ex;
+				Thread.ResetAbort();
+				ProjectData.ClearProjectError();
+			}
+			if (origImg != null)
+			{
+				origImg.Dispose();
+			}
+			if ((thr3inoutpic != 0) && icoStream != null)
+			{
+				icoStream.Close();
+			}
+			origW = 0;
+			origH = 0;
+			strPath = null;
+			picbyte = null;
+			icoStream = null;
+			thr3dbpic = null;
+		}
+		private void thread_Picture4()
+		{
+			MemoryStream icoStream = null;
+			Image origImg = null;
+			if (MenuItem31.Checked)
+			{
+				Module1.constWPictureSize = 120;
+				Module1.constHPictureSize = 120;
+			}
+			else
+			{
+				Module1.constWPictureSize = 334;
+				Module1.constHPictureSize = 168;
+			}
+			string strPath;
+			byte[] picbyte;
+			int origW;
+			int origH;
+			try
+			{
+				PictureBox4.Width = Module1.constWPictureSize;
+				PictureBox4.Height = Module1.constHPictureSize;
+				if (thr4inoutpic == 0)
+				{
+					if ((File.Exists(Module1.DBdir + "data\\" + thr4picfile)))
+					{
+						strPath = Module1.DBdir + "data\\" + thr4picfile;
+						origImg = Image.FromFile(strPath);
+						Label13.Enabled = true;
+						PictureBox4.Enabled = true;
+					}
+					else
+					{
+						return;
+					}
+				}
+				else
+				{
+					picbyte = thr4dbpic;
+					icoStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(icoStream);
+					Label13.Enabled = true;
+					PictureBox4.Enabled = true;
+				}
+				origW = origImg.Width;
+				origH = origImg.Height;
+				int V;
+				int tmpSz2;
+				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
+				{
+					tmpSz2 = origW;
+					V = origH;
+				}
+				else 
+				{
+					if ((origW > origH))
+					{
+						tmpSz2 = Module1.constWPictureSize;
+						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((V > Module1.constHPictureSize))
+						{
+							V = Module1.constHPictureSize;
+							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						}
+					}
+					else 
+					{
+						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((tmpSz2 > Module1.constWPictureSize))
+						{
+							tmpSz2 = Module1.constWPictureSize;
+							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						}
+						V = Module1.constHPictureSize;
+					}
+				}
+				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
+				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				PictureBox4.Width = tmpSz2;
+				PictureBox4.Height = V;
+				if (Module1.TQlty != 6)
+				{
+					Image resultImg = new Bitmap(tmpSz2, V);
+					Graphics g = Graphics.FromImage(resultImg);
+					switch (Module1.TQlty)
+					{
+						case 1:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+							break;
+						case 2:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
+							break;
+						case 3:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
+							break;
+						case 4:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+							break;
+						case 5:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+							break;
+					}
+
+					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					PictureBox4.Image = resultImg;
+					resultImg = null;
+					g.Dispose();
+				}
+				else
+				{
+					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					PictureBox4.Image = resultImg;
+					resultImg = null;
+				}
+			}
+			catch (ThreadAbortException ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ThreadAbortException threadAbortEx;
+				threadAbortEx = (ThreadAbortException)ex;
+				Thread.ResetAbort();
+				ProjectData.ClearProjectError();
+			}
+			if (origImg != null)
+			{
+				origImg.Dispose();
+			}
+			if ((thr4inoutpic != 0) && icoStream != null)
+			{
+				icoStream.Close();
+			}
+			origW = 0;
+			origH = 0;
+			strPath = null;
+			picbyte = null;
+			icoStream = null;
+			thr4dbpic = null;
+		}
+		private void thread_Picture5()
+		{
+			MemoryStream icoStream = null;
+			Image origImg = null;
+			if (MenuItem31.Checked)
+			{
+				Module1.constWPictureSize = 120;
+				Module1.constHPictureSize = 120;
+			}
+			else
+			{
+				Module1.constWPictureSize = 334;
+				Module1.constHPictureSize = 168;
+			}
+			string strPath;
+			byte[] picbyte;
+			int origW;
+			int origH;
+			try
+			{
+				PictureBox5.Width = Module1.constWPictureSize;
+				PictureBox5.Height = Module1.constHPictureSize;
+				if (thr5inoutpic == 0)
+				{
+					if ((File.Exists(Module1.DBdir + "data\\" + thr5picfile)))
+					{
+						strPath = Module1.DBdir + "data\\" + thr5picfile;
+						origImg = Image.FromFile(strPath);
+						Label17.Enabled = true;
+						PictureBox5.Enabled = true;
+					}
+					else
+					{
+						return;
+					}
+				}
+				else
+				{
+					picbyte = thr5dbpic;
+					icoStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(icoStream);
+					Label17.Enabled = true;
+					PictureBox5.Enabled = true;
+				}
+				origW = origImg.Width;
+				origH = origImg.Height;
+				int V;
+				int tmpSz2;
+				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
+				{
+					tmpSz2 = origW;
+					V = origH;
+				}
+				else 
+				{
+					if ((origW > origH))
+					{
+						tmpSz2 = Module1.constWPictureSize;
+						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((V > Module1.constHPictureSize))
+						{
+							V = Module1.constHPictureSize;
+							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						}
+					}
+					else 
+					{
+						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((tmpSz2 > Module1.constWPictureSize))
+						{
+							tmpSz2 = Module1.constWPictureSize;
+							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						}
+						V = Module1.constHPictureSize;
+					}
+				}
+				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
+				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				PictureBox5.Width = tmpSz2;
+				PictureBox5.Height = V;
+				if (Module1.TQlty != 6)
+				{
+					Image resultImg = new Bitmap(tmpSz2, V);
+					Graphics g = Graphics.FromImage(resultImg);
+					switch (Module1.TQlty)
+					{
+						case 1:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+							break;
+						case 2:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
+							break;
+						case 3:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
+							break;
+						case 4:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+							break;
+						case 5:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+							break;
+					}
+
+					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					PictureBox5.Image = resultImg;
+					resultImg = null;
+					g.Dispose();
+				}
+				else
+				{
+					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					PictureBox5.Image = resultImg;
+					resultImg = null;
+				}
+			}
+			catch (ThreadAbortException ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ThreadAbortException threadAbortEx;
+				threadAbortEx = (ThreadAbortException)ex;
+				Thread.ResetAbort();
+				ProjectData.ClearProjectError();
+			}
+			if (origImg != null)
+			{
+				origImg.Dispose();
+			}
+			if ((thr5inoutpic != 0) && icoStream != null)
+			{
+				icoStream.Close();
+			}
+			origW = 0;
+			origH = 0;
+			strPath = null;
+			picbyte = null;
+			icoStream = null;
+			thr5dbpic = null;
+		}
+		private void thread_Picture6()
+		{
+			MemoryStream icoStream = null;
+			Image origImg = null;
+			if (MenuItem31.Checked)
+			{
+				Module1.constWPictureSize = 120;
+				Module1.constHPictureSize = 120;
+			}
+			else
+			{
+				Module1.constWPictureSize = 334;
+				Module1.constHPictureSize = 168;
+			}
+			string strPath;
+			byte[] picbyte;
+			int origW;
+			int origH;
+			try
+			{
+				PictureBox6.Width = Module1.constWPictureSize;
+				PictureBox6.Height = Module1.constHPictureSize;
+				if (thr6inoutpic == 0)
+				{
+					if ((File.Exists(Module1.DBdir + "data\\" + thr6picfile)))
+					{
+						strPath = Module1.DBdir + "data\\" + thr6picfile;
+						origImg = Image.FromFile(strPath);
+						Label21.Enabled = true;
+						PictureBox6.Enabled = true;
+					}
+					else
+					{
+						return;
+					}
+				}
+				else
+				{
+					picbyte = thr6dbpic;
+					icoStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(icoStream);
+					Label21.Enabled = true;
+					PictureBox6.Enabled = true;
+				}
+				origW = origImg.Width;
+				origH = origImg.Height;
+				int V;
+				int tmpSz2;
+				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
+				{
+					tmpSz2 = origW;
+					V = origH;
+				}
+				else 
+				{
+					if ((origW > origH))
+					{
+						tmpSz2 = Module1.constWPictureSize;
+						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((V > Module1.constHPictureSize))
+						{
+							V = Module1.constHPictureSize;
+							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						}
+					}
+					else 
+					{
+						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((tmpSz2 > Module1.constWPictureSize))
+						{
+							tmpSz2 = Module1.constWPictureSize;
+							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						}
+						V = Module1.constHPictureSize;
+					}
+				}
+				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
+				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				PictureBox6.Width = tmpSz2;
+				PictureBox6.Height = V;
+				if (Module1.TQlty != 6)
+				{
+					Image resultImg = new Bitmap(tmpSz2, V);
+					Graphics g = Graphics.FromImage(resultImg);
+					switch (Module1.TQlty)
+					{
+						case 1:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+							break;
+						case 2:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
+							break;
+						case 3:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
+							break;
+						case 4:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
+							break;
+						case 5:
+							g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+							break;
+					}
+
+					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					PictureBox6.Image = resultImg;
+					resultImg = null;
+					g.Dispose();
+				}
+				else
+				{
+					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					PictureBox6.Image = resultImg;
+					resultImg = null;
+				}
+			}
+			catch (ThreadAbortException ex)
+			{
+				ProjectData.SetProjectError(ex);
+				ThreadAbortException threadAbortEx;
+				threadAbortEx = (ThreadAbortException)ex;
+				Thread.ResetAbort();
+				ProjectData.ClearProjectError();
+			}
+			if (origImg != null)
+			{
+				origImg.Dispose();
+			}
+			if ((thr6inoutpic != 0) && icoStream != null)
+			{
+				icoStream.Close();
+			}
+			origW = 0;
+			origH = 0;
+			strPath = null;
+			picbyte = null;
+			icoStream = null;
+			thr6dbpic = null;
+		}
+	}
+}
