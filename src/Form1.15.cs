@@ -640,5 +640,170 @@ namespace WindowsApplication1
             }
 
         }
+
+        private void MenuItem4_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void MenuItem21_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void MenuItem28_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void MenuItem29_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void MenuItem32_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton2_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton3_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton4_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton5_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton6_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton7_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton8_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton10_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton13_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton14_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton15_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton16_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton19_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton20_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton21_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton24_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton25_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton26_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton27_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton28_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton29_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton30_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton31_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton32_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton33_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton34_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton35_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton37_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RadioButton38_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void TabControl14_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox14_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox15_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox16_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox17_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void TextBox18_Enter(object sender, EventArgs e)
+        {
+        }
+
     }
 }

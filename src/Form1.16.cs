@@ -887,6 +887,47 @@ namespace WindowsApplication1
                 Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
             }
         }
+
+        private void CheckBox3_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox4_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox5_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox6_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox7_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox10_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void CheckBox11_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void RichTextBox16_TextChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void TextBox12_TextChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void TreeView1_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+        {
+        }
+
     }
 }
 #pragma warning restore format

@@ -422,5 +422,10 @@ namespace WindowsApplication1
 		{
 			
 		}
+
+		private void TabControl2_Enter(object sender, EventArgs e)
+		{
+		}
+
 	}
 }

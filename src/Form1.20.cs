@@ -585,5 +585,34 @@ namespace WindowsApplication1
 		{
 			this.ComboBox3.Text = "";
 		}
+
+		private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void ComboBox2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void ComboBox7_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void ToolBar21_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+		}
+
+		private void ToolBar22_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+		}
+
+		private void ToolBar23_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+		}
+
+		private void TreeView2_BeforeExpand(object sender, TreeViewCancelEventArgs e)
+		{
+		}
+
 	}
 }

@@ -10,18 +10,6 @@ namespace WindowsApplication1
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		internal virtual StatusBar StatusBar1 { get; set; }
-		internal virtual RadioButton RadioButton15 { get; set; }
-		internal virtual RadioButton RadioButton17 { get; set; }
-		internal virtual RadioButton RadioButton19 { get; set; }
-		internal virtual RadioButton RadioButton20 { get; set; }
-		internal virtual RadioButton RadioButton21 { get; set; }
-		internal virtual RadioButton RadioButton14 { get; set; }
-		internal virtual RadioButton RadioButton13 { get; set; }
-		internal virtual ProgressBar ProgressBar1 { get; set; }
-		internal virtual TreeView TreeView1 { get; set; }
-		internal virtual TreeView TreeView2 { get; set; }
-		internal virtual ComboBox ComboBox2 { get; set; }
 		
 		private void Load_Pictures()
 		{

@@ -11,6 +11,16 @@ namespace WindowsApplication1
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            this.Load += this.Form1_Load;
+        }
+
+        private void InitializeComponent()
+        {
+        }
+
         private void Button8_Click(object sender, System.EventArgs e)
         {
             Button8.Enabled = false;

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 
 namespace WindowsApplication1
 {
-    static public class Module1
+    static internal partial class Module1
     {
         static public string DBfile = "album.mdb";
         static public string DBdriver = "Microsoft.JET.OLEDB.4.0";
@@ -15,7 +15,6 @@ namespace WindowsApplication1
         static public string DBpicdir = "";
         static public bool fromAlbum = false;
         static public bool fromMovie = false;
-        static public OleDbConnection myConnection;
         static public string SavedConnection = "";
 
 

@@ -13,7 +13,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace WindowsApplication1
 {
-	internal static class Module1
+	internal static partial class Module1
 	{
 		
 		public static string KeyUser;
@@ -483,9 +483,6 @@ namespace WindowsApplication1
 		
 		public static string strCnn;
 		public static string dbpasswd;
-		public static string DBdir;
-		public static string DBfile;
-		public static string DBdataDir;
 		
 		public static object MyAttr;
 		
