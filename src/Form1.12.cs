@@ -290,7 +290,7 @@ namespace WindowsApplication1
                 }
 
                 var myMemoryStream = new MemoryStream();
-                var myBitmap = (Bitmap)Image.FromFile(Module1.DBdir + "data\\" + DataGrid3[DataGrid3.CurrentRowIndex, 4]);
+                var myBitmap = (Bitmap)Image.FromFile((Module1.DBdir + "data\\" + DataGrid3[DataGrid3.CurrentRowIndex, 4]).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                 myBitmap.Save(myMemoryStream, myBitmap.RawFormat);
                 var myImageBuffer = myMemoryStream.GetBuffer();
                 myMemoryStream.Close();

@@ -67,7 +67,7 @@ public partial class Form1 : System.Windows.Forms.Form
                     PictureBox7.Width = 320;
                     PictureBox7.Height = 158;
 
-                    objbitmap_img = (Bitmap)Image.FromFile(Module1.DBdir + @"data\" + TextBox5.Text);
+                    objbitmap_img = (Bitmap)Image.FromFile((Module1.DBdir + @"data\" + TextBox5.Text).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     HeigthBitmap = objbitmap_img.Height;
                     WidthBitmap = objbitmap_img.Width;
                     refSR = SR;

@@ -354,7 +354,7 @@ namespace WindowsApplication1
 							{
 								var pic_imag = new MemoryStream();
 								var obrazek = new PictureBox();
-								obrazek.Image = Image.FromFile(Module1.DBdir + fileName);
+								obrazek.Image = Image.FromFile((Module1.DBdir + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								obrazek.Image.Save(pic_imag, obrazek.Image.RawFormat);
 								byte[] pic_bytes = pic_imag.GetBuffer();
 								pic_imag.Close();

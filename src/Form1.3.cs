@@ -95,7 +95,7 @@ namespace WindowsApplication1
 
             PictureBox8.Visible = false;
 
-            System.Drawing.Image bmp = new System.Drawing.Bitmap(filePath + fileName);
+            System.Drawing.Image bmp = new System.Drawing.Bitmap((filePath + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             w = Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.LateBinding.LateGet(bmp, null, "Width", new object[] { }, null, null));
             h = Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.LateBinding.LateGet(bmp, null, "Height", new object[] { }, null, null));

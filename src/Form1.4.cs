@@ -298,7 +298,7 @@ namespace WindowsApplication1
 							} else {
 								var pictureStream = new System.IO.MemoryStream();
 								var pictureBox = new PictureBox();
-								pictureBox.Image = Image.FromFile(filePath + fileName);
+								pictureBox.Image = Image.FromFile((filePath + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								pictureBox.Image.Save(pictureStream, pictureBox.Image.RawFormat);
 								byte[] pictureBytes = pictureStream.GetBuffer();
 								pictureStream.Close();

@@ -465,7 +465,7 @@ namespace WindowsApplication1
 				if (thr1inoutpic == 0) {
 					if (System.IO.File.Exists(Module1.DBdir + "data\\" + thr1picfile)) {
 						image_fn = Module1.DBdir + "data\\" + thr1picfile;
-						I = System.Drawing.Image.FromFile(image_fn);
+						I = System.Drawing.Image.FromFile(image_fn.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						PictureBox1.Enabled = true;
 						Label1.Enabled = true;
 					} else {

@@ -36,7 +36,7 @@ namespace WindowsApplication1
 					if ((File.Exists(Module1.DBdir + "data\\" + thr2picfile)))
 					{
 						strPath = Module1.DBdir + "data\\" + thr2picfile;
-						origImg = Image.FromFile(strPath);
+						origImg = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						Label5.Enabled = true;
 						PictureBox2.Enabled = true;
 					}
@@ -174,7 +174,7 @@ namespace WindowsApplication1
 					if ((File.Exists(Module1.DBdir + "data\\" + thr3picfile)))
 					{
 						strPath = Module1.DBdir + "data\\" + thr3picfile;
-						origImg = Image.FromFile(strPath);
+						origImg = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						Label9.Enabled = true;
 						PictureBox3.Enabled = true;
 					}
@@ -312,7 +312,7 @@ namespace WindowsApplication1
 					if ((File.Exists(Module1.DBdir + "data\\" + thr4picfile)))
 					{
 						strPath = Module1.DBdir + "data\\" + thr4picfile;
-						origImg = Image.FromFile(strPath);
+						origImg = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						Label13.Enabled = true;
 						PictureBox4.Enabled = true;
 					}
@@ -450,7 +450,7 @@ namespace WindowsApplication1
 					if ((File.Exists(Module1.DBdir + "data\\" + thr5picfile)))
 					{
 						strPath = Module1.DBdir + "data\\" + thr5picfile;
-						origImg = Image.FromFile(strPath);
+						origImg = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						Label17.Enabled = true;
 						PictureBox5.Enabled = true;
 					}
@@ -588,7 +588,7 @@ namespace WindowsApplication1
 					if ((File.Exists(Module1.DBdir + "data\\" + thr6picfile)))
 					{
 						strPath = Module1.DBdir + "data\\" + thr6picfile;
-						origImg = Image.FromFile(strPath);
+						origImg = Image.FromFile(strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						Label21.Enabled = true;
 						PictureBox6.Enabled = true;
 					}
