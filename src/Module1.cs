@@ -330,14 +330,12 @@ namespace WindowsApplication1
 				else
 				{
 					resizeW = Operators.MultiplyObject(Operators.SubtractObject(1, Operators.DivideObject(Operators.SubtractObject(origH, picH), origH)), origW);
+					resizeH = picH;
 					if (Conversions.ToBoolean(Operators.ConditionalCompareObjectGreater(resizeW, picW, false)))
 					{
 						resizeW = picW;
 						resizeH = Operators.MultiplyObject(Operators.SubtractObject(1, Operators.DivideObject(Operators.SubtractObject(origW, picW), origW)), origH);
 					}
-					// In this branch resizeH is always set to the frame height, even after the
-					// width check above has scaled it.
-					resizeH = picH;
 					percentValue = Operators.SubtractObject(Operators.MultiplyObject(Operators.DivideObject(resizeW, origW), 100), 100);
 				}
 				
