@@ -1,0 +1,76 @@
+extern alias album;
+using System;
+using album::System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using Xunit;
+
+// Every test points Module1's shared statics at its own album, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WindowsApplication1.Tests
+{
+	/// <summary>
+	/// An album of its own in a temporary folder, copied from a template database beside the program,
+	/// with its data\ folder; Module1 points at it as open_db leaves it. Also reaches Form1's private
+	/// members by name.
+	/// </summary>
+	internal sealed class TestAlbum : IDisposable
+	{
+		public readonly string Dir;
+
+		public TestAlbum(string template = "album.mdb", string password = null)
+		{
+			Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(Path.Combine(Dir, "data"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, template), Path.Combine(Dir, "album.mdb"));
+			Module1.DBfile = "album.mdb";
+			Module1.DBdir = Dir + "\\";
+			Module1.DBdataDir = Module1.DBdir + "data\\";
+			Module1.dbpasswd = password;
+			Module1.strCnn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Module1.DBdir + Module1.DBfile + ";Jet OLEDB:Database Locking Mode=1" + (password == null ? "" : ";Jet OLEDB:Database Password = " + password);
+			Module1.myConnection = new OleDbConnection(Module1.strCnn);
+		}
+
+		public void Dispose()
+		{
+			Module1.myConnection.Close();
+			Directory.Delete(Dir, true);
+		}
+
+		private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+		/// <summary>A field or property of the form (or other object) by name.</summary>
+		public static T Get<T>(object target, string name)
+		{
+			FieldInfo field = target.GetType().GetField(name, Any);
+			return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, Any).GetValue(target, null));
+		}
+
+		public static void Set(object target, string name, object value)
+		{
+			FieldInfo field = target.GetType().GetField(name, Any);
+			if (field != null)
+				field.SetValue(target, value);
+			else
+				target.GetType().GetProperty(name, Any).SetValue(target, value, null);
+		}
+
+		/// <summary>Calls a method by name and number of arguments; its own exception comes out as thrown.</summary>
+		public static object Call(object target, string name, params object[] args)
+		{
+			MethodInfo method = target.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length);
+			try
+			{
+				return method.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
+		}
+	}
+}
