@@ -108,6 +108,11 @@ namespace System.Data.OleDb
 		{
 			return Add(new OleDbParameter(parameterName, value));
 		}
+
+		public void Clear()
+		{
+			List.Clear();
+		}
 	}
 
 	/// <summary>A parameter binds by position, so its name is not kept.</summary>
