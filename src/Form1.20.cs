@@ -600,14 +600,17 @@ namespace WindowsApplication1
 
 		private void ToolBar21_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
+			Load_Pictures();
 		}
 
 		private void ToolBar22_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
+			load_picture();
 		}
 
 		private void ToolBar23_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
+			Module1.WrkPrg = true;
 		}
 
 		private void TreeView2_BeforeExpand(object sender, TreeViewCancelEventArgs e)
