@@ -38,7 +38,7 @@ namespace WindowsApplication1
 			this.Name = "Form8";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Help";
+			this.Text = "Information";
 			this.ResumeLayout(false);
 		}
 	}
