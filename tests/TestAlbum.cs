@@ -36,8 +36,48 @@ namespace WindowsApplication1.Tests
 
 		public void Dispose()
 		{
+			if (Form != null)
+				Form.Dispose();
 			Module1.myConnection.Close();
+			Module1.database_opened = false;
+			Module1.start_comline = false;
+			Module1.DBro = false;
+			Module1.dbpasswd = null;
 			Directory.Delete(Dir, true);
+		}
+
+		public Form1 Form;
+
+		/// <summary>
+		/// Form1 shown behind the licence check: Load is not raised, and what Form1_Load sets up after the
+		/// check (the settings object, on a copy of the settings file, and the folder tree) is set up here.
+		/// </summary>
+		public Form1 ShowForm()
+		{
+			Form = new Form1();
+			Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "Form1_Load");
+			string cfg = Path.Combine(Dir, "Album.exe.config");
+			File.Copy(typeof(Form1).Assembly.Location + ".config", cfg);
+			Set(Form, "mstrCFGFile", cfg);
+			Set(Form, "mcustAppSettings", new Form1.AppSettings(cfg, true));
+			Form.Show();
+			Call(Form, "clear_page");
+			Call(Form, "LoadTreeView");
+			System.Windows.Forms.Application.DoEvents();
+			return Form;
+		}
+
+		/// <summary>Opens this album in the shown form through Open_Close_Database's command-line path.</summary>
+		public Form1 OpenInForm()
+		{
+			if (Form == null)
+				ShowForm();
+			Module1.start_comline = true;
+			Module1.cur_dbdir = Dir;
+			Module1.cur_dbfile = Module1.DBfile;
+			Get<System.Windows.Forms.MenuItem>(Form, "MenuItem2").PerformClick();
+			System.Windows.Forms.Application.DoEvents();
+			return Form;
 		}
 
 		private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
