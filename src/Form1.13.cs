@@ -128,6 +128,8 @@ public partial class Form1 : System.Windows.Forms.Form
                 objbitmap_img = (Bitmap)Image.FromStream(m);
                 m.Close();
                 m = null;
+                PictureBox7.Width = 320;
+                PictureBox7.Height = 158;
                 HeigthBitmap = objbitmap_img.Height;
                 WidthBitmap = objbitmap_img.Width;
                 refSR = SR;
@@ -168,6 +170,10 @@ public partial class Form1 : System.Windows.Forms.Form
                     }
                     objGraphics.DrawImage(objbitmap_img, new Rectangle(0, 0, (int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight)), 0, 0, WidthBitmap, HeigthBitmap, GraphicsUnit.Pixel);
                 }
+                Label97.Text = Conversions.ToString(objbitmap_img.Size.Width);
+                Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);
+                Label98.Text = Conversions.ToString(objbitmap_img.HorizontalResolution);
+                Label99.Text = Conversions.ToString(objbitmap_img.VerticalResolution);
 
                 PictureBox7.Image = objBitmapScal;
                 PictureBox7.Refresh();

@@ -692,7 +692,6 @@ namespace WindowsApplication1
             {
                 this.LoadAllPictures();
             }
-            this.clear_page();
             this.TabControl1.SelectedTab = this.TabPage1;
             System.Windows.Forms.Application.DoEvents();
             this.WaitForThreads();
@@ -768,7 +767,6 @@ namespace WindowsApplication1
             {
                 this.LoadAllPictures();
             }
-            this.clear_page();
             this.TabControl1.SelectedTab = this.TabPage1;
             System.Windows.Forms.Application.DoEvents();
             this.WaitForThreads();

@@ -203,6 +203,7 @@ namespace WindowsApplication1
 
 		private void ToolBar17_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
+			Module1.Time_Elapsed1(DateAndTime.Now.Ticks);
 			Module1.myConnection.Open();
 			OleDbCommand selectCommand = new OleDbCommand("SELECT numpic, numpage, operdata, opermodif, bkmtype, picfile FROM albumtable WHERE opermilsec='BKM' and bkmtype LIKE ?" + " ORDER BY numpic, numpage", Module1.myConnection);
 			selectCommand.Parameters.AddWithValue("bkmtype", "%" + Strings.Trim(this.ComboBox6.Text) + "%");
