@@ -94,12 +94,12 @@ namespace WindowsApplication1
                 object tmpVar = e.Node.Tag;
                 if (object.Equals(tmpVar, ItemType.File))
                 {
-                    fi = new FileInfo(e.Node.FullPath);
+                    fi = new FileInfo(e.Node.FullPath.Replace(@"/\", "/"));
                     DisplayFSIProperties(fi);
                 }
                 else if (object.Equals(tmpVar, ItemType.Directory))
                 {
-                    dirInfo = new DirectoryInfo(e.Node.FullPath);
+                    dirInfo = new DirectoryInfo(e.Node.FullPath.Replace(@"/\", "/"));
                     filePath = (Strings.Right(dirInfo.FullName.ToString(), 1) == @"\") ? dirInfo.FullName.ToString() : dirInfo.FullName.ToString() + @"\";
                     Label106.Text = filePath;
                     if (object.Equals(e.Node.Tag, ItemType.Directory))
@@ -143,8 +143,8 @@ namespace WindowsApplication1
                 {
                     tvwRoot.SelectedNode.ImageIndex = 0;
                 }
-                DirectoryInfo dirInfo = new DirectoryInfo(e.Node.FullPath);
-                filePath = (Strings.Right(dirInfo.FullName.ToString(), 1) == @"\") ? dirInfo.FullName.ToString() : dirInfo.FullName.ToString() + @"\";
+                DirectoryInfo dirInfo = new DirectoryInfo(e.Node.FullPath.Replace(@"/\", "/"));
+                filePath = (Strings.Right(dirInfo.FullName.ToString(), 1) == System.IO.Path.DirectorySeparatorChar.ToString()) ? dirInfo.FullName.ToString() : dirInfo.FullName.ToString() + @"\";
                 Label106.Text = filePath;
             }
             catch (IOException ex)
@@ -158,7 +158,7 @@ namespace WindowsApplication1
         private void AddFiles(System.Windows.Forms.TreeNode nod) // Add files to destination node
         {
             string strFile;
-            string strPath = nod.FullPath;
+            string strPath = nod.FullPath.Replace(@"/\", "/");
             TreeView1.Nodes.Clear();
             TreeView2.Nodes.Clear();
             System.Windows.Forms.TreeNode nodNew;
@@ -198,7 +198,7 @@ namespace WindowsApplication1
         private void AddFolders(System.Windows.Forms.TreeNode nod) // Add folders to destination node
         {
             string strDir;
-            string strPath = nod.FullPath;
+            string strPath = nod.FullPath.Replace(@"/\", "/");
 
             System.Windows.Forms.TreeNode nodNew;
             foreach (string strDir_loopVariable in System.IO.Directory.GetDirectories(strPath))
@@ -269,7 +269,7 @@ namespace WindowsApplication1
                 return;
             }
 
-            if (Strings.LCase(filePath) == Strings.LCase(Module1.DBdataDir))
+            if (Strings.LCase(Path.GetFullPath(filePath)) == Strings.LCase(Path.GetFullPath(Module1.DBdataDir)))
             {
                 StatusBar1.Panels[0].Text = "Do not use DATA directory to load pictures.";
                 return;
@@ -398,7 +398,7 @@ namespace WindowsApplication1
                 return;
             }
 
-            if (Strings.LCase(filePath) == Strings.LCase(Module1.DBdataDir))
+            if (Strings.LCase(Path.GetFullPath(filePath)) == Strings.LCase(Path.GetFullPath(Module1.DBdataDir)))
             {
                 StatusBar1.Panels[0].Text = "Do not use DATA directory to load pictures.";
                 return;

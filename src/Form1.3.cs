@@ -125,7 +125,7 @@ namespace WindowsApplication1
             ToolBar22.Enabled = true;
             ToolBar19.Enabled = true;
 
-            StatusBar1.Panels[0].Text = "Loading picture" + ((Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(fileName, "", false) != 0) ? " & movie" : "") + ", press the 'Cancel' button to abort.";
+            StatusBar1.Panels[0].Text = "Loading picture" + ((Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(file_movie, "", false) != 0) ? " & movie" : "") + ", press the 'Cancel' button to abort.";
         }
 
         private void Button5_Click(object sender, System.EventArgs e)

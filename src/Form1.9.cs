@@ -364,7 +364,7 @@ namespace WindowsApplication1
 					{
 						// Use a MemoryStream to hold the picture in memory 
 						MemoryStream memoryStream = new MemoryStream();
-						this.PictureBox8.Image.Save(memoryStream, this.PictureBox8.Image.RawFormat);
+						using (Image image = Image.FromFile((this.filePath + this.fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar))) image.Save(memoryStream, image.RawFormat);
 						byte[] buffer = memoryStream.GetBuffer();
 						memoryStream.Close();
 						memoryStream = null;

@@ -24,12 +24,12 @@ namespace System.Data.OleDb
 		/// <summary>Writes the table's modified rows back (the program changes rows, it never adds or deletes them here).</summary>
 		public int Update(DataSet dataSet, string srcTable)
 		{
-			OleDbCommand command = UpdateCommand ?? Builder.GetUpdateCommand();
 			int count = 0;
 			foreach (DataRow row in dataSet.Tables[srcTable].Rows)
 			{
 				if (row.RowState != DataRowState.Modified)
 					continue;
+				OleDbCommand command = UpdateCommand ?? Builder.GetUpdateCommand(row);
 				foreach (OleDbParameter parameter in command.Parameters.List)
 					parameter.Value = row[parameter.SourceColumn, parameter.SourceVersion];
 				count += command.ExecuteNonQuery();
@@ -55,9 +55,10 @@ namespace System.Data.OleDb
 
 		/// <summary>
 		/// UPDATE of the selected columns that belong to the table named after FROM, found by the table's
-		/// primary key as it was read.
+		/// primary key as it was read; given a row, only the columns it changed (as the builder does per row
+		/// when UpdateCommand is not set).
 		/// </summary>
-		public OleDbCommand GetUpdateCommand()
+		public OleDbCommand GetUpdateCommand(DataRow row = null)
 		{
 			OleDbCommand select = adapter.SelectCommand;
 			string table = Regex.Match(select.CommandText, @"\bfrom\s+\[?(\w+)", RegexOptions.IgnoreCase).Groups[1].Value;
@@ -77,10 +78,12 @@ namespace System.Data.OleDb
 					string name = reader.GetName(i);
 					if (!columns.ContainsKey(name))
 						continue;
-					set += (set == "" ? "" : ", ") + "[" + name + "] = ?";
-					update.Parameters.Add(new OleDbParameter(name, null) { SourceColumn = name, SourceVersion = DataRowVersion.Current });
 					if (columns[name])
 						where = name;
+					if (row != null && object.Equals(row[name, DataRowVersion.Original], row[name]))
+						continue;
+					set += (set == "" ? "" : ", ") + "[" + name + "] = ?";
+					update.Parameters.Add(new OleDbParameter(name, null) { SourceColumn = name, SourceVersion = DataRowVersion.Current });
 				}
 			}
 			if (where == null)
