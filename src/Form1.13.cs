@@ -239,6 +239,8 @@ public partial class Form1 : System.Windows.Forms.Form
         private void TrackBar1_KeyDown(object sender, KeyEventArgs e)
         {
             trackbar1_kdown = true;
+            // Mono's TrackBar moves (and raises Scroll) before this handler runs.
+            scroll_the_page();
         }
         private void TextBox7_TextChanged(object sender, EventArgs e)
         {

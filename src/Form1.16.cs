@@ -536,7 +536,7 @@ namespace WindowsApplication1
                 }
                 this.TrackBar1.Value = 1;
             }
-            if (e.KeyChar == '(')
+            if (e.KeyChar == 'U')
             {
                 Module1.cur_numpage = (int)System.Math.Round(
                     Microsoft.VisualBasic.Conversion.Val(this.Label63.Text.Trim())

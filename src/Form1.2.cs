@@ -272,12 +272,22 @@ namespace WindowsApplication1
 				}
 				tmwr.FileName = moviePath;
 				StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename((int) Math.Round(Module1.Picture_Number));
-				Process.Start(tmwr);
+				Process.Start(Desktop_Opener(tmwr));
 			}
 			catch (Exception exc)
 			{
 				StatusBar1.Panels[0].Text = "Associated file not found in DATA folder.";
 			}
+		}
+		// Mono's shell execute does not hand a file or a link on to the desktop's opener: xdg-open is named.
+		private static ProcessStartInfo Desktop_Opener(ProcessStartInfo info)
+		{
+			if (Path.DirectorySeparatorChar == '/')
+			{
+				info.Arguments = "\"" + info.FileName + "\"";
+				info.FileName = "xdg-open";
+			}
+			return info;
 		}
 		private void Note_Update(int Picture_Number, int Page_Number)
 		{

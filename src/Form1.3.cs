@@ -83,7 +83,7 @@ namespace WindowsApplication1
 
         private void RichTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(e.LinkText);
+            System.Diagnostics.Process.Start(Desktop_Opener(new ProcessStartInfo(e.LinkText)));
         }
 
         private void show_picture()

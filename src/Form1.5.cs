@@ -444,6 +444,8 @@ namespace WindowsApplication1
 
 		private void thread_Picture1()
 		{
+			// Drawn on the window's thread, as the page is (see LoadAllPictures).
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture1)); return; }
 			System.IO.MemoryStream ms = default(System.IO.MemoryStream);
 			System.Drawing.Image I = default(System.Drawing.Image);
 			if (MenuItem31.Checked) {

@@ -11,6 +11,7 @@ namespace WindowsApplication1
 	{
 		private void thread_Picture2()
 		{
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture2)); return; }
 			MemoryStream icoStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
@@ -149,6 +150,7 @@ namespace WindowsApplication1
 		}
 		private void thread_Picture3()
 		{
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture3)); return; }
 			MemoryStream icoStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
@@ -287,6 +289,7 @@ namespace WindowsApplication1
 		}
 		private void thread_Picture4()
 		{
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture4)); return; }
 			MemoryStream icoStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
@@ -425,6 +428,7 @@ namespace WindowsApplication1
 		}
 		private void thread_Picture5()
 		{
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture5)); return; }
 			MemoryStream icoStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
@@ -563,6 +567,7 @@ namespace WindowsApplication1
 		}
 		private void thread_Picture6()
 		{
+			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture6)); return; }
 			MemoryStream icoStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)

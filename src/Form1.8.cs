@@ -18,6 +18,8 @@ namespace WindowsApplication1
 
 		private void LoadAllPictures()
 		{
+			// Filled on the window's thread: under Mono, controls filled from a loading thread break.
+			if (InvokeRequired) { BeginInvoke(new ThreadStart(LoadAllPictures)); return; }
 			try
 			{
 				// -----------

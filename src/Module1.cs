@@ -596,9 +596,7 @@ namespace WindowsApplication1
 			
 			try
 			{
-				// The text is converted as a double, so decimal values also pass this integer
-				// check.
-				double tmpDouble = Conversions.ToDouble(Strings.Trim(testo));
+				int tmpInteger = int.Parse(Strings.Trim(testo));
 			}
 			catch (Exception rre)
 			{
