@@ -830,7 +830,7 @@ namespace WindowsApplication1
             System.Windows.Forms.LinkClickedEventArgs e
         )
         {
-            System.Diagnostics.Process.Start(e.LinkText);
+            System.Diagnostics.Process.Start(Desktop_Opener(new System.Diagnostics.ProcessStartInfo(e.LinkText)));
         }
 
         private void RichTextBox14_TextChanged(object sender, System.EventArgs e)
@@ -842,7 +842,7 @@ namespace WindowsApplication1
             System.Windows.Forms.LinkClickedEventArgs e
         )
         {
-            System.Diagnostics.Process.Start(e.LinkText);
+            System.Diagnostics.Process.Start(Desktop_Opener(new System.Diagnostics.ProcessStartInfo(e.LinkText)));
         }
 
         private void TextBox1_TextChanged(object sender, System.EventArgs e)
