@@ -109,6 +109,10 @@ public partial class Form1 : System.Windows.Forms.Form
                         }
                         objGraphics.DrawImage(objbitmap_img, new Rectangle(0, 0, (int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight)), 0, 0, WidthBitmap, HeigthBitmap, GraphicsUnit.Pixel);
                     }
+                    else
+                    {
+                        objBitmapScal = objbitmap_img.GetThumbnailImage((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight), null, System.IntPtr.Zero);
+                    }
                     Label97.Text = Conversions.ToString(objbitmap_img.Size.Width);
                     Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);
                     Label98.Text = Conversions.ToString(objbitmap_img.HorizontalResolution);
@@ -169,6 +173,10 @@ public partial class Form1 : System.Windows.Forms.Form
                             break;
                     }
                     objGraphics.DrawImage(objbitmap_img, new Rectangle(0, 0, (int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight)), 0, 0, WidthBitmap, HeigthBitmap, GraphicsUnit.Pixel);
+                }
+                else
+                {
+                    objBitmapScal = objbitmap_img.GetThumbnailImage((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight), null, System.IntPtr.Zero);
                 }
                 Label97.Text = Conversions.ToString(objbitmap_img.Size.Width);
                 Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);

@@ -312,6 +312,9 @@ namespace WindowsApplication1
 				if (MenuItem11.Checked) {
 					Module1.TQlty = 5;
 				}
+				if (MenuItem31.Checked) {
+					Module1.TQlty = 6;
+				}
                 if (MenuItem13.Checked) {
                     Module1.ZQlty = 1;
                 }

@@ -275,5 +275,29 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(Color.Gainsboro, Get<RichTextBox>(form, "RichTextBox3").BackColor);
 			}
 		}
+
+		[Fact]
+		public void WithTheThumbnailSizeFromTheSettingsTheDetailStillShowsThePicture()
+		{
+			using (var album = new TestAlbum())
+			{
+				Add(album, 1, 1, "beach_sun.jpg", "sea", "", "");
+				Add(album, 2, 1, "inside.png", "kept inside", "", "");
+				Form1 form = album.ShowForm();
+				Get<MenuItem>(form, "MenuItem7").Checked = false;
+				Get<MenuItem>(form, "MenuItem31").Checked = true;
+				album.OpenInForm();
+				Assert.Equal(6, Module1.TQlty);
+
+				Get<TabControl>(form, "TabControl1").SelectedIndex = 1;
+				Get<TextBox>(form, "TextBox1").Text = ".";
+				Press(form, "ToolBar5");
+				DoubleClickRow(form, "DataGrid1", 0);
+				Assert.NotNull(Get<PictureBox>(form, "PictureBox7").Image);
+				DoubleClickRow(form, "DataGrid1", 1);
+				Assert.Equal("inside.png", Get<TextBox>(form, "TextBox5").Text);
+				Assert.NotNull(Get<PictureBox>(form, "PictureBox7").Image);
+			}
+		}
 	}
 }
