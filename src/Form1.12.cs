@@ -386,7 +386,7 @@ namespace WindowsApplication1
                 OleDbDataReader myReader = myCommand.ExecuteReader();
                 myReader.Read();
                 byte[] b = (byte[])(myReader["dbpic"]);
-                strFileName = Module1.DBdir + Path.GetFileNameWithoutExtension(Conversions.ToString(myReader[0])) + ".bmp";
+                strFileName = Module1.DBdataDir + Path.GetFileNameWithoutExtension(Conversions.ToString(myReader[0])) + ".bmp";
                 var Stream2 = File.Create(strFileName);
                 Stream2.Write(b, 0, b.Length);
                 Stream2.Flush();

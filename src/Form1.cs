@@ -6871,7 +6871,7 @@ namespace WindowsApplication1
 		private AppSettings mcustAppSettings;
 		private AppSetting mcustAppSet;
 		private const string DUMMY = "DUMMY";
-		private string order_by;
+		private string order_by = "";
 		private int seq_ord;
 	}
 }

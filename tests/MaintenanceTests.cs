@@ -1,0 +1,341 @@
+extern alias album;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using album::System.Data.OleDb;
+using Xunit;
+
+namespace WindowsApplication1.Tests
+{
+	/// <summary>The maintenance page's jobs, driven through their controls in the shown form.</summary>
+	public class MaintenanceTests
+	{
+		// An album of its own, opened in the form: the named pictures numbered in order, six a page, each a small
+		// picture file in data\ of its own colour; picture n has notes "notes n", "add n" and reference "ref n".
+		static TestAlbum Album(params string[] files)
+		{
+			var album = new TestAlbum();
+			for (int n = 1; n <= files.Length; n++)
+			{
+				using (var picture = new Bitmap(40, 30))
+				{
+					using (var g = Graphics.FromImage(picture))
+						g.Clear(Color.FromArgb(n * 30, 255 - n * 30, 128));
+					picture.Save(DataFile(album, files[n - 1]), files[n - 1].EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Bmp);
+				}
+				Db("INSERT INTO albumtable (numpic, numpage, picfile, notes17, addnote, refer17, operdata, opermodif) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", n, (n + 5) / 6, files[n - 1], "notes " + n, "add " + n, "ref " + n, DateTime.Now, DateTime.Now);
+			}
+			album.OpenInForm();
+			return album;
+		}
+
+		static string DataFile(TestAlbum album, string name)
+		{
+			return Path.Combine(album.Dir, "data", name);
+		}
+
+		static object Db(string sql, params object[] values)
+		{
+			Module1.myConnection.Open();
+			try
+			{
+				var command = new OleDbCommand(sql, Module1.myConnection);
+				foreach (object value in values)
+					command.Parameters.AddWithValue("?", value);
+				return command.ExecuteScalar();
+			}
+			finally
+			{
+				Module1.myConnection.Close();
+			}
+		}
+
+		/// <summary>"numpic/numpage picfile" of every record, in picture order.</summary>
+		static string Listing()
+		{
+			var rows = new List<string>();
+			Module1.myConnection.Open();
+			OleDbDataReader reader = new OleDbCommand("SELECT numpic, numpage, picfile FROM albumtable ORDER BY numpic", Module1.myConnection).ExecuteReader();
+			while (reader.Read())
+				rows.Add(reader[0] + "/" + reader[1] + " " + reader[2]);
+			reader.Close();
+			Module1.myConnection.Close();
+			return string.Join(", ", rows);
+		}
+
+		static T Ctl<T>(TestAlbum album, string name)
+		{
+			return TestAlbum.Get<T>(album.Form, name);
+		}
+
+		/// <summary>Brings the tab page forward, within the maintenance page, as the user does before using its controls.</summary>
+		static void Show(TestAlbum album, string page)
+		{
+			Ctl<TabControl>(album, "TabControl1").SelectedTab = Ctl<TabPage>(album, "TabPage4");
+			Ctl<TabControl>(album, "TabControl15").SelectedTab = Ctl<TabPage>(album, page);
+		}
+
+		static void Click(TestAlbum album, string button)
+		{
+			Ctl<Button>(album, button).PerformClick();
+		}
+
+		static void Check(TestAlbum album, string box)
+		{
+			var control = Ctl<Control>(album, box);
+			if (control is CheckBox)
+				((CheckBox)control).Checked = true;
+			else
+				((RadioButton)control).Checked = true;
+		}
+
+		static void DoubleClickRow(TestAlbum album, string grid, int row)
+		{
+			Ctl<DataGrid>(album, grid).CurrentRowIndex = row;
+			TestAlbum.Call(album.Form, grid + "_DoubleClick", Ctl<DataGrid>(album, grid), EventArgs.Empty);
+		}
+
+		static string Status(TestAlbum album)
+		{
+			return Ctl<StatusBar>(album, "StatusBar1").Panels[0].Text;
+		}
+
+		static void Movie(TestAlbum album, int numpic, string name)
+		{
+			File.WriteAllText(DataFile(album, name), "movie");
+			Db("UPDATE albumtable SET movfile=? WHERE numpic=?", name, numpic);
+		}
+
+		[Fact]
+		public void ListShowsTheRecordsInTheGridOfItsPage()
+		{
+			using (var album = Album("c.bmp", "a.bmp", "b.jpg"))
+			{
+				Movie(album, 2, "a.avi");
+				Show(album, "TabPage41");
+				Click(album, "Button15");
+				var grid = Ctl<DataGrid>(album, "DataGrid4");
+				Assert.Equal(3, ((DataSet)grid.DataSource).Tables[0].Rows.Count);
+				Assert.Equal(new object[] { 2, 1, ".avi", "Out", "a.bmp", "ref 2" }, Enumerable.Range(0, 6).Select(c => grid[1, c]));
+
+				// with the dates, in the notes page's grid
+				Ctl<MenuItem>(album, "MenuItem30").PerformClick();
+				Show(album, "TabPage42");
+				Click(album, "Button1");
+				grid = Ctl<DataGrid>(album, "DataGrid2");
+				Assert.IsType<DateTime>(grid[2, 2]);
+				Assert.IsType<DateTime>(grid[2, 3]);
+				Assert.Equal("b.jpg", grid[2, 6]);
+				Assert.True(Ctl<Button>(album, "Button20").Enabled);
+			}
+		}
+
+		[Fact]
+		public void RenameRenamesTheRowAndItsFilesAndRefusesAnExistingName()
+		{
+			using (var album = Album("one.bmp", "two.bmp"))
+			{
+				Movie(album, 2, "two.avi");
+				Db("UPDATE albumtable SET opermilsec=? WHERE numpic=?", "BKM", 2);
+				Show(album, "TabPage41");
+				Click(album, "Button15");
+				DoubleClickRow(album, "DataGrid4", 1);
+				Assert.Equal("two", Ctl<TextBox>(album, "TextBox8").Text);
+				Assert.Equal("bmp", Ctl<TextBox>(album, "TextBox9").Text);
+				Ctl<TextBox>(album, "TextBox8").Text = "renamed";
+				Click(album, "Button14");
+
+				Assert.Equal("Picture & Multimedia files renamed.", Status(album));
+				Assert.Equal("1/1 one.bmp, 2/1 renamed.bmp", Listing());
+				Assert.Equal("renamed.avi", Db("SELECT movfile FROM albumtable WHERE numpic=?", 2));
+				Assert.Equal("BKM", Db("SELECT opermilsec FROM albumtable WHERE numpic=?", 2));
+				Assert.True(File.Exists(DataFile(album, "renamed.bmp")) && File.Exists(DataFile(album, "renamed.avi")));
+				Assert.False(File.Exists(DataFile(album, "two.bmp")) || File.Exists(DataFile(album, "two.avi")));
+
+				Click(album, "Button15");
+				DoubleClickRow(album, "DataGrid4", 0);
+				Ctl<TextBox>(album, "TextBox8").Text = "renamed";
+				Click(album, "Button14");
+				Assert.Equal("A picture file with the same name was found in the data directory.", Status(album));
+				Assert.Equal("1/1 one.bmp, 2/1 renamed.bmp", Listing());
+				Assert.True(File.Exists(DataFile(album, "one.bmp")));
+			}
+		}
+
+		[Fact]
+		public void ExchangeAndMoveRenumberThePictures()
+		{
+			using (var album = Album("a.bmp", "b.bmp", "c.bmp", "d.bmp", "e.bmp", "f.bmp", "g.bmp"))
+			{
+				Show(album, "TabPage41");
+				Click(album, "Button15");
+				Check(album, "RadioButton27");
+				DoubleClickRow(album, "DataGrid4", 0);
+				DoubleClickRow(album, "DataGrid4", 2);
+				Assert.Equal("Exchanged.", Status(album));
+				Assert.Equal("1/1 c.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
+
+				// the last to the second place, then the first to the fourth
+				Check(album, "RadioButton28");
+				DoubleClickRow(album, "DataGrid4", 6);
+				DoubleClickRow(album, "DataGrid4", 1);
+				Assert.Equal("Inserted.", Status(album));
+				Assert.Equal("1/1 c.bmp, 2/1 g.bmp, 3/1 b.bmp, 4/1 a.bmp, 5/1 d.bmp, 6/1 e.bmp, 7/2 f.bmp", Listing());
+				Check(album, "RadioButton28");
+				DoubleClickRow(album, "DataGrid4", 0);
+				DoubleClickRow(album, "DataGrid4", 3);
+				Assert.Equal("1/1 g.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 c.bmp, 5/1 d.bmp, 6/1 e.bmp, 7/2 f.bmp", Listing());
+			}
+		}
+
+		[Fact]
+		public void DeletedPictureGoesToTheTrashAndADeletedPageIsGone()
+		{
+			using (var album = Album("a.bmp", "b.bmp", "c.bmp", "d.bmp", "e.bmp", "f.bmp", "g.bmp", "h.bmp"))
+			{
+				// the desktop's trash, for the native stand-in of the recycle bin
+				string home = Path.Combine(album.Dir, "home"), saved = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+				Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+				try
+				{
+					Show(album, "TabPage41");
+					Click(album, "Button15");
+					Check(album, "CheckBox6");
+					Check(album, "RadioButton30");
+					DoubleClickRow(album, "DataGrid4", 1);
+					Assert.Equal("Picture deleted.", Status(album));
+					Assert.Equal("1/1 a.bmp, 2/1 c.bmp, 3/1 d.bmp, 4/1 e.bmp, 5/1 f.bmp, 6/1 g.bmp, 7/2 h.bmp", Listing());
+					Assert.False(File.Exists(DataFile(album, "b.bmp")));
+					Assert.True(File.Exists(Path.Combine(home, "Trash", "files", "b.bmp")));
+					Assert.Contains("Path=" + DataFile(album, "b.bmp"), File.ReadAllText(Path.Combine(home, "Trash", "info", "b.bmp.trashinfo")));
+
+					// without the trash: the first page, files and all
+					Ctl<CheckBox>(album, "CheckBox6").Checked = false;
+					Check(album, "RadioButton29");
+					DoubleClickRow(album, "DataGrid4", 0);
+					Assert.Equal("Page deleted.", Status(album));
+					Assert.Equal("1/1 h.bmp", Listing());
+					Assert.False(File.Exists(DataFile(album, "a.bmp")) || File.Exists(Path.Combine(home, "Trash", "files", "a.bmp")));
+					Assert.True(File.Exists(DataFile(album, "h.bmp")));
+				}
+				finally
+				{
+					Environment.SetEnvironmentVariable("XDG_DATA_HOME", saved);
+				}
+			}
+		}
+
+		[Fact]
+		public void ResortByFileNameDescending()
+		{
+			using (var album = Album("c.bmp", "a.bmp", "d.bmp", "b.bmp"))
+			{
+				Show(album, "TabPage38");
+				Check(album, "CheckBox3");
+				TestAlbum.Call(album.Form, "CheckBox3_Click", Ctl<CheckBox>(album, "CheckBox3"), EventArgs.Empty);
+				Assert.Equal("1", Ctl<Label>(album, "Label79").Text);
+				Check(album, "RadioButton38");
+				Click(album, "Button11");
+				Assert.Equal("1/1 d.bmp, 2/1 c.bmp, 3/1 b.bmp, 4/1 a.bmp", Listing());
+
+				Click(album, "Button26");
+				Assert.False(Ctl<CheckBox>(album, "CheckBox3").Checked);
+				Assert.Equal("", Ctl<Label>(album, "Label79").Text);
+			}
+		}
+
+		[Fact]
+		public void PictureIsPutIntoTheAlbumAndWrittenOutToTheDataFolder()
+		{
+			using (var album = Album("a.bmp", "b.jpg"))
+			{
+				Show(album, "TabPage39");
+				Click(album, "Button8");
+				DoubleClickRow(album, "DataGrid3", 1);
+				Click(album, "Button7");
+				Assert.Equal(1, Convert.ToInt32(Db("SELECT inoutpic FROM albumtable WHERE numpic=?", 2)));
+				Assert.Equal("b.bmp", Db("SELECT picfile FROM albumtable WHERE numpic=?", 2));
+				var kept = (byte[])Db("SELECT dbpic FROM albumtable WHERE numpic=?", 2);
+				using (var picture = Image.FromStream(new MemoryStream(kept)))
+					Assert.Equal(new Size(40, 30), picture.Size);
+
+				Click(album, "Button8");
+				Assert.Equal("In", Ctl<DataGrid>(album, "DataGrid3")[1, 3]);
+				DoubleClickRow(album, "DataGrid3", 1);
+				Click(album, "Button7");
+				Assert.Equal(DBNull.Value, Db("SELECT inoutpic FROM albumtable WHERE numpic=?", 2));
+				Assert.Equal(kept, File.ReadAllBytes(DataFile(album, "b.bmp")));
+				Assert.False(File.Exists(Path.Combine(album.Dir, "b.bmp")));
+			}
+		}
+
+		[Fact]
+		public void NotesAreWrittenForEveryRecordOrTheSelectedRows()
+		{
+			using (var album = Album("a.bmp", "b.jpg"))
+			{
+				Show(album, "TabPage42");
+				Check(album, "RadioButton12");
+				Click(album, "Button6");
+				Assert.Equal(new[] { "1 a.bmp refer.txt", "2 b.jpg refer.txt" }, Directory.GetFiles(album.Dir, "*.txt").Select(Path.GetFileName).OrderBy(f => f));
+				Assert.Equal("ref 2", File.ReadAllText(Path.Combine(album.Dir, "2 b.jpg refer.txt")));
+				Check(album, "RadioButton11");
+				Click(album, "Button6");
+				Assert.Equal("notes 1", File.ReadAllText(Path.Combine(album.Dir, "1 a.bmp notes.txt")));
+				Assert.Equal("add 2", File.ReadAllText(Path.Combine(album.Dir, "2 b.jpg addnt.txt")));
+				Assert.Equal(6, Directory.GetFiles(album.Dir, "*.txt").Length);
+
+				foreach (string file in Directory.GetFiles(album.Dir, "*.txt"))
+					File.Delete(file);
+				Click(album, "Button1");
+				Ctl<DataGrid>(album, "DataGrid2").Select(1);
+				Click(album, "Button20");
+				Assert.Equal(new[] { "2 b.jpg addnt.txt", "2 b.jpg notes.txt", "2 b.jpg refer.txt" }, Directory.GetFiles(album.Dir, "*.txt").Select(Path.GetFileName).OrderBy(f => f));
+				Assert.Equal("notes 2", File.ReadAllText(Path.Combine(album.Dir, "2 b.jpg notes.txt")));
+			}
+		}
+
+		[Fact]
+		public void AllRecordsAreExportedToTheChosenTextFile()
+		{
+			using (var album = Album("a.bmp", "b.jpg"))
+			{
+				Movie(album, 1, "a.avi");
+				Show(album, "TabPage42");
+				Ctl<SaveFileDialog>(album, "SaveFileDialog1").InitialDirectory = album.Dir;
+				// the user accepts the file the dialog offers
+				var timer = new Timer { Interval = 100 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != album.Form).ToList())
+						foreach (Button save in Controls(dialog).OfType<Button>().Where(b => b.Text == "Save"))
+						{
+							timer.Stop();
+							save.PerformClick();
+						}
+				};
+				timer.Start();
+				Click(album, "Button5");
+				timer.Dispose();
+
+				Assert.Equal("File created.", Status(album));
+				string[] lines = File.ReadAllLines(Path.Combine(album.Dir, "allRecords.txt"));
+				Assert.Equal(2, lines.Length);
+				Assert.StartsWith("1\t1\t", lines[0]);
+				Assert.EndsWith("\t[.avi ]\ta.bmp", lines[0]);
+				Assert.EndsWith("\t[     ]\tb.jpg", lines[1]);
+				Assert.Equal(6, lines[1].Split('\t').Length);
+			}
+		}
+
+		static IEnumerable<Control> Controls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+		}
+	}
+}
