@@ -107,7 +107,7 @@ namespace WindowsApplication1.Tests
 				using (WhenDialogOpens(dialog => ((Form2)dialog).Button2.PerformClick()))
 					TestAlbum.Call(form, "open_db");
 				Assert.False(Module1.database_opened);
-				Assert.Equal("Database not opened.", Get<StatusBar>(form, "StatusBar1").Panels[0].Text);
+				Assert.Equal("Database not opened.", TestAlbum.Status(form));
 
 				using (WhenDialogOpens(dialog => { ((Form2)dialog).TextBox1.Text = "albumpw"; ((Form2)dialog).Button1.PerformClick(); }))
 					TestAlbum.Call(form, "open_db");
@@ -165,7 +165,7 @@ namespace WindowsApplication1.Tests
 				Assert.True(Get<MenuItem>(form, "MenuItem26").Checked);
 				album.OpenInForm();
 
-				Assert.Equal("Done.", Get<StatusBar>(form, "StatusBar1").Panels[0].Text);
+				Assert.Equal("Done.", TestAlbum.Status(form));
 				Assert.Equal("", Get<Label>(form, "Label64").Text);
 				using (var connection = new OleDbConnection(Module1.strCnn))
 				{
@@ -222,7 +222,7 @@ namespace WindowsApplication1.Tests
 					controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
 				}))
 					Get<MenuItem>(form, "MenuItem22").PerformClick();
-				Console.WriteLine(Get<StatusBar>(form, "StatusBar1").Panels[0].Text);
+				Console.WriteLine(TestAlbum.Status(form));
 			}
 		}
 

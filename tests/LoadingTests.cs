@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using album::System.Data.OleDb;
 using Xunit;
+using static WindowsApplication1.Tests.TestAlbum;
 
 namespace WindowsApplication1.Tests
 {
@@ -41,12 +42,6 @@ namespace WindowsApplication1.Tests
 			Application.DoEvents();
 		}
 
-		private static void Click(Form1 form, string toolBar)
-		{
-			ToolBar bar = TestAlbum.Get<ToolBar>(form, toolBar);
-			TestAlbum.Call(form, toolBar + "_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0]));
-		}
-
 		private static void DoubleClick(Form1 form, string treeView, string file)
 		{
 			TreeView tree = TestAlbum.Get<TreeView>(form, treeView);
@@ -57,11 +52,6 @@ namespace WindowsApplication1.Tests
 		private static void Check(Form1 form, string radio)
 		{
 			TestAlbum.Get<RadioButton>(form, radio).Checked = true;
-		}
-
-		private static string Status(Form1 form)
-		{
-			return TestAlbum.Get<StatusBar>(form, "StatusBar1").Panels[0].Text;
 		}
 
 		/// <summary>The album's rows in picture order: numpic, numpage, picfile, movfile, inoutpic, dbpic, notes17.</summary>
@@ -101,7 +91,7 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(".avi", TestAlbum.Get<Label>(form, "Label50").Text);
 				Assert.EndsWith("\rbeach\r", TestAlbum.Get<RichTextBox>(form, "RichTextBox15").Text.Replace("\n", "\r"));
 				Assert.True(TestAlbum.Get<ToolBar>(form, "ToolBar22").Enabled);
-				Click(form, "ToolBar22");
+				Press(form, "ToolBar22");
 				Assert.Contains("saved to the database", Status(form));
 				Assert.False(TestAlbum.Get<ToolBar>(form, "ToolBar22").Enabled);
 				Assert.True(File.Exists(Path.Combine(album.Dir, "data", "beach.jpg")));
@@ -112,7 +102,7 @@ namespace WindowsApplication1.Tests
 				Check(form, "RadioButton36");
 				DoubleClick(form, "TreeView1", "hill.jpg");
 				Assert.Equal("Loading picture, press the 'Cancel' button to abort.", Status(form));
-				Click(form, "ToolBar22");
+				Press(form, "ToolBar22");
 				Assert.Contains("Pic# 2 at the pag# 1. hill.jpg saved", Status(form));
 				Assert.False(File.Exists(Path.Combine(dir, "hill.jpg")));
 				Assert.True(File.Exists(Path.Combine(album.Dir, "hill.jpg")));
@@ -138,7 +128,7 @@ namespace WindowsApplication1.Tests
 				Picture(Path.Combine(dir, "beach.jpg"));
 				Browse(form, dir);
 				DoubleClick(form, "TreeView1", "beach.jpg");
-				Click(form, "ToolBar22");
+				Press(form, "ToolBar22");
 
 				DoubleClick(form, "TreeView1", "beach.jpg");
 				Assert.Equal("Picture / Multimedia files already loaded.", Status(form));
@@ -164,12 +154,12 @@ namespace WindowsApplication1.Tests
 				File.WriteAllText(Path.Combine(dir, "p3.txt"), "At the lake");
 				Browse(form, dir);
 
-				Click(form, "ToolBar23");
-				Click(form, "ToolBar21");
+				Press(form, "ToolBar23");
+				Press(form, "ToolBar21");
 				Assert.Equal("File loading stopped.", Status(form));
 				Assert.Empty(Rows());
 
-				Click(form, "ToolBar21");
+				Press(form, "ToolBar21");
 				List<object[]> rows = Rows();
 				Assert.Equal(8, rows.Count);
 				Assert.Equal(new object[] { 1, 1, 1, 1, 1, 1, 2, 2 }, rows.Select(r => r[1]));
@@ -178,7 +168,7 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(8, Directory.GetFiles(Path.Combine(album.Dir, "data"), "*.jpg").Length);
 				Assert.Equal("2", TestAlbum.Get<Label>(form, "Label63").Text.Trim());
 
-				Click(form, "ToolBar21");
+				Press(form, "ToolBar21");
 				Assert.Equal(8, Rows().Count);
 				Assert.Equal(8, File.ReadAllLines(Path.Combine(album.Dir, "Album load errors.log")).Length);
 			}
@@ -214,12 +204,12 @@ namespace WindowsApplication1.Tests
 				Picture(Path.Combine(dir, "m.jpg"));
 				Picture(Path.Combine(dir, "n.jpg"));
 				Browse(form, dir);
-				Click(form, "ToolBar21");
+				Press(form, "ToolBar21");
 				string data = Path.Combine(album.Dir, "data");
 				File.WriteAllText(Path.Combine(data, "m.avi"), "movie");
 				File.WriteAllText(Path.Combine(data, "n.txt"), "Later note");
 
-				Click(form, "ToolBar24");
+				Press(form, "ToolBar24");
 				Assert.Equal("Update pictures completed on 2 records.", Status(form));
 				List<object[]> rows = Rows();
 				Assert.Equal("m.avi", rows[0][3]);

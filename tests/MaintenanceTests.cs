@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using album::System.Data.OleDb;
 using Xunit;
+using static WindowsApplication1.Tests.TestAlbum;
 
 namespace WindowsApplication1.Tests
 {
@@ -28,7 +29,7 @@ namespace WindowsApplication1.Tests
 						g.Clear(Color.FromArgb(n * 30, 255 - n * 30, 128));
 					picture.Save(DataFile(album, files[n - 1]), files[n - 1].EndsWith(".jpg") ? ImageFormat.Jpeg : ImageFormat.Bmp);
 				}
-				Db("INSERT INTO albumtable (numpic, numpage, picfile, notes17, addnote, refer17, operdata, opermodif) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", n, (n + 5) / 6, files[n - 1], "notes " + n, "add " + n, "ref " + n, DateTime.Now, DateTime.Now);
+				Sql("INSERT INTO albumtable (numpic, numpage, picfile, notes17, addnote, refer17, operdata, opermodif) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", n, (n + 5) / 6, files[n - 1], "notes " + n, "add " + n, "ref " + n, DateTime.Now, DateTime.Now);
 			}
 			album.OpenInForm();
 			return album;
@@ -37,22 +38,6 @@ namespace WindowsApplication1.Tests
 		static string DataFile(TestAlbum album, string name)
 		{
 			return Path.Combine(album.Dir, "data", name);
-		}
-
-		static object Db(string sql, params object[] values)
-		{
-			Module1.myConnection.Open();
-			try
-			{
-				var command = new OleDbCommand(sql, Module1.myConnection);
-				foreach (object value in values)
-					command.Parameters.AddWithValue("?", value);
-				return command.ExecuteScalar();
-			}
-			finally
-			{
-				Module1.myConnection.Close();
-			}
 		}
 
 		/// <summary>"numpic/numpage picfile" of every record, in picture order.</summary>
@@ -94,21 +79,10 @@ namespace WindowsApplication1.Tests
 				((RadioButton)control).Checked = true;
 		}
 
-		static void DoubleClickRow(TestAlbum album, string grid, int row)
-		{
-			Ctl<DataGrid>(album, grid).CurrentRowIndex = row;
-			TestAlbum.Call(album.Form, grid + "_DoubleClick", Ctl<DataGrid>(album, grid), EventArgs.Empty);
-		}
-
-		static string Status(TestAlbum album)
-		{
-			return Ctl<StatusBar>(album, "StatusBar1").Panels[0].Text;
-		}
-
 		static void Movie(TestAlbum album, int numpic, string name)
 		{
 			File.WriteAllText(DataFile(album, name), "movie");
-			Db("UPDATE albumtable SET movfile=? WHERE numpic=?", name, numpic);
+			Sql("UPDATE albumtable SET movfile=? WHERE numpic=?", name, numpic);
 		}
 
 		[Fact]
@@ -141,27 +115,27 @@ namespace WindowsApplication1.Tests
 			using (var album = Album("one.bmp", "two.bmp"))
 			{
 				Movie(album, 2, "two.avi");
-				Db("UPDATE albumtable SET opermilsec=? WHERE numpic=?", "BKM", 2);
+				Sql("UPDATE albumtable SET opermilsec=? WHERE numpic=?", "BKM", 2);
 				Show(album, "TabPage41");
 				Click(album, "Button15");
-				DoubleClickRow(album, "DataGrid4", 1);
+				DoubleClickRow(album.Form, "DataGrid4", 1);
 				Assert.Equal("two", Ctl<TextBox>(album, "TextBox8").Text);
 				Assert.Equal("bmp", Ctl<TextBox>(album, "TextBox9").Text);
 				Ctl<TextBox>(album, "TextBox8").Text = "renamed";
 				Click(album, "Button14");
 
-				Assert.Equal("Picture & Multimedia files renamed.", Status(album));
+				Assert.Equal("Picture & Multimedia files renamed.", Status(album.Form));
 				Assert.Equal("1/1 one.bmp, 2/1 renamed.bmp", Listing());
-				Assert.Equal("renamed.avi", Db("SELECT movfile FROM albumtable WHERE numpic=?", 2));
-				Assert.Equal("BKM", Db("SELECT opermilsec FROM albumtable WHERE numpic=?", 2));
+				Assert.Equal("renamed.avi", Sql("SELECT movfile FROM albumtable WHERE numpic=?", 2));
+				Assert.Equal("BKM", Sql("SELECT opermilsec FROM albumtable WHERE numpic=?", 2));
 				Assert.True(File.Exists(DataFile(album, "renamed.bmp")) && File.Exists(DataFile(album, "renamed.avi")));
 				Assert.False(File.Exists(DataFile(album, "two.bmp")) || File.Exists(DataFile(album, "two.avi")));
 
 				Click(album, "Button15");
-				DoubleClickRow(album, "DataGrid4", 0);
+				DoubleClickRow(album.Form, "DataGrid4", 0);
 				Ctl<TextBox>(album, "TextBox8").Text = "renamed";
 				Click(album, "Button14");
-				Assert.Equal("A picture file with the same name was found in the data directory.", Status(album));
+				Assert.Equal("A picture file with the same name was found in the data directory.", Status(album.Form));
 				Assert.Equal("1/1 one.bmp, 2/1 renamed.bmp", Listing());
 				Assert.True(File.Exists(DataFile(album, "one.bmp")));
 			}
@@ -175,20 +149,20 @@ namespace WindowsApplication1.Tests
 				Show(album, "TabPage41");
 				Click(album, "Button15");
 				Check(album, "RadioButton27");
-				DoubleClickRow(album, "DataGrid4", 0);
-				DoubleClickRow(album, "DataGrid4", 2);
-				Assert.Equal("Exchanged.", Status(album));
+				DoubleClickRow(album.Form, "DataGrid4", 0);
+				DoubleClickRow(album.Form, "DataGrid4", 2);
+				Assert.Equal("Exchanged.", Status(album.Form));
 				Assert.Equal("1/1 c.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
 
 				// the last to the second place, then the first to the fourth
 				Check(album, "RadioButton28");
-				DoubleClickRow(album, "DataGrid4", 6);
-				DoubleClickRow(album, "DataGrid4", 1);
-				Assert.Equal("Inserted.", Status(album));
+				DoubleClickRow(album.Form, "DataGrid4", 6);
+				DoubleClickRow(album.Form, "DataGrid4", 1);
+				Assert.Equal("Inserted.", Status(album.Form));
 				Assert.Equal("1/1 c.bmp, 2/1 g.bmp, 3/1 b.bmp, 4/1 a.bmp, 5/1 d.bmp, 6/1 e.bmp, 7/2 f.bmp", Listing());
 				Check(album, "RadioButton28");
-				DoubleClickRow(album, "DataGrid4", 0);
-				DoubleClickRow(album, "DataGrid4", 3);
+				DoubleClickRow(album.Form, "DataGrid4", 0);
+				DoubleClickRow(album.Form, "DataGrid4", 3);
 				Assert.Equal("1/1 g.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 c.bmp, 5/1 d.bmp, 6/1 e.bmp, 7/2 f.bmp", Listing());
 			}
 		}
@@ -207,8 +181,8 @@ namespace WindowsApplication1.Tests
 					Click(album, "Button15");
 					Check(album, "CheckBox6");
 					Check(album, "RadioButton30");
-					DoubleClickRow(album, "DataGrid4", 1);
-					Assert.Equal("Picture deleted.", Status(album));
+					DoubleClickRow(album.Form, "DataGrid4", 1);
+					Assert.Equal("Picture deleted.", Status(album.Form));
 					Assert.Equal("1/1 a.bmp, 2/1 c.bmp, 3/1 d.bmp, 4/1 e.bmp, 5/1 f.bmp, 6/1 g.bmp, 7/2 h.bmp", Listing());
 					Assert.False(File.Exists(DataFile(album, "b.bmp")));
 					Assert.True(File.Exists(Path.Combine(home, "Trash", "files", "b.bmp")));
@@ -217,8 +191,8 @@ namespace WindowsApplication1.Tests
 					// without the trash: the first page, files and all
 					Ctl<CheckBox>(album, "CheckBox6").Checked = false;
 					Check(album, "RadioButton29");
-					DoubleClickRow(album, "DataGrid4", 0);
-					Assert.Equal("Page deleted.", Status(album));
+					DoubleClickRow(album.Form, "DataGrid4", 0);
+					Assert.Equal("Page deleted.", Status(album.Form));
 					Assert.Equal("1/1 h.bmp", Listing());
 					Assert.False(File.Exists(DataFile(album, "a.bmp")) || File.Exists(Path.Combine(home, "Trash", "files", "a.bmp")));
 					Assert.True(File.Exists(DataFile(album, "h.bmp")));
@@ -256,19 +230,19 @@ namespace WindowsApplication1.Tests
 			{
 				Show(album, "TabPage39");
 				Click(album, "Button8");
-				DoubleClickRow(album, "DataGrid3", 1);
+				DoubleClickRow(album.Form, "DataGrid3", 1);
 				Click(album, "Button7");
-				Assert.Equal(1, Convert.ToInt32(Db("SELECT inoutpic FROM albumtable WHERE numpic=?", 2)));
-				Assert.Equal("b.bmp", Db("SELECT picfile FROM albumtable WHERE numpic=?", 2));
-				var kept = (byte[])Db("SELECT dbpic FROM albumtable WHERE numpic=?", 2);
+				Assert.Equal(1, Convert.ToInt32(Sql("SELECT inoutpic FROM albumtable WHERE numpic=?", 2)));
+				Assert.Equal("b.bmp", Sql("SELECT picfile FROM albumtable WHERE numpic=?", 2));
+				var kept = (byte[])Sql("SELECT dbpic FROM albumtable WHERE numpic=?", 2);
 				using (var picture = Image.FromStream(new MemoryStream(kept)))
 					Assert.Equal(new Size(40, 30), picture.Size);
 
 				Click(album, "Button8");
 				Assert.Equal("In", Ctl<DataGrid>(album, "DataGrid3")[1, 3]);
-				DoubleClickRow(album, "DataGrid3", 1);
+				DoubleClickRow(album.Form, "DataGrid3", 1);
 				Click(album, "Button7");
-				Assert.Equal(DBNull.Value, Db("SELECT inoutpic FROM albumtable WHERE numpic=?", 2));
+				Assert.Equal(DBNull.Value, Sql("SELECT inoutpic FROM albumtable WHERE numpic=?", 2));
 				Assert.Equal(kept, File.ReadAllBytes(DataFile(album, "b.bmp")));
 				Assert.False(File.Exists(Path.Combine(album.Dir, "b.bmp")));
 			}
@@ -323,7 +297,7 @@ namespace WindowsApplication1.Tests
 				Click(album, "Button5");
 				timer.Dispose();
 
-				Assert.Equal("File created.", Status(album));
+				Assert.Equal("File created.", Status(album.Form));
 				string[] lines = File.ReadAllLines(Path.Combine(album.Dir, "allRecords.txt"));
 				Assert.Equal(2, lines.Length);
 				Assert.StartsWith("1\t1\t", lines[0]);

@@ -77,23 +77,9 @@ namespace WindowsApplication1.Tests
 			return Get<Control>(form, control).Text;
 		}
 
-		private static object Scalar(string sql)
-		{
-			Module1.myConnection.Open();
-			try
-			{
-				return new OleDbCommand(sql, Module1.myConnection).ExecuteScalar();
-			}
-			finally
-			{
-				Module1.myConnection.Close();
-			}
-		}
-
 		private static void Button(Form1 form, string toolBar, int index)
 		{
-			ToolBar bar = Get<ToolBar>(form, toolBar);
-			Call(form, toolBar + "_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[index]));
+			Press(form, toolBar, index);
 			Settle(form);
 		}
 
@@ -213,7 +199,7 @@ namespace WindowsApplication1.Tests
 				{
 					Get<TextBox>(form, "TextBox7").Text = number;
 					Button(form, "ToolBar4", 0);
-					Assert.Equal("Enter a valid number between  1 and 2", Get<StatusBar>(form, "StatusBar1").Panels[0].Text);
+					Assert.Equal("Enter a valid number between  1 and 2", Status(form));
 					Assert.Equal("1", Text(form, "Label4"));
 				}
 				Get<TextBox>(form, "TextBox7").Text = "2";
@@ -234,15 +220,15 @@ namespace WindowsApplication1.Tests
 				Label number = Get<Label>(form, "Label8"), swatch = Get<Label>(form, "Label115");
 
 				Call(form, "Label4_Click", number, EventArgs.Empty);
-				Assert.Equal("BKM", Scalar("select opermilsec from albumtable where numpic=2"));
-				Assert.Equal("red", Scalar("select bkmtype from albumtable where numpic=2"));
+				Assert.Equal("BKM", Sql("select opermilsec from albumtable where numpic=2"));
+				Assert.Equal("red", Sql("select bkmtype from albumtable where numpic=2"));
 				Assert.Equal(colours.BackColor, swatch.BackColor);
 				Call(form, "Label114_Click", swatch, EventArgs.Empty);
-				Assert.Equal("Red", Get<StatusBar>(form, "StatusBar1").Panels[0].Text);
+				Assert.Equal("Red", Status(form));
 				Assert.Equal(2, Get<ComboBox>(form, "ComboBox3").Items.Count);
 
 				Call(form, "Label4_Click", number, EventArgs.Empty);
-				Assert.Equal(DBNull.Value, Scalar("select opermilsec from albumtable where numpic=2"));
+				Assert.Equal(DBNull.Value, Sql("select opermilsec from albumtable where numpic=2"));
 				Assert.Equal(Color.LavenderBlush, swatch.BackColor);
 				Assert.Single(Get<ComboBox>(form, "ComboBox3").Items);
 			}
@@ -302,7 +288,7 @@ namespace WindowsApplication1.Tests
 
 				Assert.Equal("notes 3", shown);
 
-				Assert.Equal("new notes", Scalar("select notes17 from albumtable where numpic=3"));
+				Assert.Equal("new notes", Sql("select notes17 from albumtable where numpic=3"));
 				Assert.Equal("new notes", Text(form, "RichTextBox5"));
 				Assert.Equal("new ref", Text(form, "TextBox14"));
 				Assert.False(Module1.chkUpdWin);
@@ -317,11 +303,11 @@ namespace WindowsApplication1.Tests
 				Module1.Picture_Number = 1;
 				Form3 notes = new Form3();
 				notes.Show();
-				Scalar("update albumtable set notes17='changed elsewhere' where numpic=1");
+				Sql("update albumtable set notes17='changed elsewhere' where numpic=1");
 				notes.RichTextBox1.Text = "mine";
 				notes.Button1.PerformClick();
 				Assert.True(Module1.BigOK);
-				Assert.Equal("changed elsewhere", Scalar("select notes17 from albumtable where numpic=1"));
+				Assert.Equal("changed elsewhere", Sql("select notes17 from albumtable where numpic=1"));
 
 				Module1.BigOK = false;
 				Module1.Picture_Number = 2;
@@ -338,7 +324,7 @@ namespace WindowsApplication1.Tests
 				Assert.True(Module1.BigOK);
 				holder.Transaction.Commit();
 				other.Close();
-				Assert.Equal("notes 2", Scalar("select notes17 from albumtable where numpic=2"));
+				Assert.Equal("notes 2", Sql("select notes17 from albumtable where numpic=2"));
 				Module1.BigOK = false;
 			}
 		}

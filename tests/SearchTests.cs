@@ -1,4 +1,3 @@
-extern alias album;
 using System;
 using System.Data;
 using System.Drawing;
@@ -6,8 +5,8 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using album::System.Data.OleDb;
 using Xunit;
+using static WindowsApplication1.Tests.TestAlbum;
 
 namespace WindowsApplication1.Tests
 {
@@ -50,32 +49,11 @@ namespace WindowsApplication1.Tests
 				numpic, numpage, picfile, inside ? (object)picture : DBNull.Value, inside ? (object)1 : DBNull.Value, notes, addnote, refer, DateTime.Now, DateTime.Now);
 		}
 
-		private static void Sql(string text, params object[] values)
-		{
-			Module1.myConnection.Open();
-			OleDbCommand command = Module1.myConnection.CreateCommand();
-			command.CommandText = text;
-			foreach (object value in values)
-				command.Parameters.Add(new OleDbParameter("?", value));
-			command.ExecuteNonQuery();
-			Module1.myConnection.Close();
-		}
-
-		private static T Get<T>(Form1 form, string name) { return TestAlbum.Get<T>(form, name); }
-
-		private static void Press(Form1 form, string toolBar)
-		{
-			ToolBar bar = Get<ToolBar>(form, toolBar);
-			TestAlbum.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
-		}
-
 		private static void Click(Form1 form, string control) { TestAlbum.Call(Get<Control>(form, control), "OnClick", EventArgs.Empty); }
 
 		private static void PressEnter(Form1 form, string textBox) { TestAlbum.Call(Get<TextBox>(form, textBox), "OnKeyPress", new KeyPressEventArgs('\r')); }
 
 		private static void Check(Form1 form, string radioButton) { Get<RadioButton>(form, radioButton).Checked = true; }
-
-		private static string Status(Form1 form) { return Get<StatusBar>(form, "StatusBar1").Panels[0].Text; }
 
 		private static DataTable Shown(Form1 form, string grid)
 		{
@@ -86,13 +64,6 @@ namespace WindowsApplication1.Tests
 		private static string[] Files(Form1 form)
 		{
 			return Shown(form, "DataGrid1").Rows.Cast<DataRow>().Select(row => (string)row["picfile"]).ToArray();
-		}
-
-		private static void DoubleClickRow(Form1 form, string grid, int row)
-		{
-			DataGrid dataGrid = Get<DataGrid>(form, grid);
-			dataGrid.CurrentRowIndex = row;
-			TestAlbum.Call(dataGrid, "OnDoubleClick", EventArgs.Empty);
 		}
 
 		[Fact]

@@ -98,6 +98,44 @@ namespace WindowsApplication1.Tests
 				target.GetType().GetProperty(name, Any).SetValue(target, value, null);
 		}
 
+		/// <summary>Runs SQL on this album with values bound by position; gives the first column of the first row.</summary>
+		public static object Sql(string sql, params object[] values)
+		{
+			Module1.myConnection.Open();
+			try
+			{
+				OleDbCommand command = new OleDbCommand(sql, Module1.myConnection);
+				foreach (object value in values)
+					command.Parameters.AddWithValue("?", value);
+				return command.ExecuteScalar();
+			}
+			finally
+			{
+				Module1.myConnection.Close();
+			}
+		}
+
+		/// <summary>The status bar's message panel.</summary>
+		public static string Status(Form1 form)
+		{
+			return Get<System.Windows.Forms.StatusBar>(form, "StatusBar1").Panels[0].Text;
+		}
+
+		/// <summary>A click on a toolbar's button, through the toolbar's ButtonClick event.</summary>
+		public static void Press(Form1 form, string toolBar, int index = 0)
+		{
+			System.Windows.Forms.ToolBar bar = Get<System.Windows.Forms.ToolBar>(form, toolBar);
+			Call(bar, "OnButtonClick", new System.Windows.Forms.ToolBarButtonClickEventArgs(bar.Buttons[index]));
+		}
+
+		/// <summary>A double-click on a grid's row, through the grid's DoubleClick event.</summary>
+		public static void DoubleClickRow(Form1 form, string grid, int row)
+		{
+			System.Windows.Forms.DataGrid dataGrid = Get<System.Windows.Forms.DataGrid>(form, grid);
+			dataGrid.CurrentRowIndex = row;
+			Call(dataGrid, "OnDoubleClick", EventArgs.Empty);
+		}
+
 		/// <summary>Calls a method by name and number of arguments; its own exception comes out as thrown.</summary>
 		public static object Call(object target, string name, params object[] args)
 		{
