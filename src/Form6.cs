@@ -80,17 +80,8 @@ namespace WindowsApplication1
 			Module1.orig_frmzoom_Slider1_Width = TrackBar1.Width;
 			Module1.orig_frmzoom_Slider1_Top = TrackBar1.Top;
 
-			string mycnn;
-			if (!string.IsNullOrEmpty(Module1.dbpasswd))
-			{
-				mycnn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Module1.DBdir + Module1.DBfile + ";Jet OLEDB:Database Locking Mode=1;Jet OLEDB:Database Password = " + Module1.dbpasswd;
-			}
-			else
-			{
-				mycnn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Module1.DBdir + Module1.DBfile + ";Jet OLEDB:Database Locking Mode=1";
-			}
-
-			OleDbConnection secondConnection = new OleDbConnection(mycnn);
+			// its own connection to the open album (open_db's connection string), so several viewers may be open
+			OleDbConnection secondConnection = new OleDbConnection(Module1.strCnn);
 			secondConnection.Open();
 			OleDbCommand mySecondCommand = new OleDbCommand("select picfile, inoutpic, dbpic from albumtable where numpic=?", secondConnection);
 			mySecondCommand.Parameters.AddWithValue("?", (int) Math.Round(Module1.Picture_Number));
