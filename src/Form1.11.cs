@@ -48,7 +48,9 @@ namespace WindowsApplication1
                 PictureBox7.Image = null;
             }
             // clearing the data bindings of the grids
+            Module1.UnSelectRows(DataGrid1);
             DataGrid1.SetDataBinding(null, null);
+            Module1.UnSelectRows(DataGrid3);
             DataGrid3.SetDataBinding(null, null);
 
             // resetting the movie picture
@@ -104,6 +106,7 @@ namespace WindowsApplication1
             // checking if no records were found
             if (ds.Tables[0].Rows.Count == 0)
             {
+                Module1.UnSelectRows(DataGrid4);
                 DataGrid4.SetDataBinding(null, null);
                 StatusBar1.Panels[0].Text = "No records found.";
                 return;
@@ -302,6 +305,7 @@ namespace WindowsApplication1
                     {
                     }
                     DataSet_Grid.Tables.Add(dt2);
+                    Module1.UnSelectRows(DataGrid4);
                     DataGrid4.SetDataBinding(DataSet_Grid, "ListTable");
                 }
                 else
@@ -315,6 +319,7 @@ namespace WindowsApplication1
                     {
                     }
                     DataSet_Grid.Tables.Add(dt2);
+                    Module1.UnSelectRows(DataGrid2);
                     DataGrid2.SetDataBinding(DataSet_Grid, "ListTable");
                 }
             }

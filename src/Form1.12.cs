@@ -193,13 +193,15 @@ namespace WindowsApplication1
 
                 if (MenuItem30.Checked)
                 {
-                    File.Move(Module1.DBdataDir + DataGrid4[DataGrid4.CurrentRowIndex, 6], Module1.DBdataDir + TextBox8.Text + "." + TextBox9.Text);
+                    if (Operators.ConditionalCompareObjectEqual(DataGrid4[DataGrid4.CurrentRowIndex, 5], "Out", false))
+                        File.Move(Module1.DBdataDir + DataGrid4[DataGrid4.CurrentRowIndex, 6], Module1.DBdataDir + TextBox8.Text + "." + TextBox9.Text);
                     if (Operators.ConditionalCompareObjectNotEqual(DataGrid4[DataGrid4.CurrentRowIndex, 4], "Nothing", false))
                         File.Move(Module1.DBdataDir + OldMovie, Module1.DBdataDir + NewMovie);
                 }
                 else
                 {
-                    File.Move(Module1.DBdataDir + DataGrid4[DataGrid4.CurrentRowIndex, 4], Module1.DBdataDir + TextBox8.Text + "." + TextBox9.Text);
+                    if (Operators.ConditionalCompareObjectEqual(DataGrid4[DataGrid4.CurrentRowIndex, 3], "Out", false))
+                        File.Move(Module1.DBdataDir + DataGrid4[DataGrid4.CurrentRowIndex, 4], Module1.DBdataDir + TextBox8.Text + "." + TextBox9.Text);
                     if (Operators.ConditionalCompareObjectNotEqual(DataGrid4[DataGrid4.CurrentRowIndex, 2], "Nothing", false))
                         File.Move(Module1.DBdataDir + OldMovie, Module1.DBdataDir + NewMovie);
                 }
@@ -386,7 +388,7 @@ namespace WindowsApplication1
                 OleDbDataReader myReader = myCommand.ExecuteReader();
                 myReader.Read();
                 byte[] b = (byte[])(myReader["dbpic"]);
-                strFileName = Module1.DBdataDir + Path.GetFileNameWithoutExtension(Conversions.ToString(myReader[0])) + ".bmp";
+                strFileName = Module1.DBdataDir + Conversions.ToString(myReader[0]);
                 var Stream2 = File.Create(strFileName);
                 Stream2.Write(b, 0, b.Length);
                 Stream2.Flush();

@@ -216,7 +216,8 @@ public partial class Form1 : System.Windows.Forms.Form
 
         private void TrackBar1_MouseWheel(object sender, MouseEventArgs e)
         {
-            scroll_page();
+            // Mono's TrackBar moves after this handler: load the page it ends on.
+            BeginInvoke(new MethodInvoker(scroll_page));
         }
         private void TrackBar1_MouseUp(object sender, MouseEventArgs e)
         {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Data.OleDb;
@@ -193,7 +194,7 @@ namespace WindowsApplication1
 			try
 			{
 				star = "";
-				foreach (var mediaFile in Directory.GetFiles(Module1.DBdir))
+				foreach (var mediaFile in Directory.GetFiles(Module1.DBdir).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
 				{
 					fh = mediaFile;
 					if (Strings.InStr(".gif .bmp .jpg .png .tif .emf .wmf .rle .ico .tiff .jpeg .exif", Strings.LCase(Path.GetExtension(fh)), CompareMethod.Binary) != 0)
@@ -381,7 +382,7 @@ namespace WindowsApplication1
 							if (RadioButton13.Checked)
 							{
 								File.Copy(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, false);
-								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0))
+								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
 									File.Copy(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
 								}
@@ -393,7 +394,7 @@ namespace WindowsApplication1
 							if (RadioButton14.Checked)
 							{
 								File.Move(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName);
-								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0))
+								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
 									File.Move(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
 								}

@@ -162,7 +162,7 @@ namespace WindowsApplication1
             TreeView1.Nodes.Clear();
             TreeView2.Nodes.Clear();
             System.Windows.Forms.TreeNode nodNew;
-            foreach (string strFile_loopVariable in System.IO.Directory.GetFiles(strPath))
+            foreach (string strFile_loopVariable in System.IO.Directory.GetFiles(strPath).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
             {
                 strFile = strFile_loopVariable;
                 nodNew = nod.Nodes.Add(System.IO.Path.GetFileName(strFile));
@@ -201,7 +201,7 @@ namespace WindowsApplication1
             string strPath = nod.FullPath.Replace(@"/\", "/");
 
             System.Windows.Forms.TreeNode nodNew;
-            foreach (string strDir_loopVariable in System.IO.Directory.GetDirectories(strPath))
+            foreach (string strDir_loopVariable in System.IO.Directory.GetDirectories(strPath).OrderBy(d => d, StringComparer.OrdinalIgnoreCase))
             {
                 strDir = strDir_loopVariable;
                 nodNew = nod.Nodes.Add(System.IO.Path.GetFileName(strDir));

@@ -316,6 +316,7 @@ namespace WindowsApplication1
 				Module1.myConnection.Close();
 				if ((myDataSet.Tables[0].Rows.Count == 0))
 				{
+					Module1.UnSelectRows(DataGrid1);
 					DataGrid1.SetDataBinding(null, null);
 					StatusBar1.Panels[0].Text = "No records found.";
 					ToolBar5.Buttons[0].Enabled = true;
@@ -588,6 +589,7 @@ namespace WindowsApplication1
 					}
 
 					table5.Tables.Add(table6);
+					Module1.UnSelectRows(DataGrid1);
 					DataGrid1.SetDataBinding(table5, "PicRefTable");
 
 					// Numbers of records
@@ -625,6 +627,7 @@ namespace WindowsApplication1
 				Module1.myConnection.Close();
 				if ((myDataSet.Tables[0].Rows.Count == 0))
 				{
+					Module1.UnSelectRows(DataGrid1);
 					DataGrid1.SetDataBinding(null, null);
 					StatusBar1.Panels[0].Text = "No records found.";
 					ToolBar5.Buttons[0].Enabled = true;
@@ -930,6 +933,7 @@ namespace WindowsApplication1
 					}
 
 					table5.Tables.Add(table6);
+					Module1.UnSelectRows(DataGrid1);
 					DataGrid1.SetDataBinding(table5, "NoteAddNoteTable");
 
 					// Numbers of records

@@ -170,6 +170,7 @@ namespace WindowsApplication1
 				comboBox.DataSource = dataSet.Tables["albumtable"];
 				comboBox.DisplayMember = "bkmtype";
 				this.ComboBox6.Text = "";
+				this.ComboBox6.SelectedIndex = -1;
 				if (checked(dataSet.Tables[0].Rows.Count) == 0)
 				{
 					this.StatusBar1.Panels[0].Text = "No records found.";
@@ -216,6 +217,7 @@ namespace WindowsApplication1
 			Module1.myConnection.Close();
 			if (checked(dataSet.Tables[0].Rows.Count) == 0)
 			{
+				Module1.UnSelectRows(this.DataGrid5);
 				this.DataGrid5.SetDataBinding(null, null);
 				this.StatusBar1.Panels[0].Text = "No records found.";
 				return;
@@ -368,6 +370,7 @@ namespace WindowsApplication1
 				{
 					dataTable = (DataTable)array[0];
 				}
+				Module1.UnSelectRows(this.DataGrid5);
 				this.DataGrid5.SetDataBinding(RuntimeHelpers.GetObjectValue(value), "ListTable");
 			}
 			dataTable.Dispose();
@@ -422,6 +425,7 @@ namespace WindowsApplication1
 			this.ComboBox6.DisplayMember = null;
 			this.ComboBox6.BackColor = Color.LavenderBlush;
 			this.ComboBox6.ForeColor = Color.Black;
+			Module1.UnSelectRows(this.DataGrid5);
 			this.DataGrid5.SetDataBinding(null, null);
 		}
 

@@ -171,6 +171,7 @@ namespace WindowsApplication1
 					TabControl1.TabPages[1].Enabled = false;
 					TabControl1.TabPages[2].Enabled = false;
 					TabControl1.TabPages[3].Enabled = false;
+					Module1.start_comline = false;
 					return;
 				}
 				if (!Module1.DBro) {

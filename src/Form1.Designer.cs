@@ -4613,6 +4613,7 @@ namespace WindowsApplication1
             Module1.myConnection.Close();
             if (ds.Tables[0].Rows.Count == 0)
             {
+                Module1.UnSelectRows(DataGrid3);
                 DataGrid3.SetDataBinding(null, null);
                 StatusBar1.Panels[0].Text = "No records found.";
                 Button8.Enabled = true;
@@ -4752,6 +4753,7 @@ namespace WindowsApplication1
                 }
                 ((DataSet)mydataset).Tables.Add(MyDataTable);
 
+                Module1.UnSelectRows(DataGrid3);
                 DataGrid3.SetDataBinding(RuntimeHelpers.GetObjectValue(mydataset), "InOutTable");
             }
 

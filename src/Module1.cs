@@ -47,6 +47,14 @@ namespace WindowsApplication1
 			return tmpNodeCount;
 		}
 		
+		// Mono's DataGrid keeps its selected rows through SetDataBinding: unselect them while they are bound.
+		public static void UnSelectRows(DataGrid the_datagrid)
+		{
+			if (the_datagrid.DataSource != null)
+				for (int row = the_datagrid.BindingContext[the_datagrid.DataSource, the_datagrid.DataMember].Count - 1; row >= 0; row--)
+					the_datagrid.UnSelect(row);
+		}
+		
 		/// <summary>
 		/// The shared myConnection must be closed on entry, because Open on an open connection
 		/// throws. It is closed again before returning.

@@ -163,6 +163,7 @@ namespace WindowsApplication1.Tests
 				List<object[]> rows = Rows();
 				Assert.Equal(8, rows.Count);
 				Assert.Equal(new object[] { 1, 1, 1, 1, 1, 1, 2, 2 }, rows.Select(r => r[1]));
+				Assert.Equal(Enumerable.Range(1, 8).Select(n => "p" + n + ".jpg"), rows.Select(r => r[2]));
 				Assert.Contains("At the lake", (string)rows.Single(r => (string)r[2] == "p3.jpg")[6]);
 				Assert.All(rows, r => Assert.IsType<DBNull>(r[3]));
 				Assert.Equal(8, Directory.GetFiles(Path.Combine(album.Dir, "data"), "*.jpg").Length);
@@ -183,11 +184,14 @@ namespace WindowsApplication1.Tests
 				Picture(Path.Combine(album.Dir, "x.jpg"));
 				Picture(Path.Combine(album.Dir, "y.jpg"));
 				File.WriteAllText(Path.Combine(album.Dir, "1 x.jpg notes.txt"), "Exported note");
+				File.WriteAllText(Path.Combine(album.Dir, "y.mpg"), "movie");
 
 				TestAlbum.Call(form, "Button21_Click", null, EventArgs.Empty);
 				Assert.Equal(" 2 picture(s) loaded. No Errors found.", Status(form));
 				List<object[]> rows = Rows();
-				Assert.Equal(new[] { "x.jpg", "y.jpg" }, rows.Select(r => (string)r[2]).OrderBy(f => f));
+				Assert.Equal(new[] { "x.jpg", "y.jpg" }, rows.Select(r => (string)r[2]));
+				Assert.Equal("y.mpg", rows[1][3]);
+				Assert.True(File.Exists(Path.Combine(album.Dir, "data", "y.mpg")));
 				Assert.Equal("Exported note\r\n", rows.Single(r => (string)r[2] == "x.jpg")[6]);
 				Assert.Equal("y", rows.Single(r => (string)r[2] == "y.jpg")[6]);
 				Assert.True(File.Exists(Path.Combine(album.Dir, "data", "y.jpg")));

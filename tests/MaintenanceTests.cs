@@ -138,6 +138,16 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("A picture file with the same name was found in the data directory.", Status(album.Form));
 				Assert.Equal("1/1 one.bmp, 2/1 renamed.bmp", Listing());
 				Assert.True(File.Exists(DataFile(album, "one.bmp")));
+
+				// a picture kept in the album has no file in data\ to rename
+				Sql("UPDATE albumtable SET inoutpic=1, dbpic=? WHERE numpic=1", File.ReadAllBytes(DataFile(album, "one.bmp")));
+				File.Delete(DataFile(album, "one.bmp"));
+				Click(album, "Button15");
+				DoubleClickRow(album.Form, "DataGrid4", 0);
+				Ctl<TextBox>(album, "TextBox8").Text = "first";
+				Click(album, "Button14");
+				Assert.Equal("Picture renamed.", Status(album.Form));
+				Assert.Equal("1/1 first.bmp, 2/1 renamed.bmp", Listing());
 			}
 		}
 
@@ -226,8 +236,11 @@ namespace WindowsApplication1.Tests
 		[Fact]
 		public void PictureIsPutIntoTheAlbumAndWrittenOutToTheDataFolder()
 		{
-			using (var album = Album("a.bmp", "b.jpg"))
+			using (var album = Album("a.jpg", "b.jpg"))
 			{
+				// a.jpg is kept in the album under its own name, as loading a picture into the album leaves it
+				Sql("UPDATE albumtable SET inoutpic=1, dbpic=? WHERE numpic=1", File.ReadAllBytes(DataFile(album, "a.jpg")));
+				File.Delete(DataFile(album, "a.jpg"));
 				Show(album, "TabPage39");
 				Click(album, "Button8");
 				DoubleClickRow(album.Form, "DataGrid3", 1);
@@ -245,6 +258,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(DBNull.Value, Sql("SELECT inoutpic FROM albumtable WHERE numpic=?", 2));
 				Assert.Equal(kept, File.ReadAllBytes(DataFile(album, "b.bmp")));
 				Assert.False(File.Exists(Path.Combine(album.Dir, "b.bmp")));
+
+				Click(album, "Button8");
+				DoubleClickRow(album.Form, "DataGrid3", 0);
+				Click(album, "Button7");
+				Assert.Equal("1/1 a.jpg, 2/1 b.bmp", Listing());
+				using (var written = Image.FromFile(DataFile(album, "a.jpg")))
+					Assert.Equal(new Size(40, 30), written.Size);
 			}
 		}
 
