@@ -85,6 +85,13 @@ namespace WindowsApplication1.Tests
 			Sql("UPDATE albumtable SET movfile=? WHERE numpic=?", name, numpic);
 		}
 
+		/// <summary>Keeps the picture in the album under its own name, as loading a picture into the album leaves it.</summary>
+		static void Kept(TestAlbum album, int numpic, string name)
+		{
+			Sql("UPDATE albumtable SET inoutpic=1, dbpic=? WHERE numpic=?", File.ReadAllBytes(DataFile(album, name)), numpic);
+			File.Delete(DataFile(album, name));
+		}
+
 		[Fact]
 		public void ListShowsTheRecordsInTheGridOfItsPage()
 		{
@@ -140,8 +147,7 @@ namespace WindowsApplication1.Tests
 				Assert.True(File.Exists(DataFile(album, "one.bmp")));
 
 				// a picture kept in the album has no file in data\ to rename
-				Sql("UPDATE albumtable SET inoutpic=1, dbpic=? WHERE numpic=1", File.ReadAllBytes(DataFile(album, "one.bmp")));
-				File.Delete(DataFile(album, "one.bmp"));
+				Kept(album, 1, "one.bmp");
 				Click(album, "Button15");
 				DoubleClickRow(album.Form, "DataGrid4", 0);
 				Ctl<TextBox>(album, "TextBox8").Text = "first";
@@ -238,9 +244,7 @@ namespace WindowsApplication1.Tests
 		{
 			using (var album = Album("a.jpg", "b.jpg"))
 			{
-				// a.jpg is kept in the album under its own name, as loading a picture into the album leaves it
-				Sql("UPDATE albumtable SET inoutpic=1, dbpic=? WHERE numpic=1", File.ReadAllBytes(DataFile(album, "a.jpg")));
-				File.Delete(DataFile(album, "a.jpg"));
+				Kept(album, 1, "a.jpg");
 				Show(album, "TabPage39");
 				Click(album, "Button8");
 				DoubleClickRow(album.Form, "DataGrid3", 1);
