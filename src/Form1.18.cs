@@ -339,11 +339,11 @@ namespace WindowsApplication1
 				if ((MenuItem30.Checked))
 				{
 					dataColumn = new System.Data.DataColumn();
-					dataColumn.DataType = myDataSet.Tables[0].Rows[0]["operdata"].GetType();
+					dataColumn.DataType = myDataSet.Tables[0].Columns["operdata"].DataType;
 					dataColumn.ColumnName = "operdata";
 					table6.Columns.Add(dataColumn);
 					dataColumn = new System.Data.DataColumn();
-					dataColumn.DataType = myDataSet.Tables[0].Rows[0]["opermodif"].GetType();
+					dataColumn.DataType = myDataSet.Tables[0].Columns["opermodif"].DataType;
 					dataColumn.ColumnName = "opermodif";
 					table6.Columns.Add(dataColumn);
 				}
@@ -651,11 +651,11 @@ namespace WindowsApplication1
 				if ((MenuItem30.Checked))
 				{
 					dataColumn = new System.Data.DataColumn();
-					dataColumn.DataType = myDataSet.Tables[0].Rows[0]["operdata"].GetType();
+					dataColumn.DataType = myDataSet.Tables[0].Columns["operdata"].DataType;
 					dataColumn.ColumnName = "operdata";
 					table6.Columns.Add(dataColumn);
 					dataColumn = new System.Data.DataColumn();
-					dataColumn.DataType = myDataSet.Tables[0].Rows[0]["opermodif"].GetType();
+					dataColumn.DataType = myDataSet.Tables[0].Columns["opermodif"].DataType;
 					dataColumn.ColumnName = "opermodif";
 					table6.Columns.Add(dataColumn);
 				}

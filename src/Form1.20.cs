@@ -236,11 +236,11 @@ namespace WindowsApplication1
 			if (this.MenuItem30.Checked)
 			{
 				DataColumn dataColumn3 = new DataColumn();
-				dataColumn3.DataType = dataSet.Tables[0].Rows[0][2].GetType();
+				dataColumn3.DataType = dataSet.Tables[0].Columns[2].DataType;
 				dataColumn3.ColumnName = "operdata";
 				dataTable.Columns.Add(dataColumn3);
 				DataColumn dataColumn4 = new DataColumn();
-				dataColumn4.DataType = dataSet.Tables[0].Rows[0][3].GetType();
+				dataColumn4.DataType = dataSet.Tables[0].Columns[3].DataType;
 				dataColumn4.ColumnName = "opermodif";
 				dataTable.Columns.Add(dataColumn4);
 			}

@@ -131,6 +131,12 @@ namespace WindowsApplication1.Tests
 				PressEnter(form, "TextBox1");
 				Assert.Equal("No records found.", Status(form));
 				Assert.Null(Get<DataGrid>(form, "DataGrid1").DataSource);
+
+				// the first found picture has no dates: the others still show theirs
+				Sql("UPDATE albumtable SET operdata=NULL, opermodif=NULL WHERE numpic=1");
+				Get<TextBox>(form, "TextBox1").Text = "beach";
+				PressEnter(form, "TextBox1");
+				Assert.IsType<DateTime>(Shown(form, "DataGrid1").Rows[1]["opermodif"]);
 			}
 		}
 
@@ -139,6 +145,8 @@ namespace WindowsApplication1.Tests
 		{
 			using (OpenAlbum(out Form1 form))
 			{
+				Sql("UPDATE albumtable SET operdata=NULL WHERE numpic=1");
+				Get<MenuItem>(form, "MenuItem30").PerformClick();
 				Get<TabControl>(form, "TabControl9").SelectedTab = Get<TabPage>(form, "TabPage20");
 				Get<TextBox>(form, "TextBox3").Text = "note";
 				PressEnter(form, "TextBox3");
@@ -182,6 +190,8 @@ namespace WindowsApplication1.Tests
 				Sql("UPDATE albumtable SET opermilsec='BKM', bkmtype='red' WHERE numpic IN (2, 7)");
 				Sql("UPDATE albumtable SET opermilsec='BKM', bkmtype='blue' WHERE numpic=3");
 				Sql("UPDATE albumtable SET opermilsec='BKM', bkmtype='my trip' WHERE numpic=5");
+				Sql("UPDATE albumtable SET operdata=NULL WHERE numpic=2");
+				Get<MenuItem>(form, "MenuItem30").PerformClick();
 				ComboBox types = Get<ComboBox>(form, "ComboBox6"), remove = Get<ComboBox>(form, "ComboBox5");
 				Press(form, "ToolBar16");
 				Assert.Equal(new[] { "blue", "my trip", "red" }, types.Items.Cast<DataRowView>().Select(row => (string)row["bkmtype"]));
