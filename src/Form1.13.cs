@@ -26,48 +26,118 @@ public partial class Form1 : System.Windows.Forms.Form
             double NewWidth = default, NewHeight = default, SR = default, PropWidth = default, PropHeight = default;
             object refSR, refPropWidth, refPropHeight, refNewWidth, refNewHeight;
 
-            OleDbCommand rs = new OleDbCommand("select numpic,numpage,movfile,picfile,notes17,refer17,addnote," + "inoutpic,dbpic" + Interaction.IIf(MenuItem30.Checked, ",operdata,opermodif", "") + " from albumtable where numpic=" + Conversion.Str(System.Math.Abs(selpicnum)) + " and numpage=" + Conversion.Str(System.Math.Abs(cur_pagenum)), Module1.myConnection);
-            rs.CommandTimeout = 30;
-            OleDbDataReader dr = rs.ExecuteReader();
-            dr.Read();
-            if (dr.HasRows)
+            try
             {
-                RichTextBox13.Clear();
-                RichTextBox13.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["notes17"]), "", dr["notes17"]));
-                TextBox4.Text = "";
-                TextBox4.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["refer17"]), "", dr["refer17"]));
-                RichTextBox14.Clear();
-                RichTextBox14.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["addnote"]), "", dr["addnote"]));
-                Label30.Text = "";
-                Label30.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["numpic"]), "", dr["numpic"]));
-                Label28.Text = "";
-                Label28.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["numpage"]), "", dr["numpage"]));
-                if (MenuItem30.Checked)
+                OleDbCommand rs = new OleDbCommand("select numpic,numpage,movfile,picfile,notes17,refer17,addnote," + "inoutpic,dbpic" + Interaction.IIf(MenuItem30.Checked, ",operdata,opermodif", "") + " from albumtable where numpic=" + Conversion.Str(System.Math.Abs(selpicnum)) + " and numpage=" + Conversion.Str(System.Math.Abs(cur_pagenum)), Module1.myConnection);
+                rs.CommandTimeout = 30;
+                OleDbDataReader dr = rs.ExecuteReader();
+                dr.Read();
+                if (dr.HasRows)
                 {
-                    Label53.Text = "";
-                    Label53.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["operdata"]), "", dr["operdata"]));
-                    Label37.Text = "";
-                    Label37.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["opermodif"]), "", dr["opermodif"]));
+                    RichTextBox13.Clear();
+                    RichTextBox13.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["notes17"]), "", dr["notes17"]));
+                    TextBox4.Text = "";
+                    TextBox4.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["refer17"]), "", dr["refer17"]));
+                    RichTextBox14.Clear();
+                    RichTextBox14.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["addnote"]), "", dr["addnote"]));
+                    Label30.Text = "";
+                    Label30.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["numpic"]), "", dr["numpic"]));
+                    Label28.Text = "";
+                    Label28.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["numpage"]), "", dr["numpage"]));
+                    if (MenuItem30.Checked)
+                    {
+                        Label53.Text = "";
+                        Label53.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["operdata"]), "", dr["operdata"]));
+                        Label37.Text = "";
+                        Label37.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["opermodif"]), "", dr["opermodif"]));
+                    }
+                    Label31.Text = "";
+                    Label31.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["inoutpic"]), "Outside", "Inside"));
+                    TextBox6.Text = "";
+                    TextBox6.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["movfile"]), "", dr["movfile"]));
+                    Label85.Text = Strings.LCase(System.IO.Path.GetExtension(TextBox6.Text));
+                    TextBox5.Text = "";
+                    TextBox5.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["picfile"]), "", dr["picfile"]));
+                    StatusBar1.Panels[0].Text = Conversions.ToString(TextBox5.Text + Interaction.IIf(Operators.CompareString(TextBox6.Text, "", false) != 0, " have attached file.", " have not an attached file."));
                 }
-                Label31.Text = "";
-                Label31.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["inoutpic"]), "Outside", "Inside"));
-                TextBox6.Text = "";
-                TextBox6.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["movfile"]), "", dr["movfile"]));
-                Label85.Text = Strings.LCase(System.IO.Path.GetExtension(TextBox6.Text));
-                TextBox5.Text = "";
-                TextBox5.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["picfile"]), "", dr["picfile"]));
-                StatusBar1.Panels[0].Text = Conversions.ToString(TextBox5.Text + Interaction.IIf(Operators.CompareString(TextBox6.Text, "", false) != 0, " have attached file.", " have not an attached file."));
-            }
 
-            PictureBox7.Image = null;
-            if (Information.IsDBNull(dr["inoutpic"]))
-            {
-                if (System.IO.File.Exists(Module1.DBdir + @"data\" + TextBox5.Text))
+                if (PictureBox7.Image != null)
                 {
+                    PictureBox7.Image.Dispose();
+                }
+                PictureBox7.Image = null;
+                if (dr.HasRows && Information.IsDBNull(dr["inoutpic"]))
+                {
+                    if (System.IO.File.Exists(Module1.DBdir + @"data\" + TextBox5.Text))
+                    {
+                        PictureBox7.Width = 320;
+                        PictureBox7.Height = 158;
+
+                        objbitmap_img = (Bitmap)Image.FromFile((Module1.DBdir + @"data\" + TextBox5.Text).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                        HeigthBitmap = objbitmap_img.Height;
+                        WidthBitmap = objbitmap_img.Width;
+                        refSR = SR;
+                        refPropWidth = PropWidth;
+                        refPropHeight = PropHeight;
+                        refNewWidth = NewWidth;
+                        refNewHeight = NewHeight;
+                        Module1.resize_picture(true, PictureBox7.Width, PictureBox7.Height, WidthBitmap, HeigthBitmap, ref refSR, ref refPropWidth, ref refPropHeight, ref refNewWidth, ref refNewHeight);
+                        NewHeight = Conversions.ToDouble(refNewHeight);
+                        NewWidth = Conversions.ToDouble(refNewWidth);
+                        PropHeight = Conversions.ToDouble(refPropHeight);
+                        PropWidth = Conversions.ToDouble(refPropWidth);
+                        SR = Conversions.ToDouble(refSR);
+
+                        PictureBox7.Width = (int)System.Math.Round(NewWidth);
+                        PictureBox7.Height = (int)System.Math.Round(NewHeight);
+
+                        if (Module1.TQlty != 6)
+                        {
+                            objBitmapScal = new Bitmap((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight));
+                            objGraphics = Graphics.FromImage(objBitmapScal);
+                            switch (Module1.TQlty)
+                            {
+                                case 1:
+                                    objGraphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+                                    break;
+                                case 2:
+                                    objGraphics.InterpolationMode = InterpolationMode.Bilinear;
+                                    break;
+                                case 3:
+                                    objGraphics.InterpolationMode = InterpolationMode.Bicubic;
+                                    break;
+                                case 4:
+                                    objGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
+                                    break;
+                                case 5:
+                                    objGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                                    break;
+                            }
+                            objGraphics.DrawImage(objbitmap_img, new Rectangle(0, 0, (int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight)), 0, 0, WidthBitmap, HeigthBitmap, GraphicsUnit.Pixel);
+                        }
+                        else
+                        {
+                            objBitmapScal = objbitmap_img.GetThumbnailImage((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight), null, System.IntPtr.Zero);
+                        }
+                        Label97.Text = Conversions.ToString(objbitmap_img.Size.Width);
+                        Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);
+                        Label98.Text = Conversions.ToString(objbitmap_img.HorizontalResolution);
+                        Label99.Text = Conversions.ToString(objbitmap_img.VerticalResolution);
+                        System.IO.FileInfo InfoFile = new System.IO.FileInfo(Module1.DBdataDir + TextBox5.Text);
+                        Label108.Text = Conversions.ToString(InfoFile.Length);
+                        PictureBox7.Image = objBitmapScal;
+                        PictureBox7.Refresh();
+                        PictureBox7.Visible = true;
+                        PictureBox7.Enabled = true;
+                    }
+                }
+                else if (dr.HasRows)
+                {
+                    byte[] picbytes = (byte[])dr["dbpic"];
+                    m = new System.IO.MemoryStream(picbytes);
+                    objbitmap_img = (Bitmap)Image.FromStream(m);
                     PictureBox7.Width = 320;
                     PictureBox7.Height = 158;
-
-                    objbitmap_img = (Bitmap)Image.FromFile((Module1.DBdir + @"data\" + TextBox5.Text).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     HeigthBitmap = objbitmap_img.Height;
                     WidthBitmap = objbitmap_img.Width;
                     refSR = SR;
@@ -81,7 +151,6 @@ public partial class Form1 : System.Windows.Forms.Form
                     PropHeight = Conversions.ToDouble(refPropHeight);
                     PropWidth = Conversions.ToDouble(refPropWidth);
                     SR = Conversions.ToDouble(refSR);
-
                     PictureBox7.Width = (int)System.Math.Round(NewWidth);
                     PictureBox7.Height = (int)System.Math.Round(NewHeight);
 
@@ -117,81 +186,22 @@ public partial class Form1 : System.Windows.Forms.Form
                     Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);
                     Label98.Text = Conversions.ToString(objbitmap_img.HorizontalResolution);
                     Label99.Text = Conversions.ToString(objbitmap_img.VerticalResolution);
-                    System.IO.FileInfo InfoFile = new System.IO.FileInfo(Module1.DBdataDir + TextBox5.Text);
-                    Label108.Text = Conversions.ToString(InfoFile.Length);
+                    m.Close();
+                    m = null;
+
                     PictureBox7.Image = objBitmapScal;
                     PictureBox7.Refresh();
                     PictureBox7.Visible = true;
                     PictureBox7.Enabled = true;
                 }
+                dr.Close();
+                dr = null;
+                rs.Dispose();
             }
-            else
+            finally
             {
-                byte[] picbytes = (byte[])dr["dbpic"];
-                m = new System.IO.MemoryStream(picbytes);
-                objbitmap_img = (Bitmap)Image.FromStream(m);
-                m.Close();
-                m = null;
-                PictureBox7.Width = 320;
-                PictureBox7.Height = 158;
-                HeigthBitmap = objbitmap_img.Height;
-                WidthBitmap = objbitmap_img.Width;
-                refSR = SR;
-                refPropWidth = PropWidth;
-                refPropHeight = PropHeight;
-                refNewWidth = NewWidth;
-                refNewHeight = NewHeight;
-                Module1.resize_picture(true, PictureBox7.Width, PictureBox7.Height, WidthBitmap, HeigthBitmap, ref refSR, ref refPropWidth, ref refPropHeight, ref refNewWidth, ref refNewHeight);
-                NewHeight = Conversions.ToDouble(refNewHeight);
-                NewWidth = Conversions.ToDouble(refNewWidth);
-                PropHeight = Conversions.ToDouble(refPropHeight);
-                PropWidth = Conversions.ToDouble(refPropWidth);
-                SR = Conversions.ToDouble(refSR);
-                PictureBox7.Width = (int)System.Math.Round(NewWidth);
-                PictureBox7.Height = (int)System.Math.Round(NewHeight);
-
-                if (Module1.TQlty != 6)
-                {
-                    objBitmapScal = new Bitmap((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight));
-                    objGraphics = Graphics.FromImage(objBitmapScal);
-                    switch (Module1.TQlty)
-                    {
-                        case 1:
-                            objGraphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                            break;
-                        case 2:
-                            objGraphics.InterpolationMode = InterpolationMode.Bilinear;
-                            break;
-                        case 3:
-                            objGraphics.InterpolationMode = InterpolationMode.Bicubic;
-                            break;
-                        case 4:
-                            objGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
-                            break;
-                        case 5:
-                            objGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                            break;
-                    }
-                    objGraphics.DrawImage(objbitmap_img, new Rectangle(0, 0, (int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight)), 0, 0, WidthBitmap, HeigthBitmap, GraphicsUnit.Pixel);
-                }
-                else
-                {
-                    objBitmapScal = objbitmap_img.GetThumbnailImage((int)System.Math.Round(NewWidth), (int)System.Math.Round(NewHeight), null, System.IntPtr.Zero);
-                }
-                Label97.Text = Conversions.ToString(objbitmap_img.Size.Width);
-                Label96.Text = Conversions.ToString(objbitmap_img.Size.Height);
-                Label98.Text = Conversions.ToString(objbitmap_img.HorizontalResolution);
-                Label99.Text = Conversions.ToString(objbitmap_img.VerticalResolution);
-
-                PictureBox7.Image = objBitmapScal;
-                PictureBox7.Refresh();
-                PictureBox7.Visible = true;
-                PictureBox7.Enabled = true;
+                Module1.myConnection.Close();
             }
-            dr.Close();
-            dr = null;
-            rs.Dispose();
-            Module1.myConnection.Close();
             try
             {
                 objbitmap_img.Dispose();

@@ -221,7 +221,16 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(new[] { "forest.jpg", "green holiday", "5", "1", "Outside", "200", "120" },
 					new[] { "TextBox5", "TextBox4", "Label30", "Label28", "Label31", "Label97", "Label96" }.Select(name => Get<Control>(form, name).Text));
 				Assert.Equal(new FileInfo(Path.Combine(Module1.DBdir.TrimEnd('\\'), "data", "forest.jpg")).Length.ToString(), Get<Label>(form, "Label108").Text);
-				Assert.NotNull(Get<PictureBox>(form, "PictureBox7").Image);
+				Image forest = Get<PictureBox>(form, "PictureBox7").Image;
+				Assert.NotNull(forest);
+
+				// a damaged picture file fails alone, a picture removed since the search shows none
+				File.WriteAllText(Path.Combine(Module1.DBdir.TrimEnd('\\'), "data", "lake.jpg"), "damaged");
+				Assert.ThrowsAny<Exception>(() => DoubleClickRow(form, "DataGrid1", 5));
+				Assert.Throws<ArgumentException>(() => forest.Width);
+				Sql("DELETE FROM albumtable WHERE numpic=4");
+				DoubleClickRow(form, "DataGrid1", 3);
+				Assert.Null(Get<PictureBox>(form, "PictureBox7").Image);
 
 				// a picture kept in the database, after a smaller one: its own size
 				DoubleClickRow(form, "DataGrid1", 7);
