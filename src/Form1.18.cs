@@ -80,7 +80,7 @@ namespace WindowsApplication1
 						{
 							mot[trait2] = mot[trait2] + Strings.Mid(chaine, i, 1);
 						}
-						else
+						else if (mot[trait2] != null)
 						{
 							trait2 = trait2 + 1;
 						}
@@ -178,7 +178,7 @@ namespace WindowsApplication1
 							{
 								mot[trait3] = mot[trait3] + Strings.Mid(chaine, i, 1);
 							}
-							else
+							else if (mot[trait3] != null)
 							{
 								trait3 = trait3 + 1;
 							}
@@ -222,7 +222,7 @@ namespace WindowsApplication1
 						{
 							mot[trait4] = mot[trait4] + Strings.Mid(chaine, i, 1);
 						}
-						else
+						else if (mot[trait4] != null)
 						{
 							trait4 = trait4 + 1;
 						}

@@ -86,6 +86,15 @@ namespace WindowsApplication1.Tests
 				Click(form, "CheckBox2");
 				Press(form, "ToolBar5");
 				Assert.Equal(new[] { "beach_rain.jpg", "beach_sun.jpg", "desert.jpg", "forest.jpg" }, Files(form));
+
+				// two spaces between words make no empty word that matches every reference
+				Get<ComboBox>(form, "ComboBox1").Text = "sea  rain";
+				Press(form, "ToolBar5");
+				Assert.Equal(new[] { "beach_rain.jpg", "beach_sun.jpg" }, Files(form));
+				Get<ComboBox>(form, "ComboBox1").Text = "holiday";
+				Get<ComboBox>(form, "ComboBox7").Text = "snow  sand";
+				Press(form, "ToolBar5");
+				Assert.Equal(new[] { "beach_sun.jpg", "forest.jpg" }, Files(form));
 			}
 		}
 
@@ -112,6 +121,12 @@ namespace WindowsApplication1.Tests
 				Get<TextBox>(form, "TextBox2").Text = "sun";
 				Press(form, "ToolBar5");
 				Assert.Equal(new[] { "beach_rain.jpg" }, Files(form));
+
+				Get<ComboBox>(form, "ComboBox1").Text = "";
+				Check(form, "RadioButton2");
+				Get<TextBox>(form, "TextBox1").Text = "night  snow";
+				Press(form, "ToolBar5");
+				Assert.Equal(new[] { "mountain.jpg", "city.jpg" }, Files(form));
 			}
 		}
 
