@@ -311,7 +311,16 @@ namespace WindowsApplication1
 				myDataAdapter = new OleDbDataAdapter();
 				myDataAdapter.SelectCommand = myCommand;
 				myDataSet = new DataSet();
-				myDataAdapter.Fill(myDataSet, "albumtable");
+				try
+				{
+					myDataAdapter.Fill(myDataSet, "albumtable");
+				}
+				catch (Exception)
+				{
+					Module1.myConnection.Close();
+					ToolBar5.Buttons[0].Enabled = true;
+					throw;
+				}
 				myCommand.Dispose();
 				Module1.myConnection.Close();
 				if ((myDataSet.Tables[0].Rows.Count == 0))
@@ -622,7 +631,16 @@ namespace WindowsApplication1
 				myDataAdapter = new OleDbDataAdapter();
 				myDataAdapter.SelectCommand = myCommand;
 				myDataSet = new DataSet();
-				myDataAdapter.Fill(myDataSet, "albumtable");
+				try
+				{
+					myDataAdapter.Fill(myDataSet, "albumtable");
+				}
+				catch (Exception)
+				{
+					Module1.myConnection.Close();
+					ToolBar5.Buttons[0].Enabled = true;
+					throw;
+				}
 				myCommand.Dispose();
 				Module1.myConnection.Close();
 				if ((myDataSet.Tables[0].Rows.Count == 0))

@@ -30,37 +30,42 @@ namespace WindowsApplication1
 
                 Module1.myConnection.Open();
 
-                System.Data.OleDb.OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand("SELECT DISTINCT(refer17) as myrefer" + " FROM albumtable" + " WHERE refer17 like ?" + " ORDER BY refer17", Module1.myConnection);
-                myCommand.Parameters.AddWithValue("@refer17", "%" + this.ComboBox1.Text + "%");
-                myCommand.CommandTimeout = 30;
-
-                System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter();
-                myDataAdapter.SelectCommand = myCommand;
-
-                DataSet myDataSet = new DataSet();
-                myDataAdapter.Fill(myDataSet, "albumtable");
-
+                try
                 {
-                    var withBlock = this.ComboBox1;
-                    withBlock.DataSource = myDataSet.Tables["albumtable"];
-                    withBlock.DisplayMember = "myrefer";
-                }
+                    System.Data.OleDb.OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand("SELECT DISTINCT(refer17) as myrefer" + " FROM albumtable" + " WHERE refer17 like ?" + " ORDER BY refer17", Module1.myConnection);
+                    myCommand.Parameters.AddWithValue("@refer17", "%" + this.ComboBox1.Text + "%");
+                    myCommand.CommandTimeout = 30;
 
-                if (myDataSet.Tables[0].Rows.Count == 0)
+                    System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter();
+                    myDataAdapter.SelectCommand = myCommand;
+
+                    DataSet myDataSet = new DataSet();
+                    myDataAdapter.Fill(myDataSet, "albumtable");
+
+                    {
+                        var withBlock = this.ComboBox1;
+                        withBlock.DataSource = myDataSet.Tables["albumtable"];
+                        withBlock.DisplayMember = "myrefer";
+                    }
+
+                    if (myDataSet.Tables[0].Rows.Count == 0)
+                    {
+                        this.StatusBar1.Panels[0].Text = "No records found.";
+                    }
+                    else
+                    {
+                        this.StatusBar1.Panels[0].Text = myDataSet.Tables[0].Rows.Count.ToString() + " record/s found.";
+                    }
+
+                    myDataAdapter.Dispose();
+                    myDataSet.Dispose();
+                    myCommand.Dispose();
+                }
+                finally
                 {
-                    this.StatusBar1.Panels[0].Text = "No records found.";
+                    Module1.myConnection.Close();
+                    this.ToolBar6.Buttons[0].Enabled = true;
                 }
-                else
-                {
-                    this.StatusBar1.Panels[0].Text = myDataSet.Tables[0].Rows.Count.ToString() + " record/s found.";
-                }
-
-                myDataAdapter.Dispose();
-                myDataSet.Dispose();
-                myCommand.Dispose();
-                Module1.myConnection.Close();
-
-                this.ToolBar6.Buttons[0].Enabled = true;
             }
 
         }
@@ -76,8 +81,11 @@ namespace WindowsApplication1
 
             System.Windows.Forms.Application.DoEvents();
 
-            this.tvwRoot.SelectedNode.Collapse();
-            this.tvwRoot.SelectedNode.Expand();
+            if (this.tvwRoot.SelectedNode != null)
+            {
+                this.tvwRoot.SelectedNode.Collapse();
+                this.tvwRoot.SelectedNode.Expand();
+            }
 
             System.Windows.Forms.Application.DoEvents();
 
@@ -145,27 +153,32 @@ namespace WindowsApplication1
 
             Module1.myConnection.Open();
 
-            System.Data.OleDb.OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand("SELECT DISTINCT(refer17)" + " FROM albumtable" + " WHERE refer17 like ?" + " ORDER BY refer17", Module1.myConnection);
-            myCommand.Parameters.AddWithValue("@refer17", "%" + this.ComboBox2.Text + "%");
-            myCommand.CommandTimeout = 30;
-
-            System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            myDataAdapter.SelectCommand = myCommand;
-
-            DataSet myDataSet = new DataSet();
-            myDataAdapter.Fill(myDataSet, "albumtable");
-
+            try
             {
-                var withBlock = this.ComboBox2;
-                withBlock.DataSource = myDataSet.Tables["albumtable"];
-                withBlock.DisplayMember = "refer17";
+                System.Data.OleDb.OleDbCommand myCommand = new System.Data.OleDb.OleDbCommand("SELECT DISTINCT(refer17)" + " FROM albumtable" + " WHERE refer17 like ?" + " ORDER BY refer17", Module1.myConnection);
+                myCommand.Parameters.AddWithValue("@refer17", "%" + this.ComboBox2.Text + "%");
+                myCommand.CommandTimeout = 30;
+
+                System.Data.OleDb.OleDbDataAdapter myDataAdapter = new System.Data.OleDb.OleDbDataAdapter();
+                myDataAdapter.SelectCommand = myCommand;
+
+                DataSet myDataSet = new DataSet();
+                myDataAdapter.Fill(myDataSet, "albumtable");
+
+                {
+                    var withBlock = this.ComboBox2;
+                    withBlock.DataSource = myDataSet.Tables["albumtable"];
+                    withBlock.DisplayMember = "refer17";
+                }
+
+                myDataAdapter.Dispose();
+                myDataSet.Dispose();
             }
-
-            myDataAdapter.Dispose();
-            myDataSet.Dispose();
-            Module1.myConnection.Close();
-
-            this.ToolBar11.Enabled = true;
+            finally
+            {
+                Module1.myConnection.Close();
+                this.ToolBar11.Enabled = true;
+            }
         }
 
         private void ToolBar8_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)

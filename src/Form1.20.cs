@@ -212,9 +212,15 @@ namespace WindowsApplication1
 			OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
 			oleDbDataAdapter.SelectCommand = selectCommand;
 			DataSet dataSet = new DataSet();
-			oleDbDataAdapter.Fill(dataSet, "albumtable");
-			selectCommand.Dispose();
-			Module1.myConnection.Close();
+			try
+			{
+				oleDbDataAdapter.Fill(dataSet, "albumtable");
+				selectCommand.Dispose();
+			}
+			finally
+			{
+				Module1.myConnection.Close();
+			}
 			if (checked(dataSet.Tables[0].Rows.Count) == 0)
 			{
 				Module1.UnSelectRows(this.DataGrid5);
@@ -501,28 +507,34 @@ namespace WindowsApplication1
 			{
 				this.ToolBar20.Buttons[0].Enabled = false;
 				Module1.myConnection.Open();
-				OleDbCommand selectCommand = new OleDbCommand("SELECT DISTINCT(refer17) as myrefer FROM albumtable WHERE refer17 like ? ORDER BY refer17", Module1.myConnection);
-				selectCommand.Parameters.AddWithValue("refer17", "%" + this.ComboBox7.Text + "%");
-				selectCommand.CommandTimeout = 30;
-				OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
-				oleDbDataAdapter.SelectCommand = selectCommand;
-				DataSet dataSet = new DataSet();
-				oleDbDataAdapter.Fill(dataSet, "albumtable");
-				this.ComboBox7.DataSource = dataSet.Tables["albumtable"];
-				this.ComboBox7.DisplayMember = "myrefer";
-				if (checked(dataSet.Tables[0].Rows.Count) == 0)
+				try
 				{
-					this.StatusBar1.Panels[0].Text = "No records found.";
+					OleDbCommand selectCommand = new OleDbCommand("SELECT DISTINCT(refer17) as myrefer FROM albumtable WHERE refer17 like ? ORDER BY refer17", Module1.myConnection);
+					selectCommand.Parameters.AddWithValue("refer17", "%" + this.ComboBox7.Text + "%");
+					selectCommand.CommandTimeout = 30;
+					OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter();
+					oleDbDataAdapter.SelectCommand = selectCommand;
+					DataSet dataSet = new DataSet();
+					oleDbDataAdapter.Fill(dataSet, "albumtable");
+					this.ComboBox7.DataSource = dataSet.Tables["albumtable"];
+					this.ComboBox7.DisplayMember = "myrefer";
+					if (checked(dataSet.Tables[0].Rows.Count) == 0)
+					{
+						this.StatusBar1.Panels[0].Text = "No records found.";
+					}
+					else
+					{
+						this.StatusBar1.Panels[0].Text = StringType.FromInteger(checked(dataSet.Tables[0].Rows.Count)) + " record/s found.";
+					}
+					oleDbDataAdapter.Dispose();
+					dataSet.Dispose();
+					selectCommand.Dispose();
 				}
-				else
+				finally
 				{
-					this.StatusBar1.Panels[0].Text = StringType.FromInteger(checked(dataSet.Tables[0].Rows.Count)) + " record/s found.";
+					Module1.myConnection.Close();
+					this.ToolBar20.Buttons[0].Enabled = true;
 				}
-				oleDbDataAdapter.Dispose();
-				dataSet.Dispose();
-				selectCommand.Dispose();
-				Module1.myConnection.Close();
-				this.ToolBar20.Buttons[0].Enabled = true;
 			}
 		}
 
