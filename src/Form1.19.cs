@@ -212,7 +212,7 @@ namespace WindowsApplication1
             try
             {
 
-                myCommand = new System.Data.OleDb.OleDbCommand("SELECT numpic, numpage, " + "Format(bkmtype, '!' & String(50, '@')) & ' - ' & " + "Format(iif(len(picfile)>35," + "left(picfile,20) & '....' & right(picfile,15)," + "picfile), '!' & String(39, '@')) as bkmname, picfile " + "FROM albumtable WHERE opermilsec='BKM' ORDER BY " + Interaction.IIf(this.MenuItem35.Checked, "picfile ASC", Interaction.IIf(this.MenuItem36.Checked, "bkmtype ASC", Interaction.IIf(this.MenuItem37.Checked, "numpic ASC", "")))
+                myCommand = new System.Data.OleDb.OleDbCommand("SELECT numpic, numpage, " + "Format(bkmtype, '!' & String(50, '@')) & ' - ' & " + "Format(iif(len(picfile)>35," + "left(picfile,20) & '....' & right(picfile,15)," + "picfile), '!' & String(39, '@')) as bkmname, picfile " + "FROM albumtable WHERE opermilsec='BKM'" + Interaction.IIf(this.MenuItem35.Checked, " ORDER BY picfile ASC", Interaction.IIf(this.MenuItem36.Checked, " ORDER BY bkmtype ASC", Interaction.IIf(this.MenuItem37.Checked, " ORDER BY numpic ASC", "")))
                                                            , Module1.myConnection);
                 myCommand.CommandTimeout = 30;
 
@@ -235,6 +235,7 @@ namespace WindowsApplication1
             }
             catch (Exception)
             {
+                this.StatusBar1.Panels[0].Text = "ERROR on loading Bookmark/s.";
             }
 
             myDataAdapter.Dispose();

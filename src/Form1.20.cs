@@ -183,6 +183,7 @@ namespace WindowsApplication1
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
+				this.StatusBar1.Panels[0].Text = "ERROR on loading Bookmark/s types.";
 				ProjectData.ClearProjectError();
 			}
 			oleDbDataAdapter.Dispose();

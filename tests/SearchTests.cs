@@ -213,6 +213,10 @@ namespace WindowsApplication1.Tests
 				types.Text = "red";
 				Press(form, "ToolBar17");
 				Assert.Equal(new[] { 2, 7 }, Shown(form, "DataGrid5").Rows.Cast<DataRow>().Select(row => (int)row["numpic"]));
+				// the album page's bookmark list, in no order chosen
+				Get<MenuItem>(form, "MenuItem35").PerformClick();
+				TestAlbum.Call(form, "LoadAllBookmark");
+				Assert.Equal(4, Get<ComboBox>(form, "ComboBox3").Items.Count);
 
 				remove.SelectedItem = "Red";
 				Press(form, "ToolBar15");
