@@ -36,8 +36,8 @@ namespace WindowsApplication1
 			}
 			else if (StringType.StrCmp(StrConv, "purple", false) == 0)
 			{
-				combo_obj.BackColor = Color.FromArgb(255, 220, 0, 0);
-				combo_obj.ForeColor = Color.FromArgb(255, 220, 0, 0);
+				combo_obj.BackColor = Color.FromArgb(255, 128, 0, 128);
+				combo_obj.ForeColor = Color.FromArgb(255, 128, 0, 128);
 			}
 			else if (StringType.StrCmp(StrConv, "amaranth", false) == 0)
 			{

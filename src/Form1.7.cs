@@ -323,8 +323,8 @@ namespace WindowsApplication1
 					B = Color.FromArgb(255, 0xf4, 0x00, 0xa1);
 					break;
 				case "purple":
-					//'    Purple = Color.&HDC0000 base
-					B = Color.FromArgb(255, 0xdc, 0x00, 0x00);
+					//'    Purple = Color.&H800080 base
+					B = Color.FromArgb(255, 0x80, 0x00, 0x80);
 					break;
 				case "amaranth":
 					//'    Amaranth = Color.&HE52B50 base

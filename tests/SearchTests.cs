@@ -218,6 +218,8 @@ namespace WindowsApplication1.Tests
 				TestAlbum.Call(form, "LoadAllBookmark");
 				Assert.Equal(4, Get<ComboBox>(form, "ComboBox3").Items.Count);
 
+				remove.SelectedItem = "Purple";
+				Assert.Equal(Color.Purple.ToArgb(), remove.BackColor.ToArgb());
 				remove.SelectedItem = "Red";
 				Press(form, "ToolBar15");
 				Assert.Equal("Red Bookmark/s removed.", Status(form));
@@ -271,6 +273,7 @@ namespace WindowsApplication1.Tests
 			using (OpenAlbum(out Form1 form, "MenuItem25"))
 			{
 				Sql("UPDATE albumtable SET opermilsec='BKM', bkmtype='red' WHERE numpic IN (2, 7)");
+				Sql("UPDATE albumtable SET opermilsec='BKM', bkmtype='purple' WHERE numpic=8");
 				Get<TabControl>(form, "TabControl8").SelectedTab = Get<TabPage>(form, "TabPage28");
 				Get<ComboBox>(form, "ComboBox6").Text = "red";
 				Press(form, "ToolBar17");
@@ -282,6 +285,7 @@ namespace WindowsApplication1.Tests
 				Assert.NotNull(Get<PictureBox>(form, "PictureBox1").Image);
 				Assert.Equal(Color.White, Get<RichTextBox>(form, "RichTextBox1").BackColor);
 				Assert.Equal(Color.Gainsboro, Get<RichTextBox>(form, "RichTextBox3").BackColor);
+				Assert.Equal(Color.Purple.ToArgb(), Get<Label>(form, "Label115").BackColor.ToArgb());
 			}
 		}
 
