@@ -193,6 +193,7 @@ namespace WindowsApplication1.Tests
 			var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Album.Tests.exe") + "\" \"" + Path.Combine(dir, "mine.mdb") + "\"");
 			start.UseShellExecute = false;
 			start.WorkingDirectory = dir;
+			start.EnvironmentVariables["HOME"] = dir; // the file dialog's remembered folder is not this machine's
 			start.RedirectStandardOutput = true;
 			using (Process process = Process.Start(start))
 			{
