@@ -146,6 +146,7 @@ namespace WindowsApplication1
 			error_pic = false;
 			Module1.myConnection.Open();
 			transaction = Module1.myConnection.BeginTransaction(IsolationLevel.ReadUncommitted);
+			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
 			try
 			{
 				sqlQuery1 = Module1.myConnection.CreateCommand();
@@ -377,30 +378,31 @@ namespace WindowsApplication1
 								StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
 								transaction.Rollback();
 								Module1.myConnection.Close();
+								PutBackFiles(placedFiles);
 								return;
 							}
 							if (RadioButton13.Checked)
 							{
-								File.Copy(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, false);
+								PlaceFile(placedFiles, Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, false);
 								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
-									File.Copy(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 								}
 								else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked)
 								{
-									File.Copy(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 								}
 							}
 							if (RadioButton14.Checked)
 							{
-								File.Move(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName);
+								PlaceFile(placedFiles, Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, true);
 								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
-									File.Move(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 								}
 								else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked)
 								{
-									File.Move(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 								}
 							}
 							sqlQuery1.ExecuteNonQuery();
@@ -425,6 +427,7 @@ namespace WindowsApplication1
 					ProjectData.SetProjectError(exSerial);
 					StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
+					PutBackFiles(placedFiles);
 					ProjectData.ClearProjectError();
 					return;
 				}
@@ -441,6 +444,7 @@ namespace WindowsApplication1
 			{
 				ProjectData.SetProjectError(exLoad);
 				Exception exCmd = exLoad;
+				PutBackFiles(placedFiles);
 				try
 				{
 					transaction.Rollback();

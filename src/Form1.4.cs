@@ -142,6 +142,7 @@ namespace WindowsApplication1
 			loaded = 0;
 			Module1.myConnection.Open();
 			transaction = Module1.myConnection.BeginTransaction();
+			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
             
 			try {
 				sqlCommand = Module1.myConnection.CreateCommand();
@@ -325,28 +326,29 @@ namespace WindowsApplication1
 							StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
 							transaction.Rollback();
 							Module1.myConnection.Close();
+							PutBackFiles(placedFiles);
 							return;
 						}
 						if (RadioButton13.Checked) {
-							System.IO.File.Copy(filePath + fileName, Module1.DBdir + "data\\" + fileName, false);
+							PlaceFile(placedFiles, filePath + fileName, Module1.DBdir + "data\\" + fileName, false);
 							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
 								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + file_movie, false);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 							}
 						}
 						if (RadioButton14.Checked) {
-							System.IO.File.Move(filePath + fileName, Module1.DBdir + "data\\" + fileName);
+							PlaceFile(placedFiles, filePath + fileName, Module1.DBdir + "data\\" + fileName, true);
 							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
 								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + file_movie, true);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 							}
 						}
 						sqlCommand.ExecuteNonQuery();
@@ -371,6 +373,7 @@ namespace WindowsApplication1
 				} catch (System.Data.OleDb.OleDbException) {
 					StatusBar1.Panels[0].Text = "Error while resetting serialization." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
+					PutBackFiles(placedFiles);
 					return;
 				} catch (Exception) {
 				}
@@ -379,6 +382,7 @@ namespace WindowsApplication1
 				transaction.Commit();
 				Module1.myConnection.Close();
 			} catch (Exception insertEx) {
+				PutBackFiles(placedFiles);
 				try {
 					transaction.Rollback();
 					MessageBox.Show("Rollack! " + insertEx.Message.ToString() + insertEx.Source.ToString());
@@ -402,6 +406,28 @@ namespace WindowsApplication1
 			ProgressBar1.Visible = false;
 			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(hasErrors, "There are errors.", "No Errors found.");
 			StatusBar1.Panels[1].Text = "Ready.";
+		}
+
+		/// <summary>Copies or moves a picture or movie into the album's folders, and notes it in placedFiles.</summary>
+		private static void PlaceFile(System.Collections.Generic.List<string[]> placedFiles, string source, string target, bool move)
+		{
+			if (move)
+				System.IO.File.Move(source, target);
+			else
+				System.IO.File.Copy(source, target, false);
+			placedFiles.Add(new string[] { move ? source : null, target });
+		}
+
+		/// <summary>When the rows are rolled back, the files placed go back, the last first: a copy is deleted, a moved file moves back.</summary>
+		private static void PutBackFiles(System.Collections.Generic.List<string[]> placedFiles)
+		{
+			for (int i = placedFiles.Count - 1; i >= 0; i--) {
+				if (placedFiles[i][0] == null)
+					System.IO.File.Delete(placedFiles[i][1]);
+				else
+					System.IO.File.Move(placedFiles[i][1], placedFiles[i][0]);
+			}
+			placedFiles.Clear();
 		}
 	}
 }

@@ -244,6 +244,7 @@ namespace WindowsApplication1
 
 			Module1.myConnection.Open();
 			OleDbTransaction transaction = Module1.myConnection.BeginTransaction(IsolationLevel.ReadCommitted);
+			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
 
 			OleDbCommand oleDbCommand = Module1.myConnection.CreateCommand();
 			oleDbCommand.Connection = Module1.myConnection;
@@ -415,18 +416,18 @@ namespace WindowsApplication1
 							{
 								if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdataDir, false) != 0)
 								{
-									File.Move(this.filePath + this.fileName, Module1.DBdataDir + this.fileName);
+									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, true);
 									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
 									{
-										File.Move(this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie);
+										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, true);
 									}
 								}
 								if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
 								{
-									File.Copy(this.filePath + this.fileName, Module1.DBdataDir + this.fileName, false);
+									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, false);
 									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
 									{
-										File.Copy(this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie);
+										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, false);
 									}
 								}
 							}
@@ -444,18 +445,18 @@ namespace WindowsApplication1
 							{
 								if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
 								{
-									File.Move(this.filePath + this.fileName, Module1.DBdir + this.fileName);
+									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, true);
 									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
 									{
-										File.Move(this.filePath + this.file_movie, Module1.DBdir + this.file_movie);
+										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, true);
 									}
 								}
-								if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
+								if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir, false) != 0)
 								{
-									File.Copy(this.filePath + this.fileName, Module1.DBdir + this.fileName, false);
+									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, false);
 									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
 									{
-										File.Copy(this.filePath + this.file_movie, Module1.DBdir + this.file_movie);
+										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, false);
 									}
 								}
 							}
@@ -467,6 +468,7 @@ namespace WindowsApplication1
 						this.StatusBar1.Panels[0].Text = "Selected file picture is under insert or is not present in current folder. Insert not completed.";
 						transaction.Rollback();
 						Module1.myConnection.Close();
+						PutBackFiles(placedFiles);
 						ProjectData.ClearProjectError();
 						return;
 					}
@@ -479,6 +481,7 @@ namespace WindowsApplication1
 				catch (OleDbException ex3)
 				{
 					ProjectData.SetProjectError(ex3);
+					PutBackFiles(placedFiles);
 					MessageBox.Show(ex3.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					transaction.Rollback();
 					Module1.myConnection.Close();
@@ -488,6 +491,7 @@ namespace WindowsApplication1
 				catch (Exception ex4)
 				{
 					ProjectData.SetProjectError(ex4);
+					PutBackFiles(placedFiles);
 					try
 					{
 						transaction.Rollback();

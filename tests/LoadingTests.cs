@@ -18,7 +18,7 @@ namespace WindowsApplication1.Tests
 		private static void Picture(string path)
 		{
 			using (Bitmap bitmap = new Bitmap(16, 12))
-				bitmap.Save(path, ImageFormat.Jpeg);
+				bitmap.Save(path, path.EndsWith(".bmp") ? ImageFormat.Bmp : ImageFormat.Jpeg);
 		}
 
 		private static string Folder(TestAlbum album, string name)
@@ -115,6 +115,14 @@ namespace WindowsApplication1.Tests
 				using (Image kept = Image.FromStream(new MemoryStream((byte[])rows[1][5])))
 					Assert.Equal(16, kept.Width);
 				Assert.Equal("hill.jpg", TestAlbum.Get<Label>(form, "Label65").Text);
+
+				Picture(Path.Combine(album.Dir, "cave.bmp"));
+				TestAlbum.Get<TreeView>(form, "tvwRoot").SelectedNode.Parent.Collapse();
+				Browse(form, album.Dir);
+				Check(form, "RadioButton35");
+				DoubleClick(form, "TreeView1", "cave.bmp");
+				Press(form, "ToolBar22");
+				Assert.Contains("cave.bmp saved", Status(form));
 			}
 		}
 
@@ -126,6 +134,10 @@ namespace WindowsApplication1.Tests
 				Form1 form = album.OpenInForm();
 				string dir = Folder(album, "holiday");
 				Picture(Path.Combine(dir, "beach.jpg"));
+				string cave = Folder(album, "cave");
+				Picture(Path.Combine(cave, "bat.jpg"));
+				File.WriteAllText(Path.Combine(cave, "bat.avi"), "movie");
+				File.WriteAllText(Path.Combine(album.Dir, "data", "bat.avi"), "another movie");
 				Browse(form, dir);
 				DoubleClick(form, "TreeView1", "beach.jpg");
 				Press(form, "ToolBar22");
@@ -134,6 +146,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("Picture / Multimedia files already loaded.", Status(form));
 				Assert.Null(TestAlbum.Get<PictureBox>(form, "PictureBox8").Image);
 				Assert.False(TestAlbum.Get<ToolBar>(form, "ToolBar22").Enabled);
+
+				Browse(form, cave);
+				Check(form, "RadioButton36");
+				DoubleClick(form, "TreeView1", "bat.jpg");
+				Press(form, "ToolBar22");
+				Assert.Equal("Selected file picture is under insert or is not present in current folder. Insert not completed.", Status(form));
+				Assert.True(File.Exists(Path.Combine(cave, "bat.jpg")));
 
 				Browse(form, Path.Combine(album.Dir, "data"));
 				DoubleClick(form, "TreeView1", "beach.jpg");
@@ -152,6 +171,9 @@ namespace WindowsApplication1.Tests
 				for (int n = 1; n <= 8; n++)
 					Picture(Path.Combine(dir, "p" + n + ".jpg"));
 				File.WriteAllText(Path.Combine(dir, "p3.txt"), "At the lake");
+				string last = Folder(album, "last");
+				Picture(Path.Combine(last, "r1.jpg"));
+				Picture(Path.Combine(last, "r2.jpg"));
 				Browse(form, dir);
 
 				Press(form, "ToolBar23");
@@ -172,6 +194,14 @@ namespace WindowsApplication1.Tests
 				Press(form, "ToolBar21");
 				Assert.Equal(8, Rows().Count);
 				Assert.Equal(8, File.ReadAllLines(Path.Combine(album.Dir, "Album load errors.log")).Length);
+
+				Picture(Path.Combine(album.Dir, "data", "r2.jpg"));
+				Browse(form, last);
+				Check(form, "RadioButton14");
+				Press(form, "ToolBar21");
+				Assert.Equal("File picture is present in DATA folder. Insert not completed.", Status(form));
+				Assert.True(File.Exists(Path.Combine(last, "r1.jpg")));
+				Assert.False(File.Exists(Path.Combine(album.Dir, "data", "r1.jpg")));
 			}
 		}
 
@@ -195,6 +225,14 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("Exported note\r\n", rows.Single(r => (string)r[2] == "x.jpg")[6]);
 				Assert.Equal("y", rows.Single(r => (string)r[2] == "y.jpg")[6]);
 				Assert.True(File.Exists(Path.Combine(album.Dir, "data", "y.jpg")));
+
+				Picture(Path.Combine(album.Dir, "u1.jpg"));
+				Picture(Path.Combine(album.Dir, "u2.jpg"));
+				Picture(Path.Combine(album.Dir, "data", "u2.jpg"));
+				Check(form, "RadioButton14");
+				TestAlbum.Call(form, "Button21_Click", null, EventArgs.Empty);
+				Assert.Equal("File picture is present in DATA folder. Insert not completed.", Status(form));
+				Assert.True(File.Exists(Path.Combine(album.Dir, "u1.jpg")));
 			}
 		}
 
