@@ -339,8 +339,8 @@ namespace WindowsApplication1
 
             tempFileName = Path.GetFileNameWithoutExtension(fileName);
             startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
-            myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName)) + ")=?";
-            myCommand.Parameters.AddWithValue("@picfile", tempFileName);
+            myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
+            myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
            
             myCommand.CommandTimeout = 30; // Thirty seconds.
 
@@ -470,8 +470,8 @@ namespace WindowsApplication1
                 tempFileName = Path.GetFileNameWithoutExtension(fileName);
                 startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
 
-                myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName)) + ")=?";
-                myCommand.Parameters.AddWithValue("@picfile", tempFileName);
+                myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
+                myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
               
                 myCommand.CommandTimeout = 30; // Thirty seconds.
 

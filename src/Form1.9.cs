@@ -309,10 +309,12 @@ namespace WindowsApplication1
 			oleDbCommand.CommandText = string.Concat(new string[]
 															{
 																"select picfile from albumtable where left(picfile,",
-																Conversion.Str(num4),
-																")=?"
+																Conversion.Str(num4 + 1),
+																")=? and InStr(mid(picfile,",
+																Conversion.Str(num4 + 2),
+																"),'.')=0"
 															});
-			oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = text;
+			oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = text + ".";
 			oleDbCommand.CommandTimeout = 30;
 
 			OleDbDataReader oleDbDataReader3 = oleDbCommand.ExecuteReader();

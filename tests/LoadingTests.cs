@@ -134,6 +134,9 @@ namespace WindowsApplication1.Tests
 				Form1 form = album.OpenInForm();
 				string dir = Folder(album, "holiday");
 				Picture(Path.Combine(dir, "beach.jpg"));
+				Picture(Path.Combine(dir, "bea.jpg"));
+				Picture(Path.Combine(dir, "beac.jpg"));
+				File.WriteAllText(Path.Combine(dir, "beac.avi"), "movie");
 				string cave = Folder(album, "cave");
 				Picture(Path.Combine(cave, "bat.jpg"));
 				File.WriteAllText(Path.Combine(cave, "bat.avi"), "movie");
@@ -147,6 +150,13 @@ namespace WindowsApplication1.Tests
 				Assert.Null(TestAlbum.Get<PictureBox>(form, "PictureBox8").Image);
 				Assert.False(TestAlbum.Get<ToolBar>(form, "ToolBar22").Enabled);
 
+				DoubleClick(form, "TreeView1", "bea.jpg");
+				Assert.Equal("bea.jpg", TestAlbum.Get<Label>(form, "Label49").Text);
+				Press(form, "ToolBar22");
+				Assert.Contains("bea.jpg saved", Status(form));
+				DoubleClick(form, "TreeView2", "beac.avi");
+				Assert.Equal("beac.jpg", TestAlbum.Get<Label>(form, "Label49").Text);
+
 				Browse(form, cave);
 				Check(form, "RadioButton36");
 				DoubleClick(form, "TreeView1", "bat.jpg");
@@ -157,7 +167,7 @@ namespace WindowsApplication1.Tests
 				Browse(form, Path.Combine(album.Dir, "data"));
 				DoubleClick(form, "TreeView1", "beach.jpg");
 				Assert.Equal("Do not use DATA directory to load pictures.", Status(form));
-				Assert.Single(Rows());
+				Assert.Equal(2, Rows().Count);
 			}
 		}
 
