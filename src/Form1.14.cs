@@ -33,6 +33,7 @@ namespace WindowsApplication1
 			string star, logPath, bay;
 			long z, n;
 			bool error_pic;
+			bool errors_found = false;
 			OleDbCommand sqlQuery1;
 			string fh;
 			fh = Module1.DBdir + "*.*";
@@ -212,6 +213,7 @@ namespace WindowsApplication1
 						{
 							reqd1.Read();
 							error_pic = true;
+							errors_found = true;
 							try
 							{
 								fout = File.AppendText(logPath);
@@ -331,13 +333,14 @@ namespace WindowsApplication1
 								sqlQuery1.Parameters.Add(new OleDbParameter("@dbpic", OleDbType.LongVarBinary)).Value = DBNull.Value;
 								sqlQuery1.Parameters.Add(new OleDbParameter("@inoutpic", OleDbType.Integer)).Value = DBNull.Value;
 							}
-							else if (! (Strings.InStr(Strings.LCase(Path.GetExtension(fileName)), ".png .tif .rle .wmf .ico .emf .exif", CompareMethod.Binary) == 0) & RadioButton15.Checked)
+							else if (! (Strings.InStr(".png .tif .rle .wmf .ico .emf .exif", Strings.LCase(Path.GetExtension(fileName)), CompareMethod.Binary) == 0) & RadioButton15.Checked)
 							{
 								error_pic = true;
+								errors_found = true;
 								try
 								{
 									fout = File.AppendText(logPath);
-									fout.Write(DateAndTime.Now.ToLongTimeString().ToString() + " - File name: " + fileName);
+									fout.Write(DateAndTime.Now.ToLongTimeString().ToString() + " - File name: " + fileName + "\r\n");
 									fout.Flush();
 								}
 								catch (Exception exFout)
@@ -351,6 +354,11 @@ namespace WindowsApplication1
 								{
 									if (fout != null) fout.Close();
 								}
+								// Not loaded: its number and its place on the page go to the next picture.
+								n = checked(n - 1L);
+								int_row = checked(int_row - 1);
+								FotoCount = checked(FotoCount - 1);
+								continue;
 							}
 							else
 							{
@@ -358,7 +366,7 @@ namespace WindowsApplication1
 								var obrazek = new PictureBox();
 								obrazek.Image = Image.FromFile((Module1.DBdir + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								obrazek.Image.Save(pic_imag, obrazek.Image.RawFormat);
-								byte[] pic_bytes = pic_imag.GetBuffer();
+								byte[] pic_bytes = pic_imag.ToArray();
 								pic_imag.Close();
 								sqlQuery1.Parameters.Add(new OleDbParameter("@dbpic", OleDbType.LongVarBinary)).Value = pic_bytes;
 								sqlQuery1.Parameters.Add(new OleDbParameter("@inoutpic", OleDbType.Integer)).Value = 1;
@@ -474,7 +482,7 @@ namespace WindowsApplication1
 			this.refresh_database();
 			ProgressBar1.Value = 0;
 			ProgressBar1.Visible = false;
-			StatusBar1.Panels[0].Text = Conversion.Str(n) + " picture(s) loaded. " + Interaction.IIf(error_pic, "There are errors.", "No Errors found.");
+			StatusBar1.Panels[0].Text = Conversion.Str(n) + " picture(s) loaded. " + Interaction.IIf(errors_found, "There are errors.", "No Errors found.");
 			StatusBar1.Panels[2].Text = "Ready.";
 			Module1.Time_Elapsed2(DateAndTime.Now.Ticks);
 			StatusBar1.Panels[3].Text = Module1.TimeElapsed.TotalMilliseconds.ToString() + " ms";

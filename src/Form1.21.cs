@@ -433,7 +433,7 @@ namespace WindowsApplication1
 			private bool mblnDisposed;
 			private const string APPSETTINGS_ELEMENT = "configuration//appSettings";
 			private const string NEWELEMENT = "add";
-			private const string XPATH_KEY_ADD = "//add";
+			private const string XPATH_KEY_ADD = "add";
 			private const string XPATH_KEY_ADD_KEY = "//add[@key='{0}']";
 			
 			public AppSettings(string ConfigFile) : this(ConfigFile, false)

@@ -19,6 +19,7 @@ namespace WindowsApplication1
 			int picturesOnPage = 0;
 			System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
 			bool hasErrors = false;
+			bool errorsFound = false;
 			if (Module1.NodeCount(TreeView1) == 0) {
 				StatusBar1.Panels[0].Text = "No pictures to load.";
 				return;
@@ -177,6 +178,7 @@ namespace WindowsApplication1
 					reader = sqlCommand.ExecuteReader();
 					if (reader.HasRows) {
 						hasErrors = true;
+						errorsFound = true;
 						logWriter = null;
 						try {
 							logWriter = System.IO.File.AppendText(logFile);
@@ -283,12 +285,13 @@ namespace WindowsApplication1
 							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = DBNull.Value;
 							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = DBNull.Value;
 						} else {
-							if (!(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), ".png .tif .rle .wmf .ico .emf .exif", CompareMethod.Binary) == 0) & RadioButton15.Checked) {
+							if (!(Strings.InStr(".png .tif .rle .wmf .ico .emf .exif", Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), CompareMethod.Binary) == 0) & RadioButton15.Checked) {
 								logWriter = null;
 								hasErrors = true;
+								errorsFound = true;
 								try {
 									logWriter = System.IO.File.AppendText(logFile);
-									logWriter.Write(DateTime.Now.ToLongTimeString() + " - File name: " + fileName);
+									logWriter.Write(DateTime.Now.ToLongTimeString() + " - File name: " + fileName + "\r\n");
 									logWriter.Flush();
 								} catch (Exception logEx) {
 									StatusBar1.Panels[0].Text = "File created." + "Exception: " + logEx.Message;
@@ -296,12 +299,18 @@ namespace WindowsApplication1
 									if (logWriter != null)
 										logWriter.Close();
 								}
+								// Not loaded: its number and its place on the page go to the next picture.
+								loaded -= 1;
+								pictureNumber -= 1;
+								picturesOnPage -= 1;
+								processed += 1;
+								continue;
 							} else {
 								var pictureStream = new System.IO.MemoryStream();
 								var pictureBox = new PictureBox();
 								pictureBox.Image = Image.FromFile((filePath + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								pictureBox.Image.Save(pictureStream, pictureBox.Image.RawFormat);
-								byte[] pictureBytes = pictureStream.GetBuffer();
+								byte[] pictureBytes = pictureStream.ToArray();
 								pictureStream.Close();
 								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = pictureBytes;
 								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = 1;
@@ -404,7 +413,7 @@ namespace WindowsApplication1
 			tvwRoot.SelectedNode.Expand();
 			ProgressBar1.Value = 0;
 			ProgressBar1.Visible = false;
-			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(hasErrors, "There are errors.", "No Errors found.");
+			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(errorsFound, "There are errors.", "No Errors found.");
 			StatusBar1.Panels[1].Text = "Ready.";
 		}
 

@@ -368,7 +368,7 @@ namespace WindowsApplication1
 						// Use a MemoryStream to hold the picture in memory 
 						MemoryStream memoryStream = new MemoryStream();
 						using (Image image = Image.FromFile((this.filePath + this.fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar))) image.Save(memoryStream, image.RawFormat);
-						byte[] buffer = memoryStream.GetBuffer();
+						byte[] buffer = memoryStream.ToArray();
 						memoryStream.Close();
 						memoryStream = null;
 

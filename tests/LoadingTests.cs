@@ -123,6 +123,7 @@ namespace WindowsApplication1.Tests
 				DoubleClick(form, "TreeView1", "cave.bmp");
 				Press(form, "ToolBar22");
 				Assert.Contains("cave.bmp saved", Status(form));
+				Assert.Equal(new FileInfo(Path.Combine(album.Dir, "cave.bmp")).Length, ((byte[])Sql("select dbpic from albumtable where picfile=?", "cave.bmp")).Length);
 			}
 		}
 
@@ -181,6 +182,10 @@ namespace WindowsApplication1.Tests
 				for (int n = 1; n <= 8; n++)
 					Picture(Path.Combine(dir, "p" + n + ".jpg"));
 				File.WriteAllText(Path.Combine(dir, "p3.txt"), "At the lake");
+				string more = Folder(album, "more");
+				Picture(Path.Combine(more, "p1.jpg"));
+				Picture(Path.Combine(more, "q1.png"));
+				Picture(Path.Combine(more, "q2.bmp"));
 				string last = Folder(album, "last");
 				Picture(Path.Combine(last, "r1.jpg"));
 				Picture(Path.Combine(last, "r2.jpg"));
@@ -204,6 +209,13 @@ namespace WindowsApplication1.Tests
 				Press(form, "ToolBar21");
 				Assert.Equal(8, Rows().Count);
 				Assert.Equal(8, File.ReadAllLines(Path.Combine(album.Dir, "Album load errors.log")).Length);
+
+				Browse(form, more);
+				Check(form, "RadioButton15");
+				Press(form, "ToolBar21");
+				Assert.Equal(" 3 pictures processed.  1 loaded. There are errors.", Status(form));
+				Assert.Equal(new FileInfo(Path.Combine(more, "q2.bmp")).Length, ((byte[])Sql("select dbpic from albumtable where picfile=?", "q2.bmp")).Length);
+				Assert.Equal(10, File.ReadAllLines(Path.Combine(album.Dir, "Album load errors.log")).Length);
 
 				Picture(Path.Combine(album.Dir, "data", "r2.jpg"));
 				Browse(form, last);
@@ -235,6 +247,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("Exported note\r\n", rows.Single(r => (string)r[2] == "x.jpg")[6]);
 				Assert.Equal("y", rows.Single(r => (string)r[2] == "y.jpg")[6]);
 				Assert.True(File.Exists(Path.Combine(album.Dir, "data", "y.jpg")));
+
+				Picture(Path.Combine(album.Dir, "v.png"));
+				Picture(Path.Combine(album.Dir, "z.bmp"));
+				Check(form, "RadioButton15");
+				TestAlbum.Call(form, "Button21_Click", null, EventArgs.Empty);
+				Assert.Equal(" 1 picture(s) loaded. There are errors.", Status(form));
+				Assert.Equal(new FileInfo(Path.Combine(album.Dir, "z.bmp")).Length, ((byte[])Sql("select dbpic from albumtable where picfile=?", "z.bmp")).Length);
 
 				Picture(Path.Combine(album.Dir, "u1.jpg"));
 				Picture(Path.Combine(album.Dir, "u2.jpg"));
