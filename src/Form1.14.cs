@@ -106,42 +106,49 @@ namespace WindowsApplication1
 			}
 			StatusBar1.Panels[0].Text = "IMPORT: File length verification phase 1/2 passed. Starting phase 2/2, loading files, please wait...";
 			Module1.myConnection.Open();
-			sqlQuery = new OleDbCommand("select max(numpic),max(numpage) from albumtable", Module1.myConnection);
-			reqd1 = sqlQuery.ExecuteReader();
-			reqd1.Read();
-			if (! Information.IsDBNull(reqd1[0]))
+			try
 			{
-				int_row = Convert.ToInt32(reqd1[0]);
-				int_page = Convert.ToInt32(reqd1[1]);
-			}
-			else
-			{
-				int_row = 0;
-				int_page = 1;
-			}
-			reqd1.Close();
-			sqlQuery = null;
-			reqd1.Close();
-			reqd1 = null;
-			Module1.myConnection.Close();
-			Module1.myConnection.Open();
+				sqlQuery = new OleDbCommand("select max(numpic),max(numpage) from albumtable", Module1.myConnection);
+				reqd1 = sqlQuery.ExecuteReader();
+				reqd1.Read();
+				if (! Information.IsDBNull(reqd1[0]))
+				{
+					int_row = Convert.ToInt32(reqd1[0]);
+					int_page = Convert.ToInt32(reqd1[1]);
+				}
+				else
+				{
+					int_row = 0;
+					int_page = 1;
+				}
+				reqd1.Close();
+				sqlQuery = null;
+				reqd1.Close();
+				reqd1 = null;
+				Module1.myConnection.Close();
+				Module1.myConnection.Open();
 
-			sqlQuery = new OleDbCommand("select count(numpic) from albumtable where numpage=@numpage", Module1.myConnection);
-			sqlQuery.Parameters.Add(new OleDbParameter("@numpage", OleDbType.Integer)).Value = int_page;
-			reqd1 = sqlQuery.ExecuteReader();
-			reqd1.Read();
-			if (! Information.IsDBNull(reqd1[0]))
-			{
-				FotoCount = Convert.ToInt32(reqd1[0]);
+				sqlQuery = new OleDbCommand("select count(numpic) from albumtable where numpage=@numpage", Module1.myConnection);
+				sqlQuery.Parameters.Add(new OleDbParameter("@numpage", OleDbType.Integer)).Value = int_page;
+				reqd1 = sqlQuery.ExecuteReader();
+				reqd1.Read();
+				if (! Information.IsDBNull(reqd1[0]))
+				{
+					FotoCount = Convert.ToInt32(reqd1[0]);
+				}
+				else
+				{
+					FotoCount = 0;
+				}
+				reqd1.Close();
+				reqd1 = null;
+				sqlQuery.Dispose();
+				Module1.myConnection.Close();
 			}
-			else
+			finally
 			{
-				FotoCount = 0;
+				Module1.myConnection.Close();
 			}
-			reqd1.Close();
-			reqd1 = null;
-			sqlQuery.Dispose();
-			Module1.myConnection.Close();
 			logPath = Module1.DBdir + "\\" + DateAndTime.Now.Year + DateAndTime.Now.Month + DateAndTime.Now.Day + DateAndTime.Now.Hour + DateAndTime.Now.Minute + DateAndTime.Now.Second + " Album IMPORT.log";
 			n = 0;
 			error_pic = false;

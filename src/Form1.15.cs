@@ -332,42 +332,49 @@ namespace WindowsApplication1
             fileFound = false;
 
             Module1.myConnection.Open();
-            myCommand = Module1.myConnection.CreateCommand();
-            myCommand.Connection = Module1.myConnection;
+            try
+            {
+                myCommand = Module1.myConnection.CreateCommand();
+                myCommand.Connection = Module1.myConnection;
 
-            string tempFileName;
+                string tempFileName;
 
-            tempFileName = Path.GetFileNameWithoutExtension(fileName);
-            startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
-            myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
-            myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
+                tempFileName = Path.GetFileNameWithoutExtension(fileName);
+                startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
+                myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
+                myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
            
-            myCommand.CommandTimeout = 30; // Thirty seconds.
+                myCommand.CommandTimeout = 30; // Thirty seconds.
 
-           myReader = myCommand.ExecuteReader();
-            if (myReader.HasRows)
-            {
-                myReader.Read();
-                if (RadioButton31.Checked == false)
+               myReader = myCommand.ExecuteReader();
+                if (myReader.HasRows)
                 {
-                    // Record already exist and Do not update record if file already in archive.
-                    fileFound = true;
+                    myReader.Read();
+                    if (RadioButton31.Checked == false)
+                    {
+                        // Record already exist and Do not update record if file already in archive.
+                        fileFound = true;
+                    }
                 }
-            }
 
-            myReader.Close();
-            myReader = null;
+                myReader.Close();
+                myReader = null;
 
-            if (fileFound)
-            {
-                StatusBar1.Panels[0].Text = "Picture / Multimedia files already loaded.";
+                if (fileFound)
+                {
+                    StatusBar1.Panels[0].Text = "Picture / Multimedia files already loaded.";
+
+                    Module1.myConnection.Close();
+                    return;
+                }
+
 
                 Module1.myConnection.Close();
-                return;
             }
-
-
-            Module1.myConnection.Close();
+            finally
+            {
+                Module1.myConnection.Close();
+            }
 
             Label49.Text = fileName;
             Label50.Text = Strings.LCase(Path.GetExtension(file_movie));
@@ -462,42 +469,49 @@ namespace WindowsApplication1
                 fileFound = false;
 
                 Module1.myConnection.Open();
-                myCommand = Module1.myConnection.CreateCommand();
-                myCommand.Connection = Module1.myConnection;
+                try
+                {
+                    myCommand = Module1.myConnection.CreateCommand();
+                    myCommand.Connection = Module1.myConnection;
 
-                string tempFileName;
+                    string tempFileName;
 
-                tempFileName = Path.GetFileNameWithoutExtension(fileName);
-                startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
+                    tempFileName = Path.GetFileNameWithoutExtension(fileName);
+                    startMovieFileNameLength = Strings.Len(fileName) - Strings.Len(tempFileName);
 
-                myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
-                myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
+                    myCommand.CommandText = "select picfile from albumtable where left(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 1) + ")=? and InStr(mid(picfile," + Microsoft.VisualBasic.Conversion.Str(Strings.Len(tempFileName) + 2) + "),'.')=0";
+                    myCommand.Parameters.AddWithValue("@picfile", tempFileName + ".");
               
-                myCommand.CommandTimeout = 30; // Thirty seconds.
+                    myCommand.CommandTimeout = 30; // Thirty seconds.
 
-                myReader = myCommand.ExecuteReader();
-                if (myReader.HasRows)
-                {
-                    myReader.Read();
-                    if (RadioButton31.Checked == false)
+                    myReader = myCommand.ExecuteReader();
+                    if (myReader.HasRows)
                     {
-                        // Record already exist and Do not update record if file already in archive.
-                        fileFound = true;
+                        myReader.Read();
+                        if (RadioButton31.Checked == false)
+                        {
+                            // Record already exist and Do not update record if file already in archive.
+                            fileFound = true;
+                        }
                     }
-                }
 
-                myReader.Close();
-                myReader = null;
+                    myReader.Close();
+                    myReader = null;
 
-                if (fileFound)
-                {
-                    StatusBar1.Panels[0].Text = "Picture / Multimedia files already loaded.";
+                    if (fileFound)
+                    {
+                        StatusBar1.Panels[0].Text = "Picture / Multimedia files already loaded.";
+
+                        Module1.myConnection.Close();
+                        return;
+                    }
 
                     Module1.myConnection.Close();
-                    return;
                 }
-
-                Module1.myConnection.Close();
+                finally
+                {
+                    Module1.myConnection.Close();
+                }
 
 
                 Label49.Text = fileName;

@@ -346,7 +346,6 @@ namespace WindowsApplication1
 							return;
 						} else {
 							MessageBox.Show(ExGeneral.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							objTrans.Rollback();
 							Module1.myConnection.Close();
 							ProjectData.ClearProjectError();
 							return;

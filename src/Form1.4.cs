@@ -93,47 +93,52 @@ namespace WindowsApplication1
 			}
 			StatusBar1.Panels[0].Text = "File length verification phase 1/2 passed. Starting phase 2/2, loading " + Conversion.Str(Module1.NodeCount(TreeView1)) + " files, please wait...";
 			Application.DoEvents();
+			System.Data.OleDb.OleDbDataReader reader;
 			Module1.myConnection.Open();
-			command = new System.Data.OleDb.OleDbCommand("select max(numpic), max(numpage) from albumtable", Module1.myConnection);
-			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader();
-			if (reader.HasRows) {
-				reader.Read();
-				if (!Information.IsDBNull(reader[0])) {
-					pictureNumber = Conversions.ToInteger(reader[0]);
-					pageNumber = Conversions.ToInteger(reader[1]);
-				} else {
-					pictureNumber = 0;
-					pageNumber = 1;
-				}
-			}
-			reader.Close();
-			reader = null;
-			command.Dispose();
-			Module1.myConnection.Close();
-
-			if (pictureNumber != 0)
-			{
-				Module1.myConnection.Open();
-				command = Module1.myConnection.CreateCommand();
-				System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
-				tempOleDbCommand2.Connection = Module1.myConnection;
-				System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
-				tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
-				tempOleDbCommand.CommandTimeout = 30;
-				tempOleDbCommand = null;
-				System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
-				if (countReader.HasRows) {
-					countReader.Read();
-					if (!Information.IsDBNull(countReader[0])) {
-						picturesOnPage = Conversions.ToInteger(countReader[0]);
+			try {
+				command = new System.Data.OleDb.OleDbCommand("select max(numpic), max(numpage) from albumtable", Module1.myConnection);
+				reader = command.ExecuteReader();
+				if (reader.HasRows) {
+					reader.Read();
+					if (!Information.IsDBNull(reader[0])) {
+						pictureNumber = Conversions.ToInteger(reader[0]);
+						pageNumber = Conversions.ToInteger(reader[1]);
+					} else {
+						pictureNumber = 0;
+						pageNumber = 1;
 					}
 				}
-				countReader.Close();
-				countReader = null;
+				reader.Close();
+				reader = null;
 				command.Dispose();
 				Module1.myConnection.Close();
-			} else {
-				picturesOnPage = 0;
+
+				if (pictureNumber != 0)
+				{
+					Module1.myConnection.Open();
+					command = Module1.myConnection.CreateCommand();
+					System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
+					tempOleDbCommand2.Connection = Module1.myConnection;
+					System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
+					tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
+					tempOleDbCommand.CommandTimeout = 30;
+					tempOleDbCommand = null;
+					System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
+					if (countReader.HasRows) {
+						countReader.Read();
+						if (!Information.IsDBNull(countReader[0])) {
+							picturesOnPage = Conversions.ToInteger(countReader[0]);
+						}
+					}
+					countReader.Close();
+					countReader = null;
+					command.Dispose();
+					Module1.myConnection.Close();
+				} else {
+					picturesOnPage = 0;
+				}
+			} finally {
+				Module1.myConnection.Close();
 			}
 
 			logFile = Module1.DBdir + "\\Album load errors.log";

@@ -246,312 +246,317 @@ namespace WindowsApplication1
 			OleDbTransaction transaction = Module1.myConnection.BeginTransaction(IsolationLevel.ReadCommitted);
 			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
 
-			OleDbCommand oleDbCommand = Module1.myConnection.CreateCommand();
-			oleDbCommand.Connection = Module1.myConnection;
-			oleDbCommand.Transaction = transaction;
-			oleDbCommand.CommandText = "select max(numpic),max(numpage) from albumtable";
-			oleDbCommand.CommandTimeout = 30;
-
-			Double num = 0;
-			Double num2 = 0;
-			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-
-			if (oleDbDataReader.HasRows)
+			try
 			{
-				oleDbDataReader.Read();
-				if (!Information.IsDBNull(oleDbDataReader[0]))
+				OleDbCommand oleDbCommand = Module1.myConnection.CreateCommand();
+				oleDbCommand.Connection = Module1.myConnection;
+				oleDbCommand.Transaction = transaction;
+				oleDbCommand.CommandText = "select max(numpic),max(numpage) from albumtable";
+				oleDbCommand.CommandTimeout = 30;
+
+				Double num = 0;
+				Double num2 = 0;
+				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
+
+				if (oleDbDataReader.HasRows)
 				{
-					num = Conversions.ToDouble(Operators.AddObject(oleDbDataReader[0], 1));
-					num2 = Conversions.ToDouble(oleDbDataReader[1]);
-				}
-				else
-				{
-					num = 1;
-					num2 = 1;
-				}
-			}
-
-			oleDbDataReader.Close();
-			oleDbDataReader = null;
-			oleDbCommand.Dispose();
-
-			oleDbCommand = Module1.myConnection.CreateCommand();
-			oleDbCommand.Connection = Module1.myConnection;
-			oleDbCommand.Transaction = transaction;
-			oleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(num2);
-			oleDbCommand.CommandTimeout = 30;
-
-			OleDbDataReader oleDbDataReader2 = oleDbCommand.ExecuteReader();
-			oleDbDataReader2.Read();
-			if (!Information.IsDBNull(oleDbDataReader2[0]))
-			{
-				int num3 = Conversions.ToInteger(oleDbDataReader2[0]);
-				if (num3 == 6)
-				{
-					num2 += 1;
-				}
-			}
-			else
-			{
-				num2 = 1;
-				num = 1;
-			}
-			oleDbDataReader2.Close();
-			oleDbDataReader2 = null;
-			oleDbCommand.Dispose();
-
-			bool flag2 = false;
-			oleDbCommand = Module1.myConnection.CreateCommand();
-			oleDbCommand.Connection = Module1.myConnection;
-			oleDbCommand.Transaction = transaction;
-			string text = Path.GetFileNameWithoutExtension(this.fileName);
-			int num4 = Strings.Len(text);
-			oleDbCommand.CommandText = string.Concat(new string[]
-															{
-																"select picfile from albumtable where left(picfile,",
-																Conversion.Str(num4 + 1),
-																")=? and InStr(mid(picfile,",
-																Conversion.Str(num4 + 2),
-																"),'.')=0"
-															});
-			oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = text + ".";
-			oleDbCommand.CommandTimeout = 30;
-
-			OleDbDataReader oleDbDataReader3 = oleDbCommand.ExecuteReader();
-			if (oleDbDataReader3.HasRows)
-			{
-				oleDbDataReader3.Read();
-				if (!this.RadioButton31.Checked)
-				{
-					flag2 = true;
-				}
-			}
-			oleDbDataReader3.Close();
-			oleDbDataReader3 = null;
-			if (!flag2)
-			{
-				try
-				{
-					// Inserisci la immagine nel campo binario con un comando SQL OleDbCommand 
-					// Create an OleDbCommand 
-					oleDbCommand = Module1.myConnection.CreateCommand();
-					oleDbCommand.Connection = Module1.myConnection;
-					oleDbCommand.Transaction = transaction;
-					oleDbCommand.CommandText = "INSERT INTO albumtable (movfile, picfile, numpage, numpic, notes17, addnote, inoutpic, dbpic, refer17, operdata, opermodif, opermilsec) VALUES (@movfile, @picfile, @numpage, @numpic, @notes17, @addnote, @inoutpic, @Picture, @refer17, @justnow, @justmod, @milsec)";
-					oleDbCommand.CommandTimeout = 30;
-
-					OleDbParameter oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar));
-					oleDbParameter.Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(this.file_movie, "", false) == 0, DBNull.Value, this.file_movie));
-
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar));
-					oleDbParameter.Value = this.fileName;
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Double));
-					oleDbParameter.Value = num2;
-
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Double));
-					oleDbParameter.Value = num;
-					if (Operators.CompareString(this.RichTextBox15.Text, "", false) == 0)
+					oleDbDataReader.Read();
+					if (!Information.IsDBNull(oleDbDataReader[0]))
 					{
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar));
-						oleDbParameter.Value = Strings.Format(DateAndTime.Now, "Long Date") + ", " + Strings.Format(DateAndTime.Now, "Long Time") + "\r" + Path.GetFileNameWithoutExtension(this.fileName);
+						num = Conversions.ToDouble(Operators.AddObject(oleDbDataReader[0], 1));
+						num2 = Conversions.ToDouble(oleDbDataReader[1]);
 					}
 					else
 					{
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar));
-						oleDbParameter.Value = this.RichTextBox15.Text;
+						num = 1;
+						num2 = 1;
 					}
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@addnote", System.Data.OleDb.OleDbType.LongVarWChar));
-					oleDbParameter.Value = this.RichTextBox16.Text;
+				}
 
-					if (this.RadioButton31.Checked)
+				oleDbDataReader.Close();
+				oleDbDataReader = null;
+				oleDbCommand.Dispose();
+
+				oleDbCommand = Module1.myConnection.CreateCommand();
+				oleDbCommand.Connection = Module1.myConnection;
+				oleDbCommand.Transaction = transaction;
+				oleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(num2);
+				oleDbCommand.CommandTimeout = 30;
+
+				OleDbDataReader oleDbDataReader2 = oleDbCommand.ExecuteReader();
+				oleDbDataReader2.Read();
+				if (!Information.IsDBNull(oleDbDataReader2[0]))
+				{
+					int num3 = Conversions.ToInteger(oleDbDataReader2[0]);
+					if (num3 == 6)
 					{
-						// Use a MemoryStream to hold the picture in memory 
-						MemoryStream memoryStream = new MemoryStream();
-						using (Image image = Image.FromFile((this.filePath + this.fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar))) image.Save(memoryStream, image.RawFormat);
-						byte[] buffer = memoryStream.ToArray();
-						memoryStream.Close();
-						memoryStream = null;
-
-						// Fill the parameters for the new file 
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Double));
-						oleDbParameter.Value = 1;
-
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@Picture", System.Data.OleDb.OleDbType.LongVarBinary));
-						oleDbParameter.Value = buffer;
+						num2 += 1;
 					}
-					if (this.RadioButton32.Checked)
+				}
+				else
+				{
+					num2 = 1;
+					num = 1;
+				}
+				oleDbDataReader2.Close();
+				oleDbDataReader2 = null;
+				oleDbCommand.Dispose();
+
+				bool flag2 = false;
+				oleDbCommand = Module1.myConnection.CreateCommand();
+				oleDbCommand.Connection = Module1.myConnection;
+				oleDbCommand.Transaction = transaction;
+				string text = Path.GetFileNameWithoutExtension(this.fileName);
+				int num4 = Strings.Len(text);
+				oleDbCommand.CommandText = string.Concat(new string[]
+																{
+																	"select picfile from albumtable where left(picfile,",
+																	Conversion.Str(num4 + 1),
+																	")=? and InStr(mid(picfile,",
+																	Conversion.Str(num4 + 2),
+																	"),'.')=0"
+																});
+				oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = text + ".";
+				oleDbCommand.CommandTimeout = 30;
+
+				OleDbDataReader oleDbDataReader3 = oleDbCommand.ExecuteReader();
+				if (oleDbDataReader3.HasRows)
+				{
+					oleDbDataReader3.Read();
+					if (!this.RadioButton31.Checked)
 					{
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Double));
-						oleDbParameter.Value = DBNull.Value;
-
-						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@Picture", System.Data.OleDb.OleDbType.LongVarBinary));
-						oleDbParameter.Value = DBNull.Value;
+						flag2 = true;
 					}
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@refer17", System.Data.OleDb.OleDbType.WChar));
-					oleDbParameter.Value = this.TextBox18.Text;
-
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@justnow", System.Data.OleDb.OleDbType.Date));
-					oleDbParameter.Value = DateAndTime.Now;
-
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@justmod", System.Data.OleDb.OleDbType.Date));
-					oleDbParameter.Value = DateAndTime.Now;
-
-					oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@milsec", System.Data.OleDb.OleDbType.WChar));
-					oleDbParameter.Value = DBNull.Value;
-					oleDbParameter = null;
-
-					oleDbCommand.ExecuteNonQuery();
-					oleDbCommand.Dispose();
-
+				}
+				oleDbDataReader3.Close();
+				oleDbDataReader3 = null;
+				if (!flag2)
+				{
 					try
 					{
-						if (this.RadioButton32.Checked)
+						// Inserisci la immagine nel campo binario con un comando SQL OleDbCommand 
+						// Create an OleDbCommand 
+						oleDbCommand = Module1.myConnection.CreateCommand();
+						oleDbCommand.Connection = Module1.myConnection;
+						oleDbCommand.Transaction = transaction;
+						oleDbCommand.CommandText = "INSERT INTO albumtable (movfile, picfile, numpage, numpic, notes17, addnote, inoutpic, dbpic, refer17, operdata, opermodif, opermilsec) VALUES (@movfile, @picfile, @numpage, @numpic, @notes17, @addnote, @inoutpic, @Picture, @refer17, @justnow, @justmod, @milsec)";
+						oleDbCommand.CommandTimeout = 30;
+
+						OleDbParameter oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar));
+						oleDbParameter.Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(this.file_movie, "", false) == 0, DBNull.Value, this.file_movie));
+
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar));
+						oleDbParameter.Value = this.fileName;
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Double));
+						oleDbParameter.Value = num2;
+
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Double));
+						oleDbParameter.Value = num;
+						if (Operators.CompareString(this.RichTextBox15.Text, "", false) == 0)
 						{
-							if (File.Exists(Module1.DBdataDir + this.fileName))
-							{
-								this.StatusBar1.Panels[0].Text = "Selected file picture is present in DATA folder. Insert not completed.";
-								transaction.Rollback();
-								Module1.myConnection.Close();
-								return;
-							}
-							else
-							{
-								if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdataDir, false) != 0)
-								{
-									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, true);
-									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
-									{
-										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, true);
-									}
-								}
-								if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
-								{
-									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, false);
-									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
-									{
-										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, false);
-									}
-								}
-							}
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar));
+							oleDbParameter.Value = Strings.Format(DateAndTime.Now, "Long Date") + ", " + Strings.Format(DateAndTime.Now, "Long Time") + "\r" + Path.GetFileNameWithoutExtension(this.fileName);
 						}
+						else
+						{
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar));
+							oleDbParameter.Value = this.RichTextBox15.Text;
+						}
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@addnote", System.Data.OleDb.OleDbType.LongVarWChar));
+						oleDbParameter.Value = this.RichTextBox16.Text;
+
 						if (this.RadioButton31.Checked)
 						{
-							if (File.Exists(Module1.DBdir + this.fileName) & Operators.CompareString(this.filePath, Module1.DBdir, false) != 0 & Operators.CompareString(this.filePath, Module1.DBdataDir, false) != 0)
+							// Use a MemoryStream to hold the picture in memory 
+							MemoryStream memoryStream = new MemoryStream();
+							using (Image image = Image.FromFile((this.filePath + this.fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar))) image.Save(memoryStream, image.RawFormat);
+							byte[] buffer = memoryStream.ToArray();
+							memoryStream.Close();
+							memoryStream = null;
+
+							// Fill the parameters for the new file 
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Double));
+							oleDbParameter.Value = 1;
+
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@Picture", System.Data.OleDb.OleDbType.LongVarBinary));
+							oleDbParameter.Value = buffer;
+						}
+						if (this.RadioButton32.Checked)
+						{
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Double));
+							oleDbParameter.Value = DBNull.Value;
+
+							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@Picture", System.Data.OleDb.OleDbType.LongVarBinary));
+							oleDbParameter.Value = DBNull.Value;
+						}
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@refer17", System.Data.OleDb.OleDbType.WChar));
+						oleDbParameter.Value = this.TextBox18.Text;
+
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@justnow", System.Data.OleDb.OleDbType.Date));
+						oleDbParameter.Value = DateAndTime.Now;
+
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@justmod", System.Data.OleDb.OleDbType.Date));
+						oleDbParameter.Value = DateAndTime.Now;
+
+						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@milsec", System.Data.OleDb.OleDbType.WChar));
+						oleDbParameter.Value = DBNull.Value;
+						oleDbParameter = null;
+
+						oleDbCommand.ExecuteNonQuery();
+						oleDbCommand.Dispose();
+
+						try
+						{
+							if (this.RadioButton32.Checked)
 							{
-								this.StatusBar1.Panels[0].Text = "Selected file picture is present in DATABASE folder. Insert not completed.";
-								transaction.Rollback();
-								Module1.myConnection.Close();
-								return;
-							}
-							else
-							{
-								if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
+								if (File.Exists(Module1.DBdataDir + this.fileName))
 								{
-									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, true);
-									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+									this.StatusBar1.Panels[0].Text = "Selected file picture is present in DATA folder. Insert not completed.";
+									transaction.Rollback();
+									Module1.myConnection.Close();
+									return;
+								}
+								else
+								{
+									if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdataDir, false) != 0)
 									{
-										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, true);
+										PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, true);
+										if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+										{
+											PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, true);
+										}
+									}
+									if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
+									{
+										PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdataDir + this.fileName, false);
+										if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+										{
+											PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdataDir + this.file_movie, false);
+										}
 									}
 								}
-								if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir, false) != 0)
+							}
+							if (this.RadioButton31.Checked)
+							{
+								if (File.Exists(Module1.DBdir + this.fileName) & Operators.CompareString(this.filePath, Module1.DBdir, false) != 0 & Operators.CompareString(this.filePath, Module1.DBdataDir, false) != 0)
 								{
-									PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, false);
-									if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+									this.StatusBar1.Panels[0].Text = "Selected file picture is present in DATABASE folder. Insert not completed.";
+									transaction.Rollback();
+									Module1.myConnection.Close();
+									return;
+								}
+								else
+								{
+									if (this.RadioButton36.Checked & Operators.CompareString(this.filePath, Module1.DBdir + "data\\", false) != 0)
 									{
-										PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, false);
+										PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, true);
+										if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+										{
+											PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, true);
+										}
+									}
+									if (this.RadioButton35.Checked & Operators.CompareString(this.filePath, Module1.DBdir, false) != 0)
+									{
+										PlaceFile(placedFiles, this.filePath + this.fileName, Module1.DBdir + this.fileName, false);
+										if (!Operators.CompareString(this.file_movie, "", false).Equals(0))
+										{
+											PlaceFile(placedFiles, this.filePath + this.file_movie, Module1.DBdir + this.file_movie, false);
+										}
 									}
 								}
 							}
 						}
-					}
-					catch (Exception ex2)
-					{
-						ProjectData.SetProjectError(ex2);
-						this.StatusBar1.Panels[0].Text = "Selected file picture is under insert or is not present in current folder. Insert not completed.";
-						transaction.Rollback();
-						Module1.myConnection.Close();
-						PutBackFiles(placedFiles);
-						ProjectData.ClearProjectError();
-						return;
-					}
-					// Fine insert del file nel Database 
-					// Salva (commit) le modifiche
-					transaction.Commit();
-					Module1.myConnection.Close();
-					transaction = null;
-				}
-				catch (OleDbException ex3)
-				{
-					ProjectData.SetProjectError(ex3);
-					PutBackFiles(placedFiles);
-					MessageBox.Show(ex3.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					transaction.Rollback();
-					Module1.myConnection.Close();
-					ProjectData.ClearProjectError();
-					return;
-				}
-				catch (Exception ex4)
-				{
-					ProjectData.SetProjectError(ex4);
-					PutBackFiles(placedFiles);
-					try
-					{
-						transaction.Rollback();
-						MessageBox.Show("Rollack2!" + ex4.Message.ToString() + ex4.Source.ToString() + ex4.ToString());
-						transaction.Rollback();
-						Module1.myConnection.Close();
-						ProjectData.ClearProjectError();
-						return;
-					}
-					catch (OleDbException ex5)
-					{
-						ProjectData.SetProjectError(ex5);
-						if (transaction.Connection != null)
+						catch (Exception ex2)
 						{
-							MessageBox.Show(string.Concat(new string[]
-															{
-																"An exception of type ",
-																ex5.GetType().ToString(),
-																" was encountered while attempting to roll back the transaction."
-															}));
-							MessageBox.Show(ex5.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							ProjectData.SetProjectError(ex2);
+							this.StatusBar1.Panels[0].Text = "Selected file picture is under insert or is not present in current folder. Insert not completed.";
 							transaction.Rollback();
+							Module1.myConnection.Close();
+							PutBackFiles(placedFiles);
+							ProjectData.ClearProjectError();
+							return;
+						}
+						// Fine insert del file nel Database 
+						// Salva (commit) le modifiche
+						transaction.Commit();
+						Module1.myConnection.Close();
+						transaction = null;
+					}
+					catch (OleDbException ex3)
+					{
+						ProjectData.SetProjectError(ex3);
+						PutBackFiles(placedFiles);
+						MessageBox.Show(ex3.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						transaction.Rollback();
+						Module1.myConnection.Close();
+						ProjectData.ClearProjectError();
+						return;
+					}
+					catch (Exception ex4)
+					{
+						ProjectData.SetProjectError(ex4);
+						PutBackFiles(placedFiles);
+						try
+						{
+							transaction.Rollback();
+							MessageBox.Show("Rollack2!" + ex4.Message.ToString() + ex4.Source.ToString() + ex4.ToString());
 							Module1.myConnection.Close();
 							ProjectData.ClearProjectError();
 							return;
 						}
-						MessageBox.Show(ex4.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						transaction.Rollback();
-						Module1.myConnection.Close();
-						ProjectData.ClearProjectError();
-						return;
+						catch (OleDbException ex5)
+						{
+							ProjectData.SetProjectError(ex5);
+							if (transaction.Connection != null)
+							{
+								MessageBox.Show(string.Concat(new string[]
+																{
+																	"An exception of type ",
+																	ex5.GetType().ToString(),
+																	" was encountered while attempting to roll back the transaction."
+																}));
+								MessageBox.Show(ex5.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								transaction.Rollback();
+								Module1.myConnection.Close();
+								ProjectData.ClearProjectError();
+								return;
+							}
+							MessageBox.Show(ex4.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Module1.myConnection.Close();
+							ProjectData.ClearProjectError();
+							return;
+						}
 					}
 				}
-			}
-			else
-			{
-				StatusBar1.Panels[0].Text = Conversions.ToString(Interaction.IIf(flag2, "Picture is already loaded.", "Picture loaded."));
+				else
+				{
+					StatusBar1.Panels[0].Text = Conversions.ToString(Interaction.IIf(flag2, "Picture is already loaded.", "Picture loaded."));
+					Module1.myConnection.Close();
+					return;
+				}
+				this.Label50.Text = "";
+				this.Label49.Text = "";
+	            this.RichTextBox15.Clear();
+	            this.RichTextBox16.Clear();
+	            this.TextBox18.Clear();
+
+				// Aggiorna il database
+				this.refresh_database();
+
+				//Aggiorna la view Tree
+				//Aggiornamento dell'expand di tvwRoot (area immagini)
+				this.tvwRoot.SelectedNode.Collapse();
+				this.tvwRoot.SelectedNode.Expand();
+				this.StatusBar1.Panels[0].Text = "Pic# " + Conversions.ToString(Math.Abs(num)) + " at the pag# " + Conversions.ToString(Math.Abs(num2)) + ". " + this.fileName + " saved to the database.";
+				this.ToolBar22.Enabled = false;
+				this.ToolBar19.Enabled = false;
 				Module1.myConnection.Close();
-				return;
+				this.StatusBar1.Panels[1].Text = "Ready.";
 			}
-			this.Label50.Text = "";
-			this.Label49.Text = "";
-            this.RichTextBox15.Clear();
-            this.RichTextBox16.Clear();
-            this.TextBox18.Clear();
-
-			// Aggiorna il database
-			this.refresh_database();
-
-			//Aggiorna la view Tree
-			//Aggiornamento dell'expand di tvwRoot (area immagini)
-			this.tvwRoot.SelectedNode.Collapse();
-			this.tvwRoot.SelectedNode.Expand();
-			this.StatusBar1.Panels[0].Text = "Pic# " + Conversions.ToString(Math.Abs(num)) + " at the pag# " + Conversions.ToString(Math.Abs(num2)) + ". " + this.fileName + " saved to the database.";
-			this.ToolBar22.Enabled = false;
-			this.ToolBar19.Enabled = false;
-			Module1.myConnection.Close();
-			this.StatusBar1.Panels[1].Text = "Ready.";
+			finally
+			{
+				Module1.myConnection.Close();
+			}
 		}
 		private void MenuItem23_Click(object sender, EventArgs e)
 		{
