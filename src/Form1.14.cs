@@ -169,6 +169,8 @@ namespace WindowsApplication1
 				ProjectData.SetProjectError(exSql);
 				StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 				Module1.myConnection.Close();
+				ProgressBar1.Visible = false;
+				Button21.Enabled = true;
 				ProjectData.ClearProjectError();
 				return;
 			}
@@ -394,6 +396,8 @@ namespace WindowsApplication1
 								transaction.Rollback();
 								Module1.myConnection.Close();
 								PutBackFiles(placedFiles);
+								ProgressBar1.Visible = false;
+								Button21.Enabled = true;
 								return;
 							}
 							if (RadioButton13.Checked)
@@ -443,6 +447,8 @@ namespace WindowsApplication1
 					StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
 					PutBackFiles(placedFiles);
+					ProgressBar1.Visible = false;
+					Button21.Enabled = true;
 					ProjectData.ClearProjectError();
 					return;
 				}
@@ -460,6 +466,8 @@ namespace WindowsApplication1
 				ProjectData.SetProjectError(exLoad);
 				Exception exCmd = exLoad;
 				PutBackFiles(placedFiles);
+				ProgressBar1.Visible = false;
+				Button21.Enabled = true;
 				try
 				{
 					transaction.Rollback();

@@ -259,6 +259,10 @@ namespace WindowsApplication1
 
             OleDbCommand myCommand;
 
+            if (TreeView1.SelectedNode == null)
+            {
+                return;
+            }
             file_movie = "";
             fileName = "";
             fileName = TreeView1.SelectedNode.FullPath;
@@ -395,6 +399,10 @@ namespace WindowsApplication1
 
             OleDbCommand myCommand;
 
+            if (TreeView2.SelectedNode == null)
+            {
+                return;
+            }
             file_movie = "";
             fileName = "";
             file_movie = TreeView2.SelectedNode.FullPath;

@@ -49,6 +49,7 @@ namespace WindowsApplication1
 					
 					this.StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
+					ToolBar24.Enabled = true;
 					ProjectData.ClearProjectError();
 					return;
 				} catch (Exception ExGeneral) {
@@ -301,6 +302,9 @@ namespace WindowsApplication1
 						
 						this.StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 						Module1.myConnection.Close();
+						ProgressBar1.Visible = false;
+						this.StatusBar1.Panels[2].Text = "Ready.";
+						ToolBar24.Enabled = true;
 						ProjectData.ClearProjectError();
 						return;
 					} catch (Exception ExGeneral) {
@@ -319,6 +323,9 @@ namespace WindowsApplication1
 
 				} catch(OleDbException ExOleDb) {
 					ProjectData.SetProjectError(ExOleDb);
+					ProgressBar1.Visible = false;
+					this.StatusBar1.Panels[2].Text = "Ready.";
+					ToolBar24.Enabled = true;
 					MessageBox.Show(ExOleDb.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					objTrans.Rollback();
 					Module1.myConnection.Close();
@@ -326,6 +333,9 @@ namespace WindowsApplication1
 					return;
 				} catch (Exception ExGeneral) {
 					ProjectData.SetProjectError(ExGeneral);
+					ProgressBar1.Visible = false;
+					this.StatusBar1.Panels[2].Text = "Ready.";
+					ToolBar24.Enabled = true;
 					
 					try {
 						objTrans.Rollback();

@@ -143,6 +143,8 @@ namespace WindowsApplication1.Tests
 				File.WriteAllText(Path.Combine(cave, "bat.avi"), "movie");
 				File.WriteAllText(Path.Combine(album.Dir, "data", "bat.avi"), "another movie");
 				Browse(form, dir);
+				TestAlbum.Call(form, "TreeView1_DoubleClick", null, EventArgs.Empty);
+				TestAlbum.Call(form, "TreeView2_DoubleClick", null, EventArgs.Empty);
 				DoubleClick(form, "TreeView1", "beach.jpg");
 				Press(form, "ToolBar22");
 
@@ -262,6 +264,8 @@ namespace WindowsApplication1.Tests
 				TestAlbum.Call(form, "Button21_Click", null, EventArgs.Empty);
 				Assert.Equal("File picture is present in DATA folder. Insert not completed.", Status(form));
 				Assert.True(File.Exists(Path.Combine(album.Dir, "u1.jpg")));
+				Assert.True(TestAlbum.Get<Button>(form, "Button21").Enabled);
+				Assert.False(TestAlbum.Get<ProgressBar>(form, "ProgressBar1").Visible);
 			}
 		}
 
