@@ -200,7 +200,10 @@ namespace WindowsApplication1
 				this.StatusBar1.Panels[0].Text = "Cannot load PNG, TIF, RLE, WMF, ICO or EMF files, if the picture is loaded within the database.";
 				return;
 			}
-			this.PictureBox8.Image.Dispose();
+			if (this.PictureBox8.Image != null)
+			{
+				this.PictureBox8.Image.Dispose();
+			}
 			this.PictureBox8.Image = null;
 			this.PictureBox8.Refresh();
 			System.Windows.Forms.Application.DoEvents();

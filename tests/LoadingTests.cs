@@ -164,6 +164,7 @@ namespace WindowsApplication1.Tests
 				Check(form, "RadioButton36");
 				DoubleClick(form, "TreeView1", "bat.jpg");
 				Press(form, "ToolBar22");
+				Press(form, "ToolBar22");
 				Assert.Equal("Selected file picture is under insert or is not present in current folder. Insert not completed.", Status(form));
 				Assert.True(File.Exists(Path.Combine(cave, "bat.jpg")));
 
