@@ -33,6 +33,7 @@ namespace WindowsApplication1
 			string star, logPath, bay;
 			long z, n;
 			bool error_pic;
+			bool errors_found = false;
 			OleDbCommand sqlQuery1;
 			string fh;
 			fh = Module1.DBdir + "*.*";
@@ -105,47 +106,55 @@ namespace WindowsApplication1
 			}
 			StatusBar1.Panels[0].Text = "IMPORT: File length verification phase 1/2 passed. Starting phase 2/2, loading files, please wait...";
 			Module1.myConnection.Open();
-			sqlQuery = new OleDbCommand("select max(numpic),max(numpage) from albumtable", Module1.myConnection);
-			reqd1 = sqlQuery.ExecuteReader();
-			reqd1.Read();
-			if (! Information.IsDBNull(reqd1[0]))
+			try
 			{
-				int_row = Convert.ToInt32(reqd1[0]);
-				int_page = Convert.ToInt32(reqd1[1]);
-			}
-			else
-			{
-				int_row = 0;
-				int_page = 1;
-			}
-			reqd1.Close();
-			sqlQuery = null;
-			reqd1.Close();
-			reqd1 = null;
-			Module1.myConnection.Close();
-			Module1.myConnection.Open();
+				sqlQuery = new OleDbCommand("select max(numpic),max(numpage) from albumtable", Module1.myConnection);
+				reqd1 = sqlQuery.ExecuteReader();
+				reqd1.Read();
+				if (! Information.IsDBNull(reqd1[0]))
+				{
+					int_row = Convert.ToInt32(reqd1[0]);
+					int_page = Convert.ToInt32(reqd1[1]);
+				}
+				else
+				{
+					int_row = 0;
+					int_page = 1;
+				}
+				reqd1.Close();
+				sqlQuery = null;
+				reqd1.Close();
+				reqd1 = null;
+				Module1.myConnection.Close();
+				Module1.myConnection.Open();
 
-			sqlQuery = new OleDbCommand("select count(numpic) from albumtable where numpage=@numpage", Module1.myConnection);
-			sqlQuery.Parameters.Add(new OleDbParameter("@numpage", OleDbType.Integer)).Value = int_page;
-			reqd1 = sqlQuery.ExecuteReader();
-			reqd1.Read();
-			if (! Information.IsDBNull(reqd1[0]))
-			{
-				FotoCount = Convert.ToInt32(reqd1[0]);
+				sqlQuery = new OleDbCommand("select count(numpic) from albumtable where numpage=@numpage", Module1.myConnection);
+				sqlQuery.Parameters.Add(new OleDbParameter("@numpage", OleDbType.Integer)).Value = int_page;
+				reqd1 = sqlQuery.ExecuteReader();
+				reqd1.Read();
+				if (! Information.IsDBNull(reqd1[0]))
+				{
+					FotoCount = Convert.ToInt32(reqd1[0]);
+				}
+				else
+				{
+					FotoCount = 0;
+				}
+				reqd1.Close();
+				reqd1 = null;
+				sqlQuery.Dispose();
+				Module1.myConnection.Close();
 			}
-			else
+			finally
 			{
-				FotoCount = 0;
+				Module1.myConnection.Close();
 			}
-			reqd1.Close();
-			reqd1 = null;
-			sqlQuery.Dispose();
-			Module1.myConnection.Close();
 			logPath = Module1.DBdir + "\\" + DateAndTime.Now.Year + DateAndTime.Now.Month + DateAndTime.Now.Day + DateAndTime.Now.Hour + DateAndTime.Now.Minute + DateAndTime.Now.Second + " Album IMPORT.log";
 			n = 0;
 			error_pic = false;
 			Module1.myConnection.Open();
 			transaction = Module1.myConnection.BeginTransaction(IsolationLevel.ReadUncommitted);
+			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
 			try
 			{
 				sqlQuery1 = Module1.myConnection.CreateCommand();
@@ -160,6 +169,8 @@ namespace WindowsApplication1
 				ProjectData.SetProjectError(exSql);
 				StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 				Module1.myConnection.Close();
+				ProgressBar1.Visible = false;
+				Button21.Enabled = true;
 				ProjectData.ClearProjectError();
 				return;
 			}
@@ -211,6 +222,7 @@ namespace WindowsApplication1
 						{
 							reqd1.Read();
 							error_pic = true;
+							errors_found = true;
 							try
 							{
 								fout = File.AppendText(logPath);
@@ -330,13 +342,14 @@ namespace WindowsApplication1
 								sqlQuery1.Parameters.Add(new OleDbParameter("@dbpic", OleDbType.LongVarBinary)).Value = DBNull.Value;
 								sqlQuery1.Parameters.Add(new OleDbParameter("@inoutpic", OleDbType.Integer)).Value = DBNull.Value;
 							}
-							else if (! (Strings.InStr(Strings.LCase(Path.GetExtension(fileName)), ".png .tif .rle .wmf .ico .emf .exif", CompareMethod.Binary) == 0) & RadioButton15.Checked)
+							else if (! (Strings.InStr(".png .tif .rle .wmf .ico .emf .exif", Strings.LCase(Path.GetExtension(fileName)), CompareMethod.Binary) == 0) & RadioButton15.Checked)
 							{
 								error_pic = true;
+								errors_found = true;
 								try
 								{
 									fout = File.AppendText(logPath);
-									fout.Write(DateAndTime.Now.ToLongTimeString().ToString() + " - File name: " + fileName);
+									fout.Write(DateAndTime.Now.ToLongTimeString().ToString() + " - File name: " + fileName + "\r\n");
 									fout.Flush();
 								}
 								catch (Exception exFout)
@@ -350,6 +363,11 @@ namespace WindowsApplication1
 								{
 									if (fout != null) fout.Close();
 								}
+								// Not loaded: its number and its place on the page go to the next picture.
+								n = checked(n - 1L);
+								int_row = checked(int_row - 1);
+								FotoCount = checked(FotoCount - 1);
+								continue;
 							}
 							else
 							{
@@ -357,7 +375,7 @@ namespace WindowsApplication1
 								var obrazek = new PictureBox();
 								obrazek.Image = Image.FromFile((Module1.DBdir + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								obrazek.Image.Save(pic_imag, obrazek.Image.RawFormat);
-								byte[] pic_bytes = pic_imag.GetBuffer();
+								byte[] pic_bytes = pic_imag.ToArray();
 								pic_imag.Close();
 								sqlQuery1.Parameters.Add(new OleDbParameter("@dbpic", OleDbType.LongVarBinary)).Value = pic_bytes;
 								sqlQuery1.Parameters.Add(new OleDbParameter("@inoutpic", OleDbType.Integer)).Value = 1;
@@ -377,30 +395,33 @@ namespace WindowsApplication1
 								StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
 								transaction.Rollback();
 								Module1.myConnection.Close();
+								PutBackFiles(placedFiles);
+								ProgressBar1.Visible = false;
+								Button21.Enabled = true;
 								return;
 							}
 							if (RadioButton13.Checked)
 							{
-								File.Copy(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, false);
+								PlaceFile(placedFiles, Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, false);
 								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
-									File.Copy(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 								}
 								else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked)
 								{
-									File.Copy(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 								}
 							}
 							if (RadioButton14.Checked)
 							{
-								File.Move(Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName);
+								PlaceFile(placedFiles, Module1.DBdir + fileName, Module1.DBdir + "data\\" + fileName, true);
 								if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & Strings.InStr(Strings.LCase(Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)
 								{
-									File.Move(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 								}
 								else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked)
 								{
-									File.Move(Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie);
+									PlaceFile(placedFiles, Module1.DBdir + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 								}
 							}
 							sqlQuery1.ExecuteNonQuery();
@@ -425,6 +446,9 @@ namespace WindowsApplication1
 					ProjectData.SetProjectError(exSerial);
 					StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
+					PutBackFiles(placedFiles);
+					ProgressBar1.Visible = false;
+					Button21.Enabled = true;
 					ProjectData.ClearProjectError();
 					return;
 				}
@@ -441,6 +465,9 @@ namespace WindowsApplication1
 			{
 				ProjectData.SetProjectError(exLoad);
 				Exception exCmd = exLoad;
+				PutBackFiles(placedFiles);
+				ProgressBar1.Visible = false;
+				Button21.Enabled = true;
 				try
 				{
 					transaction.Rollback();
@@ -470,7 +497,7 @@ namespace WindowsApplication1
 			this.refresh_database();
 			ProgressBar1.Value = 0;
 			ProgressBar1.Visible = false;
-			StatusBar1.Panels[0].Text = Conversion.Str(n) + " picture(s) loaded. " + Interaction.IIf(error_pic, "There are errors.", "No Errors found.");
+			StatusBar1.Panels[0].Text = Conversion.Str(n) + " picture(s) loaded. " + Interaction.IIf(errors_found, "There are errors.", "No Errors found.");
 			StatusBar1.Panels[2].Text = "Ready.";
 			Module1.Time_Elapsed2(DateAndTime.Now.Ticks);
 			StatusBar1.Panels[3].Text = Module1.TimeElapsed.TotalMilliseconds.ToString() + " ms";

@@ -19,6 +19,7 @@ namespace WindowsApplication1
 			int picturesOnPage = 0;
 			System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand();
 			bool hasErrors = false;
+			bool errorsFound = false;
 			if (Module1.NodeCount(TreeView1) == 0) {
 				StatusBar1.Panels[0].Text = "No pictures to load.";
 				return;
@@ -92,47 +93,52 @@ namespace WindowsApplication1
 			}
 			StatusBar1.Panels[0].Text = "File length verification phase 1/2 passed. Starting phase 2/2, loading " + Conversion.Str(Module1.NodeCount(TreeView1)) + " files, please wait...";
 			Application.DoEvents();
+			System.Data.OleDb.OleDbDataReader reader;
 			Module1.myConnection.Open();
-			command = new System.Data.OleDb.OleDbCommand("select max(numpic), max(numpage) from albumtable", Module1.myConnection);
-			System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader();
-			if (reader.HasRows) {
-				reader.Read();
-				if (!Information.IsDBNull(reader[0])) {
-					pictureNumber = Conversions.ToInteger(reader[0]);
-					pageNumber = Conversions.ToInteger(reader[1]);
-				} else {
-					pictureNumber = 0;
-					pageNumber = 1;
-				}
-			}
-			reader.Close();
-			reader = null;
-			command.Dispose();
-			Module1.myConnection.Close();
-
-			if (pictureNumber != 0)
-			{
-				Module1.myConnection.Open();
-				command = Module1.myConnection.CreateCommand();
-				System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
-				tempOleDbCommand2.Connection = Module1.myConnection;
-				System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
-				tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
-				tempOleDbCommand.CommandTimeout = 30;
-				tempOleDbCommand = null;
-				System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
-				if (countReader.HasRows) {
-					countReader.Read();
-					if (!Information.IsDBNull(countReader[0])) {
-						picturesOnPage = Conversions.ToInteger(countReader[0]);
+			try {
+				command = new System.Data.OleDb.OleDbCommand("select max(numpic), max(numpage) from albumtable", Module1.myConnection);
+				reader = command.ExecuteReader();
+				if (reader.HasRows) {
+					reader.Read();
+					if (!Information.IsDBNull(reader[0])) {
+						pictureNumber = Conversions.ToInteger(reader[0]);
+						pageNumber = Conversions.ToInteger(reader[1]);
+					} else {
+						pictureNumber = 0;
+						pageNumber = 1;
 					}
 				}
-				countReader.Close();
-				countReader = null;
+				reader.Close();
+				reader = null;
 				command.Dispose();
 				Module1.myConnection.Close();
-			} else {
-				picturesOnPage = 0;
+
+				if (pictureNumber != 0)
+				{
+					Module1.myConnection.Open();
+					command = Module1.myConnection.CreateCommand();
+					System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
+					tempOleDbCommand2.Connection = Module1.myConnection;
+					System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
+					tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
+					tempOleDbCommand.CommandTimeout = 30;
+					tempOleDbCommand = null;
+					System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
+					if (countReader.HasRows) {
+						countReader.Read();
+						if (!Information.IsDBNull(countReader[0])) {
+							picturesOnPage = Conversions.ToInteger(countReader[0]);
+						}
+					}
+					countReader.Close();
+					countReader = null;
+					command.Dispose();
+					Module1.myConnection.Close();
+				} else {
+					picturesOnPage = 0;
+				}
+			} finally {
+				Module1.myConnection.Close();
 			}
 
 			logFile = Module1.DBdir + "\\Album load errors.log";
@@ -142,6 +148,7 @@ namespace WindowsApplication1
 			loaded = 0;
 			Module1.myConnection.Open();
 			transaction = Module1.myConnection.BeginTransaction();
+			System.Collections.Generic.List<string[]> placedFiles = new System.Collections.Generic.List<string[]>();
             
 			try {
 				sqlCommand = Module1.myConnection.CreateCommand();
@@ -176,6 +183,7 @@ namespace WindowsApplication1
 					reader = sqlCommand.ExecuteReader();
 					if (reader.HasRows) {
 						hasErrors = true;
+						errorsFound = true;
 						logWriter = null;
 						try {
 							logWriter = System.IO.File.AppendText(logFile);
@@ -282,12 +290,13 @@ namespace WindowsApplication1
 							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = DBNull.Value;
 							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = DBNull.Value;
 						} else {
-							if (!(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), ".png .tif .rle .wmf .ico .emf .exif", CompareMethod.Binary) == 0) & RadioButton15.Checked) {
+							if (!(Strings.InStr(".png .tif .rle .wmf .ico .emf .exif", Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), CompareMethod.Binary) == 0) & RadioButton15.Checked) {
 								logWriter = null;
 								hasErrors = true;
+								errorsFound = true;
 								try {
 									logWriter = System.IO.File.AppendText(logFile);
-									logWriter.Write(DateTime.Now.ToLongTimeString() + " - File name: " + fileName);
+									logWriter.Write(DateTime.Now.ToLongTimeString() + " - File name: " + fileName + "\r\n");
 									logWriter.Flush();
 								} catch (Exception logEx) {
 									StatusBar1.Panels[0].Text = "File created." + "Exception: " + logEx.Message;
@@ -295,12 +304,18 @@ namespace WindowsApplication1
 									if (logWriter != null)
 										logWriter.Close();
 								}
+								// Not loaded: its number and its place on the page go to the next picture.
+								loaded -= 1;
+								pictureNumber -= 1;
+								picturesOnPage -= 1;
+								processed += 1;
+								continue;
 							} else {
 								var pictureStream = new System.IO.MemoryStream();
 								var pictureBox = new PictureBox();
 								pictureBox.Image = Image.FromFile((filePath + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 								pictureBox.Image.Save(pictureStream, pictureBox.Image.RawFormat);
-								byte[] pictureBytes = pictureStream.GetBuffer();
+								byte[] pictureBytes = pictureStream.ToArray();
 								pictureStream.Close();
 								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = pictureBytes;
 								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = 1;
@@ -325,28 +340,29 @@ namespace WindowsApplication1
 							StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
 							transaction.Rollback();
 							Module1.myConnection.Close();
+							PutBackFiles(placedFiles);
 							return;
 						}
 						if (RadioButton13.Checked) {
-							System.IO.File.Copy(filePath + fileName, Module1.DBdir + "data\\" + fileName, false);
+							PlaceFile(placedFiles, filePath + fileName, Module1.DBdir + "data\\" + fileName, false);
 							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
 								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + file_movie, false);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
-								System.IO.File.Copy(filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, false);
 							}
 						}
 						if (RadioButton14.Checked) {
-							System.IO.File.Move(filePath + fileName, Module1.DBdir + "data\\" + fileName);
+							PlaceFile(placedFiles, filePath + fileName, Module1.DBdir + "data\\" + fileName, true);
 							if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked &
 								Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & RadioButton17.Checked & !(Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), "txt", CompareMethod.Binary) == 0)) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + file_movie, true);
 							} else if (!(Operators.CompareString(file_movie, "", false) == 0) & !RadioButton17.Checked) {
-								System.IO.File.Move(filePath + file_movie, Module1.DBdir + "data\\" + file_movie);
+								PlaceFile(placedFiles, filePath + file_movie, Module1.DBdir + "data\\" + file_movie, true);
 							}
 						}
 						sqlCommand.ExecuteNonQuery();
@@ -371,6 +387,7 @@ namespace WindowsApplication1
 				} catch (System.Data.OleDb.OleDbException) {
 					StatusBar1.Panels[0].Text = "Error while resetting serialization." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
 					Module1.myConnection.Close();
+					PutBackFiles(placedFiles);
 					return;
 				} catch (Exception) {
 				}
@@ -379,6 +396,7 @@ namespace WindowsApplication1
 				transaction.Commit();
 				Module1.myConnection.Close();
 			} catch (Exception insertEx) {
+				PutBackFiles(placedFiles);
 				try {
 					transaction.Rollback();
 					MessageBox.Show("Rollack! " + insertEx.Message.ToString() + insertEx.Source.ToString());
@@ -400,8 +418,30 @@ namespace WindowsApplication1
 			tvwRoot.SelectedNode.Expand();
 			ProgressBar1.Value = 0;
 			ProgressBar1.Visible = false;
-			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(hasErrors, "There are errors.", "No Errors found.");
+			StatusBar1.Panels[0].Text = Conversion.Str(processed) + " picture" + Interaction.IIf(processed > 1, "s", "") + " processed. " + Conversion.Str(loaded) + " loaded. " + Interaction.IIf(errorsFound, "There are errors.", "No Errors found.");
 			StatusBar1.Panels[1].Text = "Ready.";
+		}
+
+		/// <summary>Copies or moves a picture or movie into the album's folders, and notes it in placedFiles.</summary>
+		private static void PlaceFile(System.Collections.Generic.List<string[]> placedFiles, string source, string target, bool move)
+		{
+			if (move)
+				System.IO.File.Move(source, target);
+			else
+				System.IO.File.Copy(source, target, false);
+			placedFiles.Add(new string[] { move ? source : null, target });
+		}
+
+		/// <summary>When the rows are rolled back, the files placed go back, the last first: a copy is deleted, a moved file moves back.</summary>
+		private static void PutBackFiles(System.Collections.Generic.List<string[]> placedFiles)
+		{
+			for (int i = placedFiles.Count - 1; i >= 0; i--) {
+				if (placedFiles[i][0] == null)
+					System.IO.File.Delete(placedFiles[i][1]);
+				else
+					System.IO.File.Move(placedFiles[i][1], placedFiles[i][0]);
+			}
+			placedFiles.Clear();
 		}
 	}
 }
