@@ -440,7 +440,10 @@ namespace WindowsApplication1
 		{
 			this.Label49.Text = "";
 			this.Label50.Text = "";
-			this.PictureBox8.Image.Dispose();
+			if (this.PictureBox8.Image != null)
+			{
+				this.PictureBox8.Image.Dispose();
+			}
 			this.PictureBox8.Image = null;
 			this.PictureBox8.Refresh();
 			Application.DoEvents();

@@ -167,6 +167,8 @@ namespace WindowsApplication1.Tests
 				Press(form, "ToolBar22");
 				Assert.Equal("Selected file picture is under insert or is not present in current folder. Insert not completed.", Status(form));
 				Assert.True(File.Exists(Path.Combine(cave, "bat.jpg")));
+				Press(form, "ToolBar19");
+				Assert.Equal("Load cancelled.", Status(form));
 
 				Browse(form, Path.Combine(album.Dir, "data"));
 				DoubleClick(form, "TreeView1", "beach.jpg");
