@@ -54,6 +54,8 @@ namespace WindowsApplication1
             if (Module1.NumPictures == 0) // No pictures
             {
                 StatusBar1.Panels[0].Text = "Database empty.";
+                DataGrid4.Enabled = true;
+                Button15.Enabled = true;
                 return;
             }
 
@@ -83,6 +85,9 @@ namespace WindowsApplication1
                     StatusBar1.Panels[0].Text = "Database is under update. Try again later..." +
                         DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
                     Module1.myConnection.Close();
+                    gridsel = false;
+                    DataGrid4.Enabled = true;
+                    Button15.Enabled = true;
                     return;
                 }
                 catch (Exception)
@@ -95,6 +100,7 @@ namespace WindowsApplication1
                 bufferindex_pic1 = LongType.FromObject(DataGrid4[(int)start_row, 0]);
                 bufferindex_pag1 = LongType.FromObject(DataGrid4[(int)start_row, 1]);
 
+                var gone = new System.Collections.Generic.List<string>(); // files deleted once their rows are
                 try
                 {
                     if (RadioButton27.Checked)
@@ -144,9 +150,9 @@ namespace WindowsApplication1
                             if (r_pic.HasRows)
                             {
                                 r_pic.Read();
-                                File.Delete(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
+                                gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
                                 if (!Information.IsDBNull(r_pic[3]))
-                                    File.Delete(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
+                                    gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
                             }
                             r_pic.Close();
                         }
@@ -196,6 +202,8 @@ namespace WindowsApplication1
                         }
 
                         Module1.BigTrans.Commit();
+                        foreach (string f in gone)
+                            File.Delete(f);
                         Module1.myConnection.Close();
                         Module1.BigTrans = null;
                         load_list();
@@ -240,9 +248,9 @@ namespace WindowsApplication1
                             {
                                 while (r_pic.Read())
                                 {
-                                    File.Delete(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
+                                    gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
                                     if (!Information.IsDBNull(r_pic[3]))
-                                        File.Delete(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
+                                        gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
                                 }
                             }
                             r_pic.Close();
@@ -292,6 +300,8 @@ namespace WindowsApplication1
                         }
 
                         Module1.BigTrans.Commit();
+                        foreach (string f in gone)
+                            File.Delete(f);
                         Module1.myConnection.Close();
                         Module1.BigTrans = null;
                         load_list();
@@ -303,6 +313,9 @@ namespace WindowsApplication1
                 }
                 catch (OleDbException ex_sql)
                 {
+                    gridsel = false;
+                    DataGrid4.Enabled = true;
+                    Button15.Enabled = true;
                     var msg = ex_sql.ToString();
                     MessageBox.Show(msg, "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Module1.BigTrans.Rollback();
@@ -311,11 +324,13 @@ namespace WindowsApplication1
                 }
                 catch (Exception ex)
                 {
+                    gridsel = false;
+                    DataGrid4.Enabled = true;
+                    Button15.Enabled = true;
                     try
                     {
                         Module1.BigTrans.Rollback();
                         MessageBox.Show("Rollack2!" + ex.Message + ex.Source + ex.ToString());
-                        Module1.BigTrans.Rollback();
                         Module1.myConnection.Close();
                         return;
                     }
@@ -349,6 +364,12 @@ namespace WindowsApplication1
 
                 try
                 {
+                    if (!RadioButton27.Checked && !RadioButton28.Checked) // mode changed since the first row: release the lock
+                    {
+                        Module1.BigTrans.Rollback();
+                        Module1.myConnection.Close();
+                    }
+
                     if (RadioButton27.Checked) // Exchange
                     {
                         // Temporarily set start picture/page to 0
@@ -360,14 +381,14 @@ namespace WindowsApplication1
 
                         var t_mod = DateAndTime.Now;
                         OleDbCommand cmd1 = Module1.BigCmd;
-                        cmd1.CommandText = "update albumtable set opermodif=#" + t_mod + "#, numpic=" +
+                        cmd1.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                            Conversion.Str(bufferindex_pic1) + ", numpage=" + Conversion.Str(bufferindex_pag1) +
                                            " where numpic=" + Conversion.Str(bufferindex_pic2) + " and numpage=" + Conversion.Str(bufferindex_pag2);
                         cmd1.CommandTimeout = 30;
                         cmd1.ExecuteNonQuery();
 
                         OleDbCommand cmd2 = Module1.BigCmd;
-                        cmd2.CommandText = "update albumtable set opermodif=#" + t_mod + "#, numpic=" +
+                        cmd2.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                            Conversion.Str(bufferindex_pic2) + ", numpage=" + Conversion.Str(bufferindex_pag2) +
                                            " where numpic=0 and numpage=0";
                         cmd2.CommandTimeout = 30;
@@ -459,7 +480,7 @@ namespace WindowsApplication1
 
                             // Put the shifted start picture at the target position
                             OleDbCommand cmd4 = Module1.BigCmd;
-                            cmd4.CommandText = "update albumtable set opermodif=#" + t_mod + "#, numpic=" +
+                            cmd4.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                                Conversion.Str(bufferindex_pic2) + ", numpage=0 where numpic=" +
                                                Conversion.Str(bufferindex_pic1 + 1);
                             cmd4.CommandTimeout = 30;
@@ -510,7 +531,7 @@ namespace WindowsApplication1
                             adapter.Update(ds, "albumtable");
 
                             OleDbCommand cmd3 = Module1.BigCmd;
-                            cmd3.CommandText = "update albumtable set opermodif=#" + t_mod + "#, numpic=" +
+                            cmd3.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                                Conversion.Str(bufferindex_pic2) + ", numpage=0 where numpic=0";
                             cmd3.CommandTimeout = 30;
                             cmd3.ExecuteNonQuery();
@@ -556,6 +577,8 @@ namespace WindowsApplication1
                 }
                 catch (OleDbException ex_sql)
                 {
+                    DataGrid4.Enabled = true;
+                    Button15.Enabled = true;
                     MessageBox.Show(ex_sql.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Module1.BigTrans.Rollback();
                     Module1.myConnection.Close();
@@ -563,11 +586,12 @@ namespace WindowsApplication1
                 }
                 catch (Exception ex)
                 {
+                    DataGrid4.Enabled = true;
+                    Button15.Enabled = true;
                     try
                     {
                         Module1.BigTrans.Rollback();
                         MessageBox.Show("Rollack2!" + ex.Message + ex.Source + ex.ToString());
-                        Module1.BigTrans.Rollback();
                         Module1.myConnection.Close();
                         return;
                     }

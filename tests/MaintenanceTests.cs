@@ -92,6 +92,26 @@ namespace WindowsApplication1.Tests
 			File.Delete(DataFile(album, name));
 		}
 
+		/// <summary>Runs the job, closing each message box it shows as the user does; gives their captions.</summary>
+		static List<string> Dismissing(TestAlbum album, Action job)
+		{
+			var captions = new List<string>();
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != album.Form).ToList())
+					{
+						captions.Add(dialog.Text);
+						dialog.Close();
+					}
+				};
+				timer.Start();
+				job();
+			}
+			return captions;
+		}
+
 		[Fact]
 		public void ListShowsTheRecordsInTheGridOfItsPage()
 		{
@@ -164,11 +184,29 @@ namespace WindowsApplication1.Tests
 			{
 				Show(album, "TabPage41");
 				Click(album, "Button15");
+				// a delete chosen between the two rows of an exchange does neither
 				Check(album, "RadioButton27");
 				DoubleClickRow(album.Form, "DataGrid4", 0);
+				Check(album, "RadioButton30");
 				DoubleClickRow(album.Form, "DataGrid4", 2);
+				Assert.Equal("1/1 a.bmp, 2/1 b.bmp, 3/1 c.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
+
+				// dated in a culture that writes the day first
+				var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				try
+				{
+					Check(album, "RadioButton27");
+					DoubleClickRow(album.Form, "DataGrid4", 0);
+					Assert.Empty(Dismissing(album, () => DoubleClickRow(album.Form, "DataGrid4", 2)));
+				}
+				finally
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				}
 				Assert.Equal("Exchanged.", Status(album.Form));
 				Assert.Equal("1/1 c.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
+				Assert.InRange((DateTime)Sql("SELECT opermodif FROM albumtable WHERE numpic=?", 1), DateTime.Now.AddMinutes(-1), DateTime.Now);
 
 				// the last to the second place, then the first to the fourth
 				Check(album, "RadioButton28");
@@ -212,6 +250,16 @@ namespace WindowsApplication1.Tests
 					Assert.Equal("1/1 h.bmp", Listing());
 					Assert.False(File.Exists(DataFile(album, "a.bmp")) || File.Exists(Path.Combine(home, "Trash", "files", "a.bmp")));
 					Assert.True(File.Exists(DataFile(album, "h.bmp")));
+
+					// the last picture; then the empty list is clicked again
+					Check(album, "RadioButton30");
+					DoubleClickRow(album.Form, "DataGrid4", 0);
+					Assert.Equal("", Listing());
+					Assert.False(File.Exists(DataFile(album, "h.bmp")));
+					Check(album, "RadioButton30");
+					TestAlbum.Call(Ctl<DataGrid>(album, "DataGrid4"), "OnDoubleClick", EventArgs.Empty);
+					Assert.Equal("Database empty.", Status(album.Form));
+					Assert.True(Ctl<DataGrid>(album, "DataGrid4").Enabled);
 				}
 				finally
 				{

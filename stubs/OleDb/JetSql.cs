@@ -15,8 +15,8 @@ namespace System.Data.OleDb
 		/// <summary>
 		/// Makes an SQLite command from the Jet text. Parameters bind by position as in OLE DB: every ?
 		/// and @name outside quotes takes the next parameter added. Quoted text and parameters compare
-		/// without regard to case, #date# literals are read in the current culture, "..." is a string,
-		/// & joins strings.
+		/// without regard to case, #date# literals are read in US month/day order whatever the culture,
+		/// "..." is a string, & joins strings.
 		/// </summary>
 		internal static SqliteCommand Prepare(OleDbCommand command)
 		{
@@ -48,7 +48,7 @@ namespace System.Data.OleDb
 				else if (c == '#')
 				{
 					int j = s.IndexOf('#', i + 1);
-					Bind(result, sql, DateTime.Parse(s.Substring(i + 1, j - i - 1), CultureInfo.CurrentCulture));
+					Bind(result, sql, DateTime.Parse(s.Substring(i + 1, j - i - 1), CultureInfo.InvariantCulture));
 					i = j;
 				}
 				else if (c == '?' || c == '@')
