@@ -99,7 +99,16 @@ namespace WindowsApplication1
             da.SelectCommand = myCommand;
 
             DataSet ds = new DataSet();
-            da.Fill(ds, "albumtable");
+            try
+            {
+                da.Fill(ds, "albumtable");
+            }
+            catch (OleDbException ex)
+            {
+                MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                Module1.myConnection.Close();
+                return;
+            }
             myCommand.Dispose();
             Module1.myConnection.Close();
 
@@ -136,12 +145,12 @@ namespace WindowsApplication1
             if (MenuItem30.Checked)
             {
                 c = new DataColumn();
-                c.DataType = ds.Tables[0].Rows[0][5].GetType();
+                c.DataType = ds.Tables[0].Columns[5].DataType;
                 c.ColumnName = "operdata";
                 dt2.Columns.Add(c);
 
                 c = new DataColumn();
-                c.DataType = ds.Tables[0].Rows[0][6].GetType();
+                c.DataType = ds.Tables[0].Columns[6].DataType;
                 c.ColumnName = "opermodif";
                 dt2.Columns.Add(c);
             }
@@ -434,7 +443,6 @@ namespace WindowsApplication1
                 {
                     Module1.BigTrans.Rollback();
                     MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
-                    Module1.BigTrans.Rollback();
                     Module1.myConnection.Close();
                     return;
                 }
@@ -476,6 +484,9 @@ namespace WindowsApplication1
             if (Module1.NumPictures == 0)
             {
                 StatusBar1.Panels[0].Text = "Database empty.";
+                logTrans.Rollback();
+                Module1.myConnection.Close();
+                Button11.Enabled = true;
                 return;
             }
 
@@ -490,7 +501,7 @@ namespace WindowsApplication1
                     myCommand = null;
                     command.ExecuteNonQuery();
                     var myCommand1 = command;
-                    myCommand1.CommandText = "select numpage, numpic, picfile, movfile, refer17, operdata, opermodif, bkmtype from albumtable " + VB.Interaction.IIf(!string.IsNullOrEmpty(order_by), "order by " + order_by, "") + " " + VB.Interaction.IIf(RadioButton37.Checked, "ASC", "DESC");
+                    myCommand1.CommandText = "select numpage, numpic, picfile, movfile, refer17, operdata, opermodif, bkmtype from albumtable " + VB.Interaction.IIf(!string.IsNullOrEmpty(order_by), "order by " + order_by + " " + VB.Interaction.IIf(RadioButton37.Checked, "ASC", "DESC"), "");
                     myCommand1.CommandTimeout = 30;
                     myCommand1 = null;
                     command.ExecuteNonQuery();
@@ -542,6 +553,11 @@ namespace WindowsApplication1
                     {
                         Module1.WrkPrg = false;
                         StatusBar1.Panels[0].Text = "Renumbering stopped.";
+                        ProgressBar1.Visible = false;
+                        logTrans.Rollback();
+                        Module1.myConnection.Close();
+                        StatusBar1.Panels[2].Text = "Ready.";
+                        Button11.Enabled = true;
                         return;
                     }
 
@@ -568,6 +584,7 @@ namespace WindowsApplication1
                 MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 logTrans.Rollback();
                 Module1.myConnection.Close();
+                Button11.Enabled = true;
                 return;
             }
             catch (Exception ex)
@@ -576,8 +593,8 @@ namespace WindowsApplication1
                 {
                     logTrans.Rollback();
                     MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
-                    logTrans.Rollback();
                     Module1.myConnection.Close();
+                    Button11.Enabled = true;
                     return;
                 }
 
@@ -589,6 +606,7 @@ namespace WindowsApplication1
                         MessageBox.Show(exRollback.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         logTrans.Rollback();
                         Module1.myConnection.Close();
+                        Button11.Enabled = true;
                         return;
                     }
                     else
@@ -596,6 +614,7 @@ namespace WindowsApplication1
                         MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         logTrans.Rollback();
                         Module1.myConnection.Close();
+                        Button11.Enabled = true;
                         return;
                     }
                 }

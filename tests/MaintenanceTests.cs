@@ -124,13 +124,15 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(3, ((DataSet)grid.DataSource).Tables[0].Rows.Count);
 				Assert.Equal(new object[] { 2, 1, ".avi", "Out", "a.bmp", "ref 2" }, Enumerable.Range(0, 6).Select(c => grid[1, c]));
 
-				// with the dates, in the notes page's grid
+				// with the dates, in the notes page's grid; the first record has none
+				Sql("UPDATE albumtable SET operdata=NULL, opermodif=NULL WHERE numpic=?", 1);
 				Ctl<MenuItem>(album, "MenuItem30").PerformClick();
 				Show(album, "TabPage42");
 				Click(album, "Button1");
 				grid = Ctl<DataGrid>(album, "DataGrid2");
 				Assert.IsType<DateTime>(grid[2, 2]);
 				Assert.IsType<DateTime>(grid[2, 3]);
+				Assert.Equal(DBNull.Value, grid[0, 2]);
 				Assert.Equal("b.jpg", grid[2, 6]);
 				Assert.True(Ctl<Button>(album, "Button20").Enabled);
 			}
@@ -281,9 +283,32 @@ namespace WindowsApplication1.Tests
 				Click(album, "Button11");
 				Assert.Equal("1/1 d.bmp, 2/1 c.bmp, 3/1 b.bmp, 4/1 a.bmp", Listing());
 
+				// stopped: the loading page's stop was pressed before
+				Press(album.Form, "ToolBar23");
+				Check(album, "RadioButton37");
+				Click(album, "Button11");
+				Assert.Equal("Renumbering stopped.", Status(album.Form));
+				Assert.Equal("1/1 d.bmp, 2/1 c.bmp, 3/1 b.bmp, 4/1 a.bmp", Listing());
+
 				Click(album, "Button26");
 				Assert.False(Ctl<CheckBox>(album, "CheckBox3").Checked);
 				Assert.Equal("", Ctl<Label>(album, "Label79").Text);
+				// with no sort column chosen
+				Assert.Empty(Dismissing(album, () => Click(album, "Button11")));
+				Assert.True(Ctl<Button>(album, "Button11").Enabled);
+			}
+			// an album whose only picture has been deleted
+			using (var album = Album("a.bmp"))
+			{
+				Show(album, "TabPage41");
+				Click(album, "Button15");
+				Check(album, "RadioButton30");
+				Show(album, "TabPage38");
+				DoubleClickRow(album.Form, "DataGrid4", 0);
+				Click(album, "Button11");
+				Assert.Equal("Database empty.", Status(album.Form));
+				Assert.True(Ctl<Button>(album, "Button11").Enabled);
+				Assert.Equal("", Listing());
 			}
 		}
 
