@@ -187,10 +187,6 @@ namespace WindowsApplication1
                     myCommand = null;
                 }
 
-                myTran.Commit();
-                Module1.myConnection.Close();
-                myTran = null;
-
                 if (MenuItem30.Checked)
                 {
                     if (Operators.ConditionalCompareObjectEqual(DataGrid4[DataGrid4.CurrentRowIndex, 5], "Out", false))
@@ -205,6 +201,11 @@ namespace WindowsApplication1
                     if (Operators.ConditionalCompareObjectNotEqual(DataGrid4[DataGrid4.CurrentRowIndex, 2], "Nothing", false))
                         File.Move(Module1.DBdataDir + OldMovie, Module1.DBdataDir + NewMovie);
                 }
+
+                // the rows change only once the files are renamed
+                myTran.Commit();
+                Module1.myConnection.Close();
+                myTran = null;
 
                 TextBox8.Text = "";
                 TextBox9.Text = "";
@@ -226,7 +227,6 @@ namespace WindowsApplication1
                 {
                     myTran.Rollback();
                     System.Windows.Forms.MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
-                    myTran.Rollback();
                     Module1.myConnection.Close();
                     Button14.Enabled = true;
                     return;
@@ -291,16 +291,17 @@ namespace WindowsApplication1
                     return;
                 }
 
-                var myMemoryStream = new MemoryStream();
-                var myBitmap = (Bitmap)Image.FromFile((Module1.DBdir + "data\\" + DataGrid3[DataGrid3.CurrentRowIndex, 4]).Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                myBitmap.Save(myMemoryStream, myBitmap.RawFormat);
-                var myImageBuffer = myMemoryStream.GetBuffer();
-                myMemoryStream.Close();
-                myMemoryStream = null;
-
-                // Update using image databse
+                Bitmap myBitmap = null;
                 try
                 {
+                    var myMemoryStream = new MemoryStream();
+                    myBitmap = (Bitmap)Image.FromFile((Module1.DBdir + "data\\" + DataGrid3[DataGrid3.CurrentRowIndex, 4]).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                    myBitmap.Save(myMemoryStream, myBitmap.RawFormat);
+                    var myImageBuffer = myMemoryStream.ToArray();
+                    myMemoryStream.Close();
+                    myMemoryStream = null;
+
+                    // Update using image databse
                     myCommand.CommandText = "UPDATE albumtable SET [picfile] = @PictureFileName, [inoutpic] = @PictureInOut, [dbpic] = @PictureImage WHERE [numpic] = @NumeroPicture";
                     myCommand.Parameters.Add(new OleDbParameter("@PictureFileName", OleDbType.WChar)).Value = Path.GetFileNameWithoutExtension(System.Convert.ToString(DataGrid3[DataGrid3.CurrentRowIndex, 4])) + ".bmp";
                     myCommand.Parameters.Add(new OleDbParameter("@PictureInOut", OleDbType.Double)).Value = 1;
@@ -348,7 +349,6 @@ namespace WindowsApplication1
                     {
                         myTran.Rollback();
                         System.Windows.Forms.MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
-                        myTran.Rollback();
                         Module1.myConnection.Close();
                         return;
                     }
@@ -371,6 +371,11 @@ namespace WindowsApplication1
                         }
                     }
                 }
+                finally
+                {
+                    if (myBitmap != null)
+                        myBitmap.Dispose();
+                }
             }
             else
             {
@@ -385,20 +390,21 @@ namespace WindowsApplication1
                 myCommand.Transaction = myTran;
                 myCommand.CommandText = "SELECT picfile,dbpic FROM albumtable WHERE numpic=" + Conversion.Str(NumPic);
                 myCommand.CommandTimeout = 30;
-                OleDbDataReader myReader = myCommand.ExecuteReader();
-                myReader.Read();
-                byte[] b = (byte[])(myReader["dbpic"]);
-                strFileName = Module1.DBdataDir + Conversions.ToString(myReader[0]);
-                var Stream2 = File.Create(strFileName);
-                Stream2.Write(b, 0, b.Length);
-                Stream2.Flush();
-                Stream2.Close();
-                myReader.Close();
-                myReader = null;
-                myCommand.Dispose();
 
                 try
                 {
+                    OleDbDataReader myReader = myCommand.ExecuteReader();
+                    myReader.Read();
+                    byte[] b = (byte[])(myReader["dbpic"]);
+                    strFileName = Module1.DBdataDir + Conversions.ToString(myReader[0]);
+                    var Stream2 = File.Create(strFileName);
+                    Stream2.Write(b, 0, b.Length);
+                    Stream2.Flush();
+                    Stream2.Close();
+                    myReader.Close();
+                    myReader = null;
+                    myCommand.Dispose();
+
                     myCommand = Module1.myConnection.CreateCommand();
                     myCommand.Connection = Module1.myConnection;
                     myCommand.Transaction = myTran;
@@ -445,7 +451,6 @@ namespace WindowsApplication1
                         myTran.Rollback();
                         System.Windows.Forms.MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
 
-                        myTran.Rollback();
                         Module1.myConnection.Close();
                         return;
                     }

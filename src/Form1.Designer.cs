@@ -4608,7 +4608,17 @@ namespace WindowsApplication1
             OleDbDataAdapter MyDataAdapter = new OleDbDataAdapter();
             MyDataAdapter.SelectCommand = myCommand;
             DataSet ds = new DataSet();
-            MyDataAdapter.Fill(ds, "albumtable");
+            try
+            {
+                MyDataAdapter.Fill(ds, "albumtable");
+            }
+            catch (OleDbException ex)
+            {
+                MessageBox.Show(ex.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Module1.myConnection.Close();
+                Button8.Enabled = true;
+                return;
+            }
             myCommand.Dispose();
             Module1.myConnection.Close();
             if (ds.Tables[0].Rows.Count == 0)

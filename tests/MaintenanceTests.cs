@@ -176,6 +176,15 @@ namespace WindowsApplication1.Tests
 				Click(album, "Button14");
 				Assert.Equal("Picture renamed.", Status(album.Form));
 				Assert.Equal("1/1 first.bmp, 2/1 renamed.bmp", Listing());
+
+				// the picture's file has gone from data\: the row keeps its name
+				File.Delete(DataFile(album, "renamed.bmp"));
+				Click(album, "Button15");
+				DoubleClickRow(album.Form, "DataGrid4", 1);
+				Ctl<TextBox>(album, "TextBox8").Text = "second";
+				Assert.NotEmpty(Dismissing(album, () => Click(album, "Button14")));
+				Assert.Equal("1/1 first.bmp, 2/1 renamed.bmp", Listing());
+				Assert.True(Ctl<Button>(album, "Button14").Enabled);
 			}
 		}
 
@@ -342,6 +351,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("1/1 a.jpg, 2/1 b.bmp", Listing());
 				using (var written = Image.FromFile(DataFile(album, "a.jpg")))
 					Assert.Equal(new Size(40, 30), written.Size);
+
+				// the picture's file has gone from data\
+				File.Delete(DataFile(album, "a.jpg"));
+				Click(album, "Button8");
+				DoubleClickRow(album.Form, "DataGrid3", 0);
+				Assert.NotEmpty(Dismissing(album, () => Click(album, "Button7")));
+				Assert.Equal(DBNull.Value, Sql("SELECT inoutpic FROM albumtable WHERE numpic=?", 1));
 			}
 		}
 
