@@ -100,7 +100,7 @@ namespace WindowsApplication1
                 bufferindex_pic1 = LongType.FromObject(DataGrid4[(int)start_row, 0]);
                 bufferindex_pag1 = LongType.FromObject(DataGrid4[(int)start_row, 1]);
 
-                var gone = new System.Collections.Generic.List<string>(); // files deleted once their rows are
+                var gone = new System.Collections.Generic.List<string>(); // files deleted only once their rows are deleted for good
                 try
                 {
                     if (RadioButton27.Checked)
