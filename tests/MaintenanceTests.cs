@@ -92,6 +92,26 @@ namespace WindowsApplication1.Tests
 			File.Delete(DataFile(album, name));
 		}
 
+		/// <summary>Runs the job, closing each message box it shows as the user does; gives their captions.</summary>
+		static List<string> Dismissing(TestAlbum album, Action job)
+		{
+			var captions = new List<string>();
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != album.Form).ToList())
+					{
+						captions.Add(dialog.Text);
+						dialog.Close();
+					}
+				};
+				timer.Start();
+				job();
+			}
+			return captions;
+		}
+
 		[Fact]
 		public void ListShowsTheRecordsInTheGridOfItsPage()
 		{
@@ -104,13 +124,15 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(3, ((DataSet)grid.DataSource).Tables[0].Rows.Count);
 				Assert.Equal(new object[] { 2, 1, ".avi", "Out", "a.bmp", "ref 2" }, Enumerable.Range(0, 6).Select(c => grid[1, c]));
 
-				// with the dates, in the notes page's grid
+				// with the dates, in the notes page's grid; the first record has none
+				Sql("UPDATE albumtable SET operdata=NULL, opermodif=NULL WHERE numpic=?", 1);
 				Ctl<MenuItem>(album, "MenuItem30").PerformClick();
 				Show(album, "TabPage42");
 				Click(album, "Button1");
 				grid = Ctl<DataGrid>(album, "DataGrid2");
 				Assert.IsType<DateTime>(grid[2, 2]);
 				Assert.IsType<DateTime>(grid[2, 3]);
+				Assert.Equal(DBNull.Value, grid[0, 2]);
 				Assert.Equal("b.jpg", grid[2, 6]);
 				Assert.True(Ctl<Button>(album, "Button20").Enabled);
 			}
@@ -154,6 +176,15 @@ namespace WindowsApplication1.Tests
 				Click(album, "Button14");
 				Assert.Equal("Picture renamed.", Status(album.Form));
 				Assert.Equal("1/1 first.bmp, 2/1 renamed.bmp", Listing());
+
+				// the picture's file has gone from data\: the row keeps its name
+				File.Delete(DataFile(album, "renamed.bmp"));
+				Click(album, "Button15");
+				DoubleClickRow(album.Form, "DataGrid4", 1);
+				Ctl<TextBox>(album, "TextBox8").Text = "second";
+				Assert.NotEmpty(Dismissing(album, () => Click(album, "Button14")));
+				Assert.Equal("1/1 first.bmp, 2/1 renamed.bmp", Listing());
+				Assert.True(Ctl<Button>(album, "Button14").Enabled);
 			}
 		}
 
@@ -164,11 +195,29 @@ namespace WindowsApplication1.Tests
 			{
 				Show(album, "TabPage41");
 				Click(album, "Button15");
+				// a delete chosen between the two rows of an exchange does neither
 				Check(album, "RadioButton27");
 				DoubleClickRow(album.Form, "DataGrid4", 0);
+				Check(album, "RadioButton30");
 				DoubleClickRow(album.Form, "DataGrid4", 2);
+				Assert.Equal("1/1 a.bmp, 2/1 b.bmp, 3/1 c.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
+
+				// dated in a culture that writes the day first
+				var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				try
+				{
+					Check(album, "RadioButton27");
+					DoubleClickRow(album.Form, "DataGrid4", 0);
+					Assert.Empty(Dismissing(album, () => DoubleClickRow(album.Form, "DataGrid4", 2)));
+				}
+				finally
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				}
 				Assert.Equal("Exchanged.", Status(album.Form));
 				Assert.Equal("1/1 c.bmp, 2/1 b.bmp, 3/1 a.bmp, 4/1 d.bmp, 5/1 e.bmp, 6/1 f.bmp, 7/2 g.bmp", Listing());
+				Assert.InRange((DateTime)Sql("SELECT opermodif FROM albumtable WHERE numpic=?", 1), DateTime.Now.AddMinutes(-1), DateTime.Now);
 
 				// the last to the second place, then the first to the fourth
 				Check(album, "RadioButton28");
@@ -212,6 +261,16 @@ namespace WindowsApplication1.Tests
 					Assert.Equal("1/1 h.bmp", Listing());
 					Assert.False(File.Exists(DataFile(album, "a.bmp")) || File.Exists(Path.Combine(home, "Trash", "files", "a.bmp")));
 					Assert.True(File.Exists(DataFile(album, "h.bmp")));
+
+					// the last picture; then the empty list is clicked again
+					Check(album, "RadioButton30");
+					DoubleClickRow(album.Form, "DataGrid4", 0);
+					Assert.Equal("", Listing());
+					Assert.False(File.Exists(DataFile(album, "h.bmp")));
+					Check(album, "RadioButton30");
+					TestAlbum.Call(Ctl<DataGrid>(album, "DataGrid4"), "OnDoubleClick", EventArgs.Empty);
+					Assert.Equal("Database empty.", Status(album.Form));
+					Assert.True(Ctl<DataGrid>(album, "DataGrid4").Enabled);
 				}
 				finally
 				{
@@ -233,9 +292,32 @@ namespace WindowsApplication1.Tests
 				Click(album, "Button11");
 				Assert.Equal("1/1 d.bmp, 2/1 c.bmp, 3/1 b.bmp, 4/1 a.bmp", Listing());
 
+				// stopped: the loading page's stop was pressed before
+				Press(album.Form, "ToolBar23");
+				Check(album, "RadioButton37");
+				Click(album, "Button11");
+				Assert.Equal("Renumbering stopped.", Status(album.Form));
+				Assert.Equal("1/1 d.bmp, 2/1 c.bmp, 3/1 b.bmp, 4/1 a.bmp", Listing());
+
 				Click(album, "Button26");
 				Assert.False(Ctl<CheckBox>(album, "CheckBox3").Checked);
 				Assert.Equal("", Ctl<Label>(album, "Label79").Text);
+				// with no sort column chosen
+				Assert.Empty(Dismissing(album, () => Click(album, "Button11")));
+				Assert.True(Ctl<Button>(album, "Button11").Enabled);
+			}
+			// an album whose only picture has been deleted
+			using (var album = Album("a.bmp"))
+			{
+				Show(album, "TabPage41");
+				Click(album, "Button15");
+				Check(album, "RadioButton30");
+				Show(album, "TabPage38");
+				DoubleClickRow(album.Form, "DataGrid4", 0);
+				Click(album, "Button11");
+				Assert.Equal("Database empty.", Status(album.Form));
+				Assert.True(Ctl<Button>(album, "Button11").Enabled);
+				Assert.Equal("", Listing());
 			}
 		}
 
@@ -269,6 +351,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("1/1 a.jpg, 2/1 b.bmp", Listing());
 				using (var written = Image.FromFile(DataFile(album, "a.jpg")))
 					Assert.Equal(new Size(40, 30), written.Size);
+
+				// the picture's file has gone from data\
+				File.Delete(DataFile(album, "a.jpg"));
+				Click(album, "Button8");
+				DoubleClickRow(album.Form, "DataGrid3", 0);
+				Assert.NotEmpty(Dismissing(album, () => Click(album, "Button7")));
+				Assert.Equal(DBNull.Value, Sql("SELECT inoutpic FROM albumtable WHERE numpic=?", 1));
 			}
 		}
 
