@@ -11,7 +11,7 @@ namespace WindowsApplication1
 	{
 		private void go_to_page()
 		{
-			if (StringType.StrCmp(TextBox7.Text, "", false) == 0 | Conversion.Val(TextBox7.Text) > TrackBar1.Maximum | Conversion.Val(TextBox7.Text) < TrackBar1.Minimum)
+			if (StringType.StrCmp(TextBox7.Text, "", false) == 0 | !Information.IsNumeric(TextBox7.Text) | Conversion.Val(TextBox7.Text) > TrackBar1.Maximum | Conversion.Val(TextBox7.Text) < TrackBar1.Minimum)
 			{
 				TrackBar1.Value = TrackBar1.Minimum;
 				Panel3.Enabled = false;

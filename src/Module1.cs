@@ -575,8 +575,10 @@ namespace WindowsApplication1
 				return;
 			}
 			
-			// Unlike the date check, an empty optional value still goes through the conversion,
-			// which fails, so the field is rejected.
+			// An empty optional value is accepted.
+			if (Strings.Trim(testo) == "")
+				return;
+			
 			try
 			{
 				double tmpDouble = Conversions.ToDouble(Strings.Trim(testo));
@@ -601,6 +603,10 @@ namespace WindowsApplication1
 				MessageBox.Show(Strings.Trim(testo) + " Value integer number mandatory.", "Input not valid", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
+			
+			// An empty optional value is accepted.
+			if (Strings.Trim(testo) == "")
+				return;
 			
 			try
 			{

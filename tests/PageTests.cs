@@ -1,5 +1,6 @@
 extern alias album;
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -195,7 +196,7 @@ namespace WindowsApplication1.Tests
 			using (TestAlbum album = NewAlbum())
 			{
 				Form1 form = album.Form;
-				foreach (string number in new[] { "3", "0" })
+				foreach (string number in new[] { "3", "0", "2x" })
 				{
 					Get<TextBox>(form, "TextBox7").Text = number;
 					Button(form, "ToolBar4", 0);
@@ -205,6 +206,12 @@ namespace WindowsApplication1.Tests
 				Get<TextBox>(form, "TextBox7").Text = "2";
 				Button(form, "ToolBar4", 0);
 				Assert.Equal("7", Text(form, "Label4"));
+
+				// The page box may be left empty.
+				CancelEventArgs leaving = new CancelEventArgs();
+				Get<TextBox>(form, "TextBox7").Text = "";
+				Call(form, "TextBox7_Validating", form, leaving);
+				Assert.False(leaving.Cancel);
 			}
 		}
 
