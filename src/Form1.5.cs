@@ -237,6 +237,8 @@ namespace WindowsApplication1
 				}
 				Module1.start_comline = false;
 			} catch (System.Exception ex) {
+				Module1.myConnection.Close();
+				System.Windows.Forms.MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 			TextBox7.Text = Microsoft.VisualBasic.Strings.Trim(Microsoft.VisualBasic.Conversion.Str(System.Math.Abs(Module1.cur_numpage)));
 			System.Windows.Forms.Application.DoEvents();
@@ -367,7 +369,6 @@ namespace WindowsApplication1
 					try {
 						Module1.BigTrans.Rollback();
 						System.Windows.Forms.MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
-						Module1.BigTrans.Rollback();
 						Module1.myConnection.Close();
 						return;
                     }
@@ -540,8 +541,10 @@ namespace WindowsApplication1
 			} catch (System.Threading.ThreadAbortException thr_abort) {
 				System.Threading.Thread.ResetAbort();
 			}
-			I.Dispose();
-			if (thr1inoutpic != 0) {
+			if (I != null) {
+				I.Dispose();
+			}
+			if (thr1inoutpic != 0 & ms != null) {
 				ms.Close();
 			}
 			width1 = 0;

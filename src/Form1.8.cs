@@ -63,6 +63,8 @@ namespace WindowsApplication1
 				catch (System.Exception excep)
 				{
 					ProjectData.SetProjectError(excep);
+					Module1.myConnection.Close();
+					System.Windows.Forms.MessageBox.Show(excep.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					ProjectData.ClearProjectError();
 				}
 
@@ -420,6 +422,8 @@ namespace WindowsApplication1
 					catch (System.Exception excep)
 					{
 						ProjectData.SetProjectError(excep);
+						Module1.myConnection.Close();
+						System.Windows.Forms.MessageBox.Show(excep.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 						ProjectData.ClearProjectError();
 					}
 					StatusBar1.Panels[0].Text = "";

@@ -91,6 +91,15 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("", Get<Label>(form, "Label64").Text);
 				Assert.Equal("", Get<Label>(form, "Label63").Text);
 				Assert.Equal("Album", form.Text);
+
+				// An album without its table: the error is shown and the album is let go.
+				TestAlbum.Sql("DROP TABLE albumtable");
+				Module1.DBfile = "album.mdb";
+				string shown = null;
+				using (WhenDialogOpens(dialog => { shown = dialog.Text; dialog.Close(); }))
+					album.OpenInForm();
+				Assert.Equal("SQL Exception Error!", shown);
+				Module1.myConnection.Open();
 			}
 		}
 
@@ -143,6 +152,8 @@ namespace WindowsApplication1.Tests
 			using (var album = new TestAlbum())
 			{
 				AddPictures(album, 1, 1, 2);
+				// once opened read-write, an album has the bookmark column the program adds
+				TestAlbum.Sql("ALTER TABLE albumtable ADD bkmtype text(255)");
 				File.SetAttributes(Path.Combine(album.Dir, "album.mdb"), FileAttributes.ReadOnly);
 				Form1 form = album.OpenInForm();
 
@@ -151,6 +162,7 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(new[] { true, true, false, false }, PagesEnabled(form));
 				Assert.Equal("3", Get<Label>(form, "Label46").Text);
 				Assert.Equal("2", Get<Label>(form, "Label63").Text);
+				Assert.Equal("pic2.png", Get<Label>(form, "Label65").Text);
 			}
 		}
 
