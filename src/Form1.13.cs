@@ -301,80 +301,104 @@ public partial class Form1 : System.Windows.Forms.Form
                 {
                     //This row is selected
                     cur_pic_num = Conversions.ToInteger(DataGrid2[i, 0]);
-                    Module1.myConnection.Open();
-                    OleDbCommand rs = new OleDbCommand("select numpic,numpage,picfile,movfile,notes17,addnote,refer17 from albumtable where numpic=" + (Conversion.Str(cur_pic_num)), Module1.myConnection);
-                    OleDbDataReader dr = rs.ExecuteReader();
-                    if (dr.HasRows)
+                    try
                     {
-                        while (dr.Read())
+                        Module1.myConnection.Open();
+                        OleDbCommand rs = new OleDbCommand("select numpic,numpage,picfile,movfile,notes17,addnote,refer17 from albumtable where numpic=" + (Conversion.Str(cur_pic_num)), Module1.myConnection);
+                        OleDbDataReader dr = rs.ExecuteReader();
+                        if (dr.HasRows)
                         {
-                            string fn = Strings.LCase(System.IO.Path.GetFileName(Conversions.ToString(dr[2])));
-                            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(Interaction.IIf(Information.IsDBNull(dr[6]), "", dr[6]), "", false)))
+                            while (dr.Read())
                             {
-                                try
+                                string fn = Strings.LCase(System.IO.Path.GetFileName(Conversions.ToString(dr[2])));
+                                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(Interaction.IIf(Information.IsDBNull(dr[6]), "", dr[6]), "", false)))
                                 {
-                                    f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " refer.txt");
-                                    f.Write(dr[6]);
-                                    f.Flush();
+                                    try
+                                    {
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " refer.txt");
+                                        f.Write(dr[6]);
+                                        f.Flush();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
+                                        dr.Close();
+                                        Module1.myConnection.Close();
+                                        StatusBar1.Panels[2].Text = ("Ready.");
+                                        Button20.Enabled = true;
+                                        return;
+                                    }
+                                    finally
+                                    {
+                                        if ((object)f != null) { f.Close(); }
+                                    }
                                 }
-                                catch (Exception ex)
-                                {
-                                    StatusBar1.Panels[0].Text = "File created." + "Exception: " + ex.Message;
-                                }
-                                finally
-                                {
-                                    if ((object)f != null) { f.Close(); }
-                                }
-                            }
 
-                            if (Strings.Len(dr[4]) != 0 && RadioButton11.Checked)
-                            {
-                                try
+                                if (Strings.Len(dr[4]) != 0 && RadioButton11.Checked)
                                 {
-                                    f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " notes.txt");
-                                    f.Write(dr[4]);
-                                    f.Flush();
+                                    try
+                                    {
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " notes.txt");
+                                        f.Write(dr[4]);
+                                        f.Flush();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
+                                        dr.Close();
+                                        Module1.myConnection.Close();
+                                        StatusBar1.Panels[2].Text = ("Ready.");
+                                        Button20.Enabled = true;
+                                        return;
+                                    }
+                                    finally
+                                    {
+                                        if ((object)f != null) { f.Close(); }
+                                    }
                                 }
-                                catch (Exception ex)
+                                if (Strings.Len(dr[5]) != 0 && RadioButton11.Checked)
                                 {
-                                    StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
+                                    try
+                                    {
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " addnt.txt");
+                                        f.Write(dr[5]);
+                                        f.Flush();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
+                                        dr.Close();
+                                        Module1.myConnection.Close();
+                                        StatusBar1.Panels[2].Text = ("Ready.");
+                                        Button20.Enabled = true;
+                                        return;
+                                    }
+                                    finally
+                                    {
+                                        if ((object)f != null) { f.Close(); }
+                                    }
                                 }
-                                finally
-                                {
-                                    if ((object)f != null) { f.Close(); }
-                                }
+                                System.Windows.Forms.Application.DoEvents();
                             }
-                            if (Strings.Len(dr[5]) != 0 && RadioButton11.Checked)
-                            {
-                                try
-                                {
-                                    f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " addnt.txt");
-                                    f.Write(dr[5]);
-                                    f.Flush();
-                                }
-                                catch (Exception ex)
-                                {
-                                    StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
-                                }
-                                finally
-                                {
-                                    if ((object)f != null) { f.Close(); }
-                                }
-                            }
-                            System.Windows.Forms.Application.DoEvents();
+                            StatusBar1.Panels[0].Text = ("Note(s) extrated.");
                         }
-                        StatusBar1.Panels[0].Text = ("Note(s) extrated.");
-                    }
-                    else
-                    {
-                        StatusBar1.Panels[0].Text = ("No records found, file not created.");
-                    }
-                    dr.Close();
-                    dr = null;
-                    rs.Dispose();
-                    cur_pic_num = 0;
+                        else
+                        {
+                            StatusBar1.Panels[0].Text = ("No records found, file not created.");
+                        }
+                        dr.Close();
+                        dr = null;
+                        rs.Dispose();
+                        cur_pic_num = 0;
 
-                    Module1.myConnection.Close();
+                        Module1.myConnection.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        StatusBar1.Panels[0].Text = "Exception: " + ex.Message;
+                        Module1.myConnection.Close();
+                        break;
+                    }
                 }
             }
             StatusBar1.Panels[2].Text = ("Ready.");

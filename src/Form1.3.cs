@@ -117,6 +117,10 @@ namespace WindowsApplication1
             PictureBox8.Width = (int)_wid;
             PictureBox8.Height = (int)_hei; 
 
+            if (PictureBox8.Image != null)
+            {
+                PictureBox8.Image.Dispose();
+            }
             PictureBox8.Image = bmp;
 
             PictureBox8.Refresh();
@@ -232,7 +236,10 @@ namespace WindowsApplication1
                 catch (Exception exp)
                 {
                     StatusBar1.Panels[0].Text = "Exception: " + exp.Message;
-                    ProgressBar1.Visible = true;
+                    MyReader.Close();
+                    Module1.myConnection.Close();
+                    ProgressBar1.Visible = false;
+                    StatusBar1.Panels[2].Text = "Ready.";
                     Button5.Enabled = true;
                     return;
                 }
@@ -298,7 +305,7 @@ namespace WindowsApplication1
             if (MyReader2.HasRows)
             {
                 MyReader2.Read();
-                intRecord = Conversions.ToInteger(MyReader2[0]);
+                intRecord = Conversions.ToInteger(Interaction.IIf(Information.IsDBNull(MyReader2[0]), 0, MyReader2[0]));
                 intRecordLen = Strings.Len(intRecord.ToString());
             }
             else
@@ -335,7 +342,13 @@ namespace WindowsApplication1
                         }
                         catch (Exception exp)
                         {
-                            StatusBar1.Panels[0].Text = "File created." + "Exception: " + exp.Message;
+                            StatusBar1.Panels[0].Text = "Exception: " + exp.Message;
+                            MyReader.Close();
+                            Module1.myConnection.Close();
+                            ProgressBar1.Visible = false;
+                            StatusBar1.Panels[2].Text = "Ready.";
+                            Button6.Enabled = true;
+                            return;
                         }
                         finally
                         {
@@ -358,7 +371,13 @@ namespace WindowsApplication1
                             }
                             catch (Exception exp)
                             {
-                                StatusBar1.Panels[0].Text = "File created." + "Exception: " + exp.Message;
+                                StatusBar1.Panels[0].Text = "Exception: " + exp.Message;
+                                MyReader.Close();
+                                Module1.myConnection.Close();
+                                ProgressBar1.Visible = false;
+                                StatusBar1.Panels[2].Text = "Ready.";
+                                Button6.Enabled = true;
+                                return;
                             }
                             finally
                             {
@@ -381,7 +400,13 @@ namespace WindowsApplication1
                                 sw.Flush();
                             }
                             catch (Exception exp) {
-                                StatusBar1.Panels[0].Text = "File created." + "Exception: " + exp.Message;
+                                StatusBar1.Panels[0].Text = "Exception: " + exp.Message;
+                                MyReader.Close();
+                                Module1.myConnection.Close();
+                                ProgressBar1.Visible = false;
+                                StatusBar1.Panels[2].Text = "Ready.";
+                                Button6.Enabled = true;
+                                return;
                             }
                             finally {
                                 if (sw != null) {
