@@ -64,9 +64,15 @@ namespace WindowsApplication1
 			int x;
 			OleDbCommand mycommand = new OleDbCommand("SELECT Count(*) FROM albumtable", myConnection);
 			myConnection.Open();
-			x = Conversions.ToInteger(mycommand.ExecuteScalar());
-			mycommand.Dispose();
-			myConnection.Close();
+			try
+			{
+				x = Conversions.ToInteger(mycommand.ExecuteScalar());
+				mycommand.Dispose();
+			}
+			finally
+			{
+				myConnection.Close();
+			}
 			return x;
 		}
 		
@@ -76,9 +82,15 @@ namespace WindowsApplication1
 			int x;
 			OleDbCommand mycommand = new OleDbCommand("SELECT Count(*) FROM albumtable WHERE numpage=" + pagenumber.ToString(), myConnection);
 			myConnection.Open();
-			x = Conversions.ToInteger(mycommand.ExecuteScalar());
-			mycommand.Dispose();
-			myConnection.Close();
+			try
+			{
+				x = Conversions.ToInteger(mycommand.ExecuteScalar());
+				mycommand.Dispose();
+			}
+			finally
+			{
+				myConnection.Close();
+			}
 			return x;
 		}
 
@@ -203,22 +215,28 @@ namespace WindowsApplication1
 			OleDbCommand myCommand = new OleDbCommand("select numpic from albumtable where picfile=?", myConnection);
 			myCommand.Parameters.AddWithValue("?", Strings.Trim(picname));
 			int Coder;
-			OleDbDataReader myReader = myCommand.ExecuteReader();
-			if (myReader.HasRows)
+			try
 			{
-				myReader.Read();
-				Coder = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(myReader["numpic"])), 0, myReader["numpic"])));
+				OleDbDataReader myReader = myCommand.ExecuteReader();
+				if (myReader.HasRows)
+				{
+					myReader.Read();
+					Coder = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(myReader["numpic"])), 0, myReader["numpic"])));
+				}
+				else
+				{
+					Coder = 0;
+				}
+				
+				myReader.Close();
+				myReader = null;
+				
+				myCommand.Dispose();
 			}
-			else
+			finally
 			{
-				Coder = 0;
+				myConnection.Close();
 			}
-			
-			myReader.Close();
-			myReader = null;
-			
-			myCommand.Dispose();
-			myConnection.Close();
 			return Coder;
 		}
 		
@@ -255,6 +273,7 @@ namespace WindowsApplication1
 			{
 				ProjectData.SetProjectError(rre);
 				Exception ex = rre;
+				myConnection.Close();
 				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "errore", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
 				ProjectData.ClearProjectError();
 			}
