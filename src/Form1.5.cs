@@ -233,6 +233,7 @@ namespace WindowsApplication1
 						thr0.Start();
 					}
 				} else {
+					Module1.NumPictures = 0;
 					StatusBar1.Panels[0].Text = "Database is empty.";
 				}
 				Module1.start_comline = false;

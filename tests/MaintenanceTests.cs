@@ -306,6 +306,13 @@ namespace WindowsApplication1.Tests
 				Assert.Empty(Dismissing(album, () => Click(album, "Button11")));
 				Assert.True(Ctl<Button>(album, "Button11").Enabled);
 			}
+			// an empty album opened after one with pictures
+			using (var album = Album())
+			{
+				Show(album, "TabPage38");
+				Assert.Empty(Dismissing(album, () => Click(album, "Button11")));
+				Assert.Equal("Database empty.", Status(album.Form));
+			}
 			// an album whose only picture has been deleted
 			using (var album = Album("a.bmp"))
 			{
