@@ -90,6 +90,11 @@ namespace WindowsApplication1.Tests
 				Assert.Equal("beach.jpg", TestAlbum.Get<Label>(form, "Label49").Text);
 				Assert.Equal(".avi", TestAlbum.Get<Label>(form, "Label50").Text);
 				Assert.EndsWith("\rbeach\r", TestAlbum.Get<RichTextBox>(form, "RichTextBox15").Text.Replace("\n", "\r"));
+				// the next preview lets go of the picture it replaces
+				Image first = TestAlbum.Get<PictureBox>(form, "PictureBox8").Image;
+				DoubleClick(form, "TreeView1", "hill.jpg");
+				Assert.Throws<ArgumentException>(() => first.Width);
+				DoubleClick(form, "TreeView1", "beach.jpg");
 				Assert.True(TestAlbum.Get<ToolBar>(form, "ToolBar22").Enabled);
 				Press(form, "ToolBar22");
 				Assert.Contains("saved to the database", Status(form));

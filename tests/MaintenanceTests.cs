@@ -392,6 +392,13 @@ namespace WindowsApplication1.Tests
 				Assert.Equal(new[] { "2 b.jpg addnt.txt", "2 b.jpg notes.txt", "2 b.jpg refer.txt" }, Directory.GetFiles(album.Dir, "*.txt").Select(Path.GetFileName).OrderBy(f => f));
 				Assert.Equal("notes 2", File.ReadAllText(Path.Combine(album.Dir, "2 b.jpg notes.txt")));
 			}
+			// an album with no records
+			using (var album = Album())
+			{
+				Show(album, "TabPage42");
+				Click(album, "Button6");
+				Assert.Equal("No records found, file not created.", Status(album.Form));
+			}
 		}
 
 		[Fact]
