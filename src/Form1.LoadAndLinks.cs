@@ -259,8 +259,8 @@ namespace WindowsApplication1
 		}
 		private void Display_Movie(string Movie_FileName)
 		{
-			var tmwr = new ProcessStartInfo(Module1.DBdir + "data\\" + Movie_FileName);
-			tmwr.UseShellExecute = true;
+			var startInfo = new ProcessStartInfo(Module1.DBdir + "data\\" + Movie_FileName);
+			startInfo.UseShellExecute = true;
 			try
 			{
 				string dataFolder = System.IO.Path.GetFullPath(Module1.DBdir + "data\\");
@@ -270,9 +270,9 @@ namespace WindowsApplication1
 					StatusBar1.Panels[0].Text = "Associated file not found in DATA folder.";
 					return;
 				}
-				tmwr.FileName = moviePath;
+				startInfo.FileName = moviePath;
 				StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename((int) Math.Round(Module1.Picture_Number));
-				Process.Start(Desktop_Opener(tmwr));
+				Process.Start(Desktop_Opener(startInfo));
 			}
 			catch (Exception exc)
 			{
@@ -292,17 +292,17 @@ namespace WindowsApplication1
 		private void Note_Update(int Picture_Number, int Page_Number)
 		{
 			
-			Form3 fPicture = new Form3();
+			Form3 fNote = new Form3();
 			Module1.Picture_Number = Picture_Number;
 			Module1.Page_Number = Page_Number;
 			
 			if (Module1.DBro)
 			{
-				fPicture.Show();
+				fNote.Show();
 			}
 			else
 			{
-				fPicture.ShowDialog();
+				fNote.ShowDialog();
 				Application.DoEvents();
 			}
 			
@@ -388,7 +388,7 @@ namespace WindowsApplication1
 		
 		private void PictureBox1_Click(System.Object sender, System.EventArgs e)
 		{
-			PictureBox temp_label = (PictureBox) sender;
+			PictureBox picture = (PictureBox) sender;
 			Label[] pageLabels = {null, Label3, Label7, Label11, Label15, Label19, Label23};
 			Label[] pictureLabels = {null, Label4, Label8, Label12, Label16, Label20, Label24};
 			
@@ -401,16 +401,16 @@ namespace WindowsApplication1
 				secondBoxes[i].BackColor = Color.Gainsboro;
 			}
 			
-			firstBoxes[Convert.ToInt32(temp_label.Tag)].BackColor = Color.White;
-			secondBoxes[Convert.ToInt32(temp_label.Tag)].BackColor = Color.White;
+			firstBoxes[Convert.ToInt32(picture.Tag)].BackColor = Color.White;
+			secondBoxes[Convert.ToInt32(picture.Tag)].BackColor = Color.White;
 			
 			
-			Display_Picture(Convert.ToInt32(pictureLabels[Convert.ToInt32(temp_label.Tag)].Text), Convert.ToInt32(pageLabels[Convert.ToInt32(temp_label.Tag)].Text));
+			Display_Picture(Convert.ToInt32(pictureLabels[Convert.ToInt32(picture.Tag)].Text), Convert.ToInt32(pageLabels[Convert.ToInt32(picture.Tag)].Text));
 		}
 		
 		private void TabControl2_Click(System.Object sender, System.EventArgs e)
 		{
-			TabControl temp_label = (TabControl) sender;
+			TabControl tbCur = (TabControl) sender;
 			Label[] pictureLabels = {null, Label4, Label8, Label12, Label16, Label20, Label24};
 			
 			RichTextBox[] firstBoxes = {null, RichTextBox1, RichTextBox3, RichTextBox5, RichTextBox7, RichTextBox9, RichTextBox11};
@@ -422,10 +422,10 @@ namespace WindowsApplication1
 				secondBoxes[i].BackColor = Color.Gainsboro;
 			}
 			
-			firstBoxes[Convert.ToInt32(temp_label.Tag)].BackColor = Color.White;
-			secondBoxes[Convert.ToInt32(temp_label.Tag)].BackColor = Color.White;
+			firstBoxes[Convert.ToInt32(tbCur.Tag)].BackColor = Color.White;
+			secondBoxes[Convert.ToInt32(tbCur.Tag)].BackColor = Color.White;
 			
-			StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename(Convert.ToInt32(pictureLabels[Convert.ToInt32(temp_label.Tag)].Text));
+			StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename(Convert.ToInt32(pictureLabels[Convert.ToInt32(tbCur.Tag)].Text));
 		}
 		
 		private void TabControl2_SelectedIndexChanged(System.Object sender, System.EventArgs e)
