@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 namespace WindowsApplication1
 {
@@ -4600,7 +4599,7 @@ namespace WindowsApplication1
             StatusBar1.Panels[3].Text = "Time elapsed...";
 
             StatusBar1.Panels[0].Text = "Loading Import / Export grid, please wait...";
-            gridsel = Conversions.ToBoolean("0");
+            gridsel = false;
             string sql = "select numpic,numpage,MovFile,inoutpic,picfile from albumtable order by numpic,numpage";
             Module1.myConnection.Open();
             OleDbCommand myCommand = new OleDbCommand(sql, Module1.myConnection);
@@ -4633,7 +4632,7 @@ namespace WindowsApplication1
 
             ESC_gbl_search_stop = false;
             DataTable MyDataTable = new DataTable("InOutTable");
-            object mydataset = new DataSet();
+            DataSet mydataset = new DataSet();
             DataColumn MyDataColumn = new DataColumn();
             MyDataColumn.DataType = Type.GetType("System.Int32");
             MyDataColumn.ColumnName = "numpic";
@@ -4655,17 +4654,16 @@ namespace WindowsApplication1
             MyDataColumn.ColumnName = "picfile";
             MyDataTable.Columns.Add(MyDataColumn);
 
-            object buffcurrencymanager = new BindingContext();
-            buffcurrencymanager = this.BindingContext[ds, "albumtable"];
+            BindingManagerBase buffcurrencymanager = this.BindingContext[ds, "albumtable"];
             ProgressBar1.Visible = true;
-            ProgressBar1.Maximum = Conversions.ToInteger(NewLateBinding.LateGet(buffcurrencymanager, null, "count", new object[0], null, null, null));
+            ProgressBar1.Maximum = buffcurrencymanager.Count;
             ProgressBar1.Minimum = 0;
             ProgressBar1.Value = 0;
-            NewLateBinding.LateSet(buffcurrencymanager, null, "position", new object[] { 0 }, null, null);
+            buffcurrencymanager.Position = 0;
 
             bool stopped = false;
             i = 0;
-            while (i <= Conversions.ToInteger(Operators.SubtractObject(NewLateBinding.LateGet(buffcurrencymanager, null, "count", new object[0], null, null, null), 1)))
+            while (i <= buffcurrencymanager.Count - 1)
             {
                 ProgressBar1.Value = checked(ProgressBar1.Value + 1);
                 Application.DoEvents();
@@ -4679,7 +4677,7 @@ namespace WindowsApplication1
                 string moviefile, inoutpic;
 
 
-                if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(ds.Tables["albumtable"].Rows[i][2])))
+                if (Information.IsDBNull(ds.Tables["albumtable"].Rows[i][2]))
                 {
                     moviefile = "Nothing";
                 }
@@ -4687,7 +4685,7 @@ namespace WindowsApplication1
                 {
                     moviefile = Path.GetExtension(Conversions.ToString(ds.Tables["albumtable"].Rows[i][2]));
                 }
-                if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(ds.Tables["albumtable"].Rows[i][3])))
+                if (Information.IsDBNull(ds.Tables["albumtable"].Rows[i][3]))
                 {
                     inoutpic = "Out";
                 }
@@ -4696,11 +4694,11 @@ namespace WindowsApplication1
                     inoutpic = "In";
                 }
                 var mDataRow = MyDataTable.NewRow();
-                mDataRow["numpic"] = RuntimeHelpers.GetObjectValue(ds.Tables["albumtable"].Rows[i][0]);
-                mDataRow["numpage"] = RuntimeHelpers.GetObjectValue(ds.Tables["albumtable"].Rows[i][1]);
+                mDataRow["numpic"] = ds.Tables["albumtable"].Rows[i][0];
+                mDataRow["numpage"] = ds.Tables["albumtable"].Rows[i][1];
                 mDataRow["movfile"] = moviefile;
                 mDataRow["inoutpic"] = inoutpic;
-                mDataRow["picfile"] = RuntimeHelpers.GetObjectValue(ds.Tables["albumtable"].Rows[i][4]);
+                mDataRow["picfile"] = ds.Tables["albumtable"].Rows[i][4];
                 MyDataTable.Rows.Add(mDataRow);
                 i = checked(i + 1);
             }
@@ -4761,10 +4759,10 @@ namespace WindowsApplication1
                 catch (System.Exception)
                 {
                 }
-                ((DataSet)mydataset).Tables.Add(MyDataTable);
+                mydataset.Tables.Add(MyDataTable);
 
                 Module1.UnSelectRows(DataGrid3);
-                DataGrid3.SetDataBinding(RuntimeHelpers.GetObjectValue(mydataset), "InOutTable");
+                DataGrid3.SetDataBinding(mydataset, "InOutTable");
             }
 
             MyDataTable.Dispose();
