@@ -494,7 +494,7 @@ namespace WindowsApplication1
             try
             {
                 var myCommand = command;
-                if (VB.CompilerServices.Operators.ConditionalCompareObjectNotEqual(insert_pic, 1, false))
+                if (insert_pic != 1)
                 {
                     myCommand.CommandText = "update albumtable set numpic=null";
                     myCommand.CommandTimeout = 30;

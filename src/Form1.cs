@@ -6784,7 +6784,7 @@ namespace WindowsApplication1
 		private bool grid_select;
 		private int grid_selpicnum;
 		private string str_SelectFile;
-		private object insert_pic;
+		private int insert_pic;
 		private long selindex;
 		private long start_row;
 		private long end_row;
