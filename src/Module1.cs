@@ -121,7 +121,7 @@ namespace WindowsApplication1
 			{
 				mySecondReader.Read();
 				// A null picfile becomes "" so that callers never receive DBNull.
-				picname = Conversions.ToString(RuntimeHelpers.GetObjectValue(RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(mySecondReader["picfile"])), "", mySecondReader["picfile"]))));
+				picname = Conversions.ToString(Interaction.IIf(Information.IsDBNull(mySecondReader["picfile"]), "", mySecondReader["picfile"]));
 			}
 			else
 			{
@@ -214,18 +214,18 @@ namespace WindowsApplication1
 			myConnection.Open();
 			OleDbCommand myCommand = new OleDbCommand("select numpic from albumtable where picfile=?", myConnection);
 			myCommand.Parameters.AddWithValue("?", Strings.Trim(picname));
-			int Coder;
+			int numpic;
 			try
 			{
 				OleDbDataReader myReader = myCommand.ExecuteReader();
 				if (myReader.HasRows)
 				{
 					myReader.Read();
-					Coder = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(myReader["numpic"])), 0, myReader["numpic"])));
+					numpic = Conversions.ToInteger(Interaction.IIf(Information.IsDBNull(myReader["numpic"]), 0, myReader["numpic"]));
 				}
 				else
 				{
-					Coder = 0;
+					numpic = 0;
 				}
 				
 				myReader.Close();
@@ -237,12 +237,12 @@ namespace WindowsApplication1
 			{
 				myConnection.Close();
 			}
-			return Coder;
+			return numpic;
 		}
 		
 		public static int Picture_At_Page(int picnum)
 		{
-			int Coder = 0;
+			int numpage = 0;
 			try
 			{
 				myConnection.Open();
@@ -253,12 +253,12 @@ namespace WindowsApplication1
 				if (myReader.HasRows)
 				{
 					myReader.Read();
-					Coder = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(myReader["numpage"])), 0, myReader["numpage"])));
+					numpage = Conversions.ToInteger(Interaction.IIf(Information.IsDBNull(myReader["numpage"]), 0, myReader["numpage"]));
 				}
 				else
 				{
 					
-					Coder = 0;
+					numpage = 0;
 				}
 				
 				myReader.Close();
@@ -266,19 +266,18 @@ namespace WindowsApplication1
 
 				myCommand.Dispose();
 				myConnection.Close();
-				return Coder;
+				return numpage;
 				
 			}
-			catch (Exception rre)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(rre);
-				Exception ex = rre;
+				ProjectData.SetProjectError(ex);
 				myConnection.Close();
 				System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "errore", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
 				ProjectData.ClearProjectError();
 			}
 			
-			return Coder;
+			return numpage;
 		}
 		
 		/// <summary>
@@ -387,23 +386,19 @@ namespace WindowsApplication1
 		public static void Time_Elapsed1(long Now_in_ticks)
 		{
 			
-			System.TimeSpan time1 = new System.TimeSpan(DateAndTime.Now.Ticks);
-			TimeElapsed1 = time1;
+			TimeElapsed1 = new System.TimeSpan(DateAndTime.Now.Ticks);
 		}
 		
 		public static void Time_Elapsed2(long Now_in_ticks)
 		{
 			
-			System.TimeSpan time2 = new System.TimeSpan(DateAndTime.Now.Ticks);
-			TimeElapsed2 = time2;
+			TimeElapsed2 = new System.TimeSpan(DateAndTime.Now.Ticks);
 			TimeElapsed = TimeElapsed2.Subtract(TimeElapsed1);
 		}
 		
 		public static int ToRecycleBin(ref string sPath)
 		{
 			SHFILEOPSTRUCT FileOp = new SHFILEOPSTRUCT();
-			
-			int ReturnValue;
 			
 			FileOp.wFunc = FO_DELETE;
 			FileOp.pFrom = sPath + "\0";
@@ -422,15 +417,13 @@ namespace WindowsApplication1
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception exc = ex;
-				Interaction.MsgBox(exc.Message);
+				Interaction.MsgBox(ex.Message);
 				ProjectData.ClearProjectError();
 			}
 			
 			// The result of SHFileOperation is not read, so this method always returns 0 whether
 			// or not the file was moved.
-			ReturnValue = 0;
-			return ReturnValue;
+			return 0;
 
 
 		}
@@ -573,10 +566,9 @@ namespace WindowsApplication1
 			{
 				DateTime tmpDate = Conversions.ToDate(Strings.Trim(testo));
 			}
-			catch (Exception rre)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(rre);
-				Exception ex = rre;
+				ProjectData.SetProjectError(ex);
 				e.Cancel = true;
 				System.Windows.Forms.MessageBox.Show(msgtesto, "Input non valido", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				ProjectData.ClearProjectError();
@@ -602,10 +594,9 @@ namespace WindowsApplication1
 			{
 				double tmpDouble = Conversions.ToDouble(Strings.Trim(testo));
 			}
-			catch (Exception rre)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(rre);
-				Exception ex = rre;
+				ProjectData.SetProjectError(ex);
 				e.Cancel = true;
 				MessageBox.Show(msgtesto, "Input non valido", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				ProjectData.ClearProjectError();
@@ -631,10 +622,9 @@ namespace WindowsApplication1
 			{
 				int tmpInteger = int.Parse(Strings.Trim(testo));
 			}
-			catch (Exception rre)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(rre);
-				Exception ex = rre;
+				ProjectData.SetProjectError(ex);
 				e.Cancel = true;
 				MessageBox.Show(msgtesto, "Input not valid", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				ProjectData.ClearProjectError();
