@@ -53,12 +53,12 @@ namespace WindowsApplication1
 			{
 				return;
 			}
-			object refSR = 0;
-			object refPropWidth = 0;
-			object refPropHeight = 0;
+			object percentMin = 0;
+			object percentMax = 0;
+			object percentValue = 0;
 			object refNewWidth = 0;
 			object refNewHeight = 0;
-			Module1.resize_picture(true, this.ClientSize.Width, this.ClientSize.Height, objbitmap_img.Width, objbitmap_img.Height, ref refSR, ref refPropWidth, ref refPropHeight, ref refNewWidth, ref refNewHeight);
+			Module1.resize_picture(true, this.ClientSize.Width, this.ClientSize.Height, objbitmap_img.Width, objbitmap_img.Height, ref percentMin, ref percentMax, ref percentValue, ref refNewWidth, ref refNewHeight);
 			int NewWidth = (int)System.Math.Round(Conversions.ToDouble(refNewWidth));
 			int NewHeight = (int)System.Math.Round(Conversions.ToDouble(refNewHeight));
 
