@@ -8,7 +8,7 @@ namespace WindowsApplication1.Tests
 {
 	public class DatabaseTests
 	{
-		// The insert the program runs when it adds a picture (Form1.4.cs).
+		// The insert the program runs when it adds a picture (Form1.LoadFolder.cs).
 		private static void AddPicture(int numpic, int numpage, string picfile)
 		{
 			Module1.myConnection.Open();
