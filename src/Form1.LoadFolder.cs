@@ -57,7 +57,7 @@ namespace WindowsApplication1
 			string logFile = null;
 			long processed = default, loaded = 0;
 			System.Data.OleDb.OleDbCommand sqlCommand = null;
-			object foundFile = null;
+			string foundFile = null;
 			System.Data.OleDb.OleDbTransaction transaction = null;
 			foreach (TreeNode node in TreeView1.Nodes) {
 				if (Strings.Len(node.FullPath) > 255) {
@@ -117,12 +117,9 @@ namespace WindowsApplication1
 				{
 					Module1.myConnection.Open();
 					command = Module1.myConnection.CreateCommand();
-					System.Data.OleDb.OleDbCommand tempOleDbCommand2 = command;
-					tempOleDbCommand2.Connection = Module1.myConnection;
-					System.Data.OleDb.OleDbCommand tempOleDbCommand = tempOleDbCommand2;
-					tempOleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
-					tempOleDbCommand.CommandTimeout = 30;
-					tempOleDbCommand = null;
+					command.Connection = Module1.myConnection;
+					command.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
+					command.CommandTimeout = 30;
 					System.Data.OleDb.OleDbDataReader countReader = command.ExecuteReader();
 					if (countReader.HasRows) {
 						countReader.Read();
@@ -152,13 +149,10 @@ namespace WindowsApplication1
             
 			try {
 				sqlCommand = Module1.myConnection.CreateCommand();
-				System.Data.OleDb.OleDbCommand tempOleDbCommand2_2 = sqlCommand;
-				tempOleDbCommand2_2.Connection = Module1.myConnection;
-				tempOleDbCommand2_2.Transaction = transaction;
-				System.Data.OleDb.OleDbCommand tempOleDbCommand_2 = tempOleDbCommand2_2;
-				tempOleDbCommand_2.CommandText = "UPDATE [serialtable] SET [numser]=1 WHERE [serialize]='serialize'";
-				tempOleDbCommand_2.CommandTimeout = 30;
-				tempOleDbCommand_2 = null;
+				sqlCommand.Connection = Module1.myConnection;
+				sqlCommand.Transaction = transaction;
+				sqlCommand.CommandText = "UPDATE [serialtable] SET [numser]=1 WHERE [serialize]='serialize'";
+				sqlCommand.CommandTimeout = 30;
 				sqlCommand.ExecuteNonQuery();
 			} catch (System.Data.OleDb.OleDbException) {
 				StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
@@ -172,14 +166,11 @@ namespace WindowsApplication1
 				foreach (TreeNode node in TreeView1.Nodes) {
 					fileName = node.FullPath;
 					sqlCommand = Module1.myConnection.CreateCommand();
-					System.Data.OleDb.OleDbCommand tempOleDbCommand2_3 = sqlCommand;
-					tempOleDbCommand2_3.Connection = Module1.myConnection;
-					tempOleDbCommand2_3.Transaction = transaction;
-					System.Data.OleDb.OleDbCommand tempOleDbCommand_3 = tempOleDbCommand2_3;
-					tempOleDbCommand_3.CommandText = "select picfile from albumtable where picfile=?";
-					tempOleDbCommand_3.CommandTimeout = 30;
-					tempOleDbCommand_3.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.VarWChar, 255)).Value = fileName;
-					tempOleDbCommand_3 = null;
+					sqlCommand.Connection = Module1.myConnection;
+					sqlCommand.Transaction = transaction;
+					sqlCommand.CommandText = "select picfile from albumtable where picfile=?";
+					sqlCommand.CommandTimeout = 30;
+					sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.VarWChar, 255)).Value = fileName;
 					reader = sqlCommand.ExecuteReader();
 					if (reader.HasRows) {
 						hasErrors = true;
@@ -212,9 +203,9 @@ namespace WindowsApplication1
 						string[] arrFiles = System.IO.Directory.GetFiles(filePath, System.IO.Path.GetFileNameWithoutExtension(fileName) + ".*");
 						for (int cnt = 0; cnt < arrFiles.Length; cnt++) {
 							foundFile = arrFiles[cnt];
-							if (Strings.InStr(".gif .bmp .jpg .png .tif .emf .wmf .rle .ico .tiff .jpeg .exif", Strings.LCase(System.IO.Path.GetExtension(Conversions.ToString(foundFile))), CompareMethod.Binary) == 0 & !(Strings.Len(System.IO.Path.GetExtension(Conversions.ToString(foundFile))) == 0) && Operators.CompareString(Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(fileName)), Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(Conversions.ToString(foundFile))), false) == 0) {
-								file_movie = System.IO.Path.GetFileName(Conversions.ToString(foundFile));
-								if ((-(RadioButton17.Checked ? 1 : 0) & Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(Conversions.ToString(foundFile))), ".txt", CompareMethod.Binary)) == 0)
+							if (Strings.InStr(".gif .bmp .jpg .png .tif .emf .wmf .rle .ico .tiff .jpeg .exif", Strings.LCase(System.IO.Path.GetExtension(foundFile)), CompareMethod.Binary) == 0 & !(Strings.Len(System.IO.Path.GetExtension(foundFile)) == 0) && Operators.CompareString(Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(fileName)), Strings.LCase(System.IO.Path.GetFileNameWithoutExtension(foundFile)), false) == 0) {
+								file_movie = System.IO.Path.GetFileName(foundFile);
+								if ((-(RadioButton17.Checked ? 1 : 0) & Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(foundFile)), ".txt", CompareMethod.Binary)) == 0)
 									break;
 								if (RadioButton19.Checked) {
 									// Insert in the note field the content of any found file in the current directory.
@@ -260,12 +251,10 @@ namespace WindowsApplication1
 							}
 						}
 						sqlCommand = Module1.myConnection.CreateCommand();
-						System.Data.OleDb.OleDbCommand tempOleDbCommand2_4 = sqlCommand;
-						tempOleDbCommand2_4.Connection = Module1.myConnection;
-						tempOleDbCommand2_4.Transaction = transaction;
-						System.Data.OleDb.OleDbCommand tempOleDbCommand_4 = tempOleDbCommand2_4;
-						tempOleDbCommand_4.CommandText = "INSERT INTO albumtable (numpic, numpage, picfile, movfile, dbpic, inoutpic, notes17, addnote, refer17, operdata, opermodif, opermilsec ) VALUES (@numpic, @numpage, @picfile, @movfile, @dbpic, @inoutpic, @notes17, @addnote, @refer17, @justnow, @justmod, @milsec)";
-						tempOleDbCommand_4.CommandTimeout = 30;
+						sqlCommand.Connection = Module1.myConnection;
+						sqlCommand.Transaction = transaction;
+						sqlCommand.CommandText = "INSERT INTO albumtable (numpic, numpage, picfile, movfile, dbpic, inoutpic, notes17, addnote, refer17, operdata, opermodif, opermilsec ) VALUES (@numpic, @numpage, @picfile, @movfile, @dbpic, @inoutpic, @notes17, @addnote, @refer17, @justnow, @justmod, @milsec)";
+						sqlCommand.CommandTimeout = 30;
 						loaded += 1;
 						if (picturesOnPage == 6) {
 							pageNumber += 1;
@@ -274,21 +263,21 @@ namespace WindowsApplication1
 							picturesOnPage += 1;
 						}
 						pictureNumber += 1;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Integer)).Value = pictureNumber;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Integer)).Value = pageNumber;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = fileName;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Integer)).Value = pictureNumber;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Integer)).Value = pageNumber;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = fileName;
 						if (RadioButton17.Checked) {
 							if (Strings.InStr(Strings.LCase(System.IO.Path.GetExtension(file_movie)), ".txt", CompareMethod.Binary) != 0) {
-								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = DBNull.Value;
+								sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = DBNull.Value;
 							} else {
-								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
+								sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
 							}
 						} else {
-							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
+							sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@movfile", System.Data.OleDb.OleDbType.WChar, 255)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(file_movie, "", false) == 0, DBNull.Value, file_movie));
 						}
 						if (!RadioButton15.Checked) {
-							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = DBNull.Value;
-							tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = DBNull.Value;
+							sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = DBNull.Value;
+							sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = DBNull.Value;
 						} else {
 							if (!(Strings.InStr(".png .tif .rle .wmf .ico .emf .exif", Strings.LCase(System.IO.Path.GetExtension(node.FullPath)), CompareMethod.Binary) == 0) & RadioButton15.Checked) {
 								logWriter = null;
@@ -317,8 +306,8 @@ namespace WindowsApplication1
 								pictureBox.Image.Save(pictureStream, pictureBox.Image.RawFormat);
 								byte[] pictureBytes = pictureStream.ToArray();
 								pictureStream.Close();
-								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = pictureBytes;
-								tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = 1;
+								sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dbpic", System.Data.OleDb.OleDbType.LongVarBinary)).Value = pictureBytes;
+								sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@inoutpic", System.Data.OleDb.OleDbType.Integer)).Value = 1;
                         
 								pictureBox.Image.Dispose();
 								pictureBox.Image = null;
@@ -326,16 +315,16 @@ namespace WindowsApplication1
 								note = fileName;
 							}
 						}
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(note, "", false) == 0, Strings.Format(DateTime.Now, "Long Date") + ", " + Strings.Format(DateTime.Now, "Long Time") + "\r" + System.IO.Path.GetFileNameWithoutExtension(fileName), note));
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@addnote", System.Data.OleDb.OleDbType.LongVarWChar)).Value = additionalNote;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar)).Value = RuntimeHelpers.GetObjectValue(Interaction.IIf(Operators.CompareString(note, "", false) == 0, Strings.Format(DateTime.Now, "Long Date") + ", " + Strings.Format(DateTime.Now, "Long Time") + "\r" + System.IO.Path.GetFileNameWithoutExtension(fileName), note));
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@addnote", System.Data.OleDb.OleDbType.LongVarWChar)).Value = additionalNote;
 						if (Operators.CompareString(reference, "", false) == 0) {
 							// Search reference in the string groups of comboboxes to send to record.
 							reference = ComboBox2.Text;
 						}
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@refer17", System.Data.OleDb.OleDbType.WChar)).Value = reference;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justnow", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justmod", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
-						tempOleDbCommand_4.Parameters.Add(new System.Data.OleDb.OleDbParameter("@milsec", System.Data.OleDb.OleDbType.WChar)).Value = DBNull.Value;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@refer17", System.Data.OleDb.OleDbType.WChar)).Value = reference;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justnow", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@justmod", System.Data.OleDb.OleDbType.Date)).Value = DateTime.Now;
+						sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@milsec", System.Data.OleDb.OleDbType.WChar)).Value = DBNull.Value;
 						if (System.IO.File.Exists(Module1.DBdir + "data\\" + fileName)) {
 							StatusBar1.Panels[0].Text = "File picture is present in DATA folder. Insert not completed.";
 							transaction.Rollback();
@@ -376,13 +365,10 @@ namespace WindowsApplication1
 				// To unlock serializer record:
 				try {
 					sqlCommand = Module1.myConnection.CreateCommand();
-					System.Data.OleDb.OleDbCommand tempOleDbCommand2_5 = sqlCommand;
-					tempOleDbCommand2_5.Connection = Module1.myConnection;
-					tempOleDbCommand2_5.Transaction = transaction;
-					System.Data.OleDb.OleDbCommand tempOleDbCommand_5 = tempOleDbCommand2_5;
-					tempOleDbCommand_5.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
-					tempOleDbCommand_5.CommandTimeout = 30;
-					tempOleDbCommand_5 = null;
+					sqlCommand.Connection = Module1.myConnection;
+					sqlCommand.Transaction = transaction;
+					sqlCommand.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
+					sqlCommand.CommandTimeout = 30;
 					sqlCommand.ExecuteNonQuery();
 				} catch (System.Data.OleDb.OleDbException) {
 					StatusBar1.Panels[0].Text = "Error while resetting serialization." + DateTime.Now.ToLongDateString() + ", " + DateTime.Now.ToLongTimeString();
