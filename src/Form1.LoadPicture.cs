@@ -36,9 +36,9 @@ namespace WindowsApplication1
 					{
 						this.thr2.Join();
 					}
-					catch (Exception ex2)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex2);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -48,9 +48,9 @@ namespace WindowsApplication1
 					{
 						this.thr3.Join();
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex3);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -60,9 +60,9 @@ namespace WindowsApplication1
 					{
 						this.thr4.Join();
 					}
-					catch (Exception ex4)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex4);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -72,9 +72,9 @@ namespace WindowsApplication1
 					{
 						this.thr5.Join();
 					}
-					catch (Exception ex5)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex5);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -84,9 +84,9 @@ namespace WindowsApplication1
 					{
 						this.thr6.Join();
 					}
-					catch (Exception ex6)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex6);
+						ProjectData.SetProjectError(ex);
 						ProjectData.ClearProjectError();
 					}
 				}
@@ -119,9 +119,9 @@ namespace WindowsApplication1
 				{
 					this.thr1.Join();
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex2);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -131,9 +131,9 @@ namespace WindowsApplication1
 				{
 					this.thr2.Join();
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex3);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -143,9 +143,9 @@ namespace WindowsApplication1
 				{
 					this.thr3.Join();
 				}
-				catch (Exception ex4)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex4);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -155,9 +155,9 @@ namespace WindowsApplication1
 				{
 					this.thr4.Join();
 				}
-				catch (Exception ex5)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex5);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -167,9 +167,9 @@ namespace WindowsApplication1
 				{
 					this.thr5.Join();
 				}
-				catch (Exception ex6)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex6);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -179,9 +179,9 @@ namespace WindowsApplication1
 				{
 					this.thr6.Join();
 				}
-				catch (Exception ex7)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex7);
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -232,9 +232,9 @@ namespace WindowsApplication1
 					FileSystem.Lock(1);
 					FileSystem.FileClose(1);
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex2);
+					ProjectData.SetProjectError(ex);
 					StatusBar1.Panels[0].Text = "Multimedia file used by another process or thread.";
 					tvwRoot.SelectedNode.Collapse();
 					tvwRoot.SelectedNode.Expand();
@@ -257,8 +257,8 @@ namespace WindowsApplication1
 				oleDbCommand.CommandText = "select max(numpic),max(numpage) from albumtable";
 				oleDbCommand.CommandTimeout = 30;
 
-				Double num = 0;
-				Double num2 = 0;
+				Double pictureNumber = 0;
+				Double pageNumber = 0;
 				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 
 				if (oleDbDataReader.HasRows)
@@ -266,13 +266,13 @@ namespace WindowsApplication1
 					oleDbDataReader.Read();
 					if (!Information.IsDBNull(oleDbDataReader[0]))
 					{
-						num = Conversions.ToDouble(Operators.AddObject(oleDbDataReader[0], 1));
-						num2 = Conversions.ToDouble(oleDbDataReader[1]);
+						pictureNumber = Conversions.ToDouble(Operators.AddObject(oleDbDataReader[0], 1));
+						pageNumber = Conversions.ToDouble(oleDbDataReader[1]);
 					}
 					else
 					{
-						num = 1;
-						num2 = 1;
+						pictureNumber = 1;
+						pageNumber = 1;
 					}
 				}
 
@@ -283,57 +283,57 @@ namespace WindowsApplication1
 				oleDbCommand = Module1.myConnection.CreateCommand();
 				oleDbCommand.Connection = Module1.myConnection;
 				oleDbCommand.Transaction = transaction;
-				oleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(num2);
+				oleDbCommand.CommandText = "select count(numpic) from albumtable where numpage=" + Conversion.Str(pageNumber);
 				oleDbCommand.CommandTimeout = 30;
 
-				OleDbDataReader oleDbDataReader2 = oleDbCommand.ExecuteReader();
-				oleDbDataReader2.Read();
-				if (!Information.IsDBNull(oleDbDataReader2[0]))
+				OleDbDataReader countReader = oleDbCommand.ExecuteReader();
+				countReader.Read();
+				if (!Information.IsDBNull(countReader[0]))
 				{
-					int num3 = Conversions.ToInteger(oleDbDataReader2[0]);
-					if (num3 == 6)
+					int picturesOnPage = Conversions.ToInteger(countReader[0]);
+					if (picturesOnPage == 6)
 					{
-						num2 += 1;
+						pageNumber += 1;
 					}
 				}
 				else
 				{
-					num2 = 1;
-					num = 1;
+					pageNumber = 1;
+					pictureNumber = 1;
 				}
-				oleDbDataReader2.Close();
-				oleDbDataReader2 = null;
+				countReader.Close();
+				countReader = null;
 				oleDbCommand.Dispose();
 
-				bool flag2 = false;
+				bool alreadyLoaded = false;
 				oleDbCommand = Module1.myConnection.CreateCommand();
 				oleDbCommand.Connection = Module1.myConnection;
 				oleDbCommand.Transaction = transaction;
-				string text = Path.GetFileNameWithoutExtension(this.fileName);
-				int num4 = Strings.Len(text);
+				string baseName = Path.GetFileNameWithoutExtension(this.fileName);
+				int nameLength = Strings.Len(baseName);
 				oleDbCommand.CommandText = string.Concat(new string[]
 																{
 																	"select picfile from albumtable where left(picfile,",
-																	Conversion.Str(num4 + 1),
+																	Conversion.Str(nameLength + 1),
 																	")=? and InStr(mid(picfile,",
-																	Conversion.Str(num4 + 2),
+																	Conversion.Str(nameLength + 2),
 																	"),'.')=0"
 																});
-				oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = text + ".";
+				oleDbCommand.Parameters.Add(new OleDbParameter("@picname", System.Data.OleDb.OleDbType.VarWChar)).Value = baseName + ".";
 				oleDbCommand.CommandTimeout = 30;
 
-				OleDbDataReader oleDbDataReader3 = oleDbCommand.ExecuteReader();
-				if (oleDbDataReader3.HasRows)
+				OleDbDataReader nameReader = oleDbCommand.ExecuteReader();
+				if (nameReader.HasRows)
 				{
-					oleDbDataReader3.Read();
+					nameReader.Read();
 					if (!this.RadioButton31.Checked)
 					{
-						flag2 = true;
+						alreadyLoaded = true;
 					}
 				}
-				oleDbDataReader3.Close();
-				oleDbDataReader3 = null;
-				if (!flag2)
+				nameReader.Close();
+				nameReader = null;
+				if (!alreadyLoaded)
 				{
 					try
 					{
@@ -351,10 +351,10 @@ namespace WindowsApplication1
 						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@picfile", System.Data.OleDb.OleDbType.WChar));
 						oleDbParameter.Value = this.fileName;
 						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpage", System.Data.OleDb.OleDbType.Double));
-						oleDbParameter.Value = num2;
+						oleDbParameter.Value = pageNumber;
 
 						oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@numpic", System.Data.OleDb.OleDbType.Double));
-						oleDbParameter.Value = num;
+						oleDbParameter.Value = pictureNumber;
 						if (Operators.CompareString(this.RichTextBox15.Text, "", false) == 0)
 						{
 							oleDbParameter = oleDbCommand.Parameters.Add(new OleDbParameter("@notes17", System.Data.OleDb.OleDbType.LongVarWChar));
@@ -469,9 +469,9 @@ namespace WindowsApplication1
 								}
 							}
 						}
-						catch (Exception ex2)
+						catch (Exception fileEx)
 						{
-							ProjectData.SetProjectError(ex2);
+							ProjectData.SetProjectError(fileEx);
 							this.StatusBar1.Panels[0].Text = "Selected file picture is under insert or is not present in current folder. Insert not completed.";
 							transaction.Rollback();
 							Module1.myConnection.Close();
@@ -485,46 +485,46 @@ namespace WindowsApplication1
 						Module1.myConnection.Close();
 						transaction = null;
 					}
-					catch (OleDbException ex3)
+					catch (OleDbException sqlEx)
 					{
-						ProjectData.SetProjectError(ex3);
+						ProjectData.SetProjectError(sqlEx);
 						PutBackFiles(placedFiles);
-						MessageBox.Show(ex3.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(sqlEx.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						transaction.Rollback();
 						Module1.myConnection.Close();
 						ProjectData.ClearProjectError();
 						return;
 					}
-					catch (Exception ex4)
+					catch (Exception insertEx)
 					{
-						ProjectData.SetProjectError(ex4);
+						ProjectData.SetProjectError(insertEx);
 						PutBackFiles(placedFiles);
 						try
 						{
 							transaction.Rollback();
-							MessageBox.Show("Rollack2!" + ex4.Message.ToString() + ex4.Source.ToString() + ex4.ToString());
+							MessageBox.Show("Rollack2!" + insertEx.Message.ToString() + insertEx.Source.ToString() + insertEx.ToString());
 							Module1.myConnection.Close();
 							ProjectData.ClearProjectError();
 							return;
 						}
-						catch (OleDbException ex5)
+						catch (OleDbException rollbackEx)
 						{
-							ProjectData.SetProjectError(ex5);
+							ProjectData.SetProjectError(rollbackEx);
 							if (transaction.Connection != null)
 							{
 								MessageBox.Show(string.Concat(new string[]
 																{
 																	"An exception of type ",
-																	ex5.GetType().ToString(),
+																	rollbackEx.GetType().ToString(),
 																	" was encountered while attempting to roll back the transaction."
 																}));
-								MessageBox.Show(ex5.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								MessageBox.Show(rollbackEx.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								transaction.Rollback();
 								Module1.myConnection.Close();
 								ProjectData.ClearProjectError();
 								return;
 							}
-							MessageBox.Show(ex4.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(insertEx.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Module1.myConnection.Close();
 							ProjectData.ClearProjectError();
 							return;
@@ -533,7 +533,7 @@ namespace WindowsApplication1
 				}
 				else
 				{
-					StatusBar1.Panels[0].Text = Conversions.ToString(Interaction.IIf(flag2, "Picture is already loaded.", "Picture loaded."));
+					StatusBar1.Panels[0].Text = Conversions.ToString(Interaction.IIf(alreadyLoaded, "Picture is already loaded.", "Picture loaded."));
 					Module1.myConnection.Close();
 					return;
 				}
@@ -550,7 +550,7 @@ namespace WindowsApplication1
 				//Aggiornamento dell'expand di tvwRoot (area immagini)
 				this.tvwRoot.SelectedNode.Collapse();
 				this.tvwRoot.SelectedNode.Expand();
-				this.StatusBar1.Panels[0].Text = "Pic# " + Conversions.ToString(Math.Abs(num)) + " at the pag# " + Conversions.ToString(Math.Abs(num2)) + ". " + this.fileName + " saved to the database.";
+				this.StatusBar1.Panels[0].Text = "Pic# " + Conversions.ToString(Math.Abs(pictureNumber)) + " at the pag# " + Conversions.ToString(Math.Abs(pageNumber)) + ". " + this.fileName + " saved to the database.";
 				this.ToolBar22.Enabled = false;
 				this.ToolBar19.Enabled = false;
 				Module1.myConnection.Close();
