@@ -232,8 +232,7 @@ namespace WindowsApplication1
 							catch (Exception excp)
 							{
 								ProjectData.SetProjectError(excp);
-								Exception ex = excp;
-								StatusBar1.Panels[0].Text = "File created." + "Exception: " + ex.Message;
+								StatusBar1.Panels[0].Text = "File created." + "Exception: " + excp.Message;
 								ProjectData.ClearProjectError();
 							}
 							finally
@@ -251,53 +250,53 @@ namespace WindowsApplication1
 						if (! error_pic)
 						{
 							file_movie = "";
-							string str2 = "";
-							string str3 = "";
-							string str6 = "";
+							string note = "";
+							string additionalNote = "";
+							string reference = "";
 							file_movie = "";
 							foreach (var captionFile in Directory.GetFiles(Module1.DBdir, star.PadRight(posi, '?') + " " + fileName + " ?????.txt"))
 							{
-								string str1 = captionFile;
-								str1 = Path.GetFileName(str1);
-								bay = Strings.Mid(str1, Strings.InStr(str1, " ", CompareMethod.Binary), checked(Strings.InStrRev(str1, " ", -1, CompareMethod.Binary) - Strings.InStr(str1, " ", CompareMethod.Binary) + 1));
-								if (Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " refer.txt", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " addnt.txt", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " notes.txt", false) == 0)
+								string textFile = captionFile;
+								textFile = Path.GetFileName(textFile);
+								bay = Strings.Mid(textFile, Strings.InStr(textFile, " ", CompareMethod.Binary), checked(Strings.InStrRev(textFile, " ", -1, CompareMethod.Binary) - Strings.InStr(textFile, " ", CompareMethod.Binary) + 1));
+								if (Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " refer.txt", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " addnt.txt", false) == 0 | Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " notes.txt", false) == 0)
 								{
-									if (Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " notes.txt", false) == 0)
+									if (Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " notes.txt", false) == 0)
 									{
-										str2 = "";
-										string str4 = "";
-										var fs = File.OpenText(str1);
-										str4 = fs.ReadLine();
-										while (str4 != null)
+										note = "";
+										string noteLine = "";
+										var fs = File.OpenText(textFile);
+										noteLine = fs.ReadLine();
+										while (noteLine != null)
 										{
-											str2 = str2 + str4 + "\r\n";
-											str4 = fs.ReadLine();
+											note = note + noteLine + "\r\n";
+											noteLine = fs.ReadLine();
 										}
 										fs.Close();
 									}
-									if (Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " addnt.txt", false) == 0)
+									if (Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " addnt.txt", false) == 0)
 									{
-										str3 = "";
-										string str5 = "";
-										var fs2 = File.OpenText(str1);
-										str5 = fs2.ReadLine();
-										while (str5 != null)
+										additionalNote = "";
+										string additionalLine = "";
+										var fs2 = File.OpenText(textFile);
+										additionalLine = fs2.ReadLine();
+										while (additionalLine != null)
 										{
-											str3 = str3 + str5 + "\r\n";
-											str5 = fs2.ReadLine();
+											additionalNote = additionalNote + additionalLine + "\r\n";
+											additionalLine = fs2.ReadLine();
 										}
 										fs2.Close();
 									}
-									if (Operators.CompareString(Strings.Right(Strings.LCase(str1), 10), " refer.txt", false) == 0)
+									if (Operators.CompareString(Strings.Right(Strings.LCase(textFile), 10), " refer.txt", false) == 0)
 									{
-										str6 = "";
-										string str7 = "";
-										var fs3 = File.OpenText(str1);
-										str7 = fs3.ReadLine();
-										while (str7 != null)
+										reference = "";
+										string referenceLine = "";
+										var fs3 = File.OpenText(textFile);
+										referenceLine = fs3.ReadLine();
+										while (referenceLine != null)
 										{
-											str6 = str6 + str7;
-											str7 = fs3.ReadLine();
+											reference = reference + referenceLine;
+											referenceLine = fs3.ReadLine();
 										}
 										fs3.Close();
 									}
@@ -355,8 +354,7 @@ namespace WindowsApplication1
 								catch (Exception exFout)
 								{
 									ProjectData.SetProjectError(exFout);
-									Exception ex = exFout;
-									StatusBar1.Panels[0].Text = "File created." + "Exception: " + ex.Message;
+									StatusBar1.Panels[0].Text = "File created." + "Exception: " + exFout.Message;
 									ProjectData.ClearProjectError();
 								}
 								finally
@@ -381,11 +379,11 @@ namespace WindowsApplication1
 								sqlQuery1.Parameters.Add(new OleDbParameter("@inoutpic", OleDbType.Integer)).Value = 1;
 								obrazek.Image.Dispose();
 								obrazek.Refresh();
-								str2 = fileName;
+								note = fileName;
 							}
-							sqlQuery1.Parameters.Add(new OleDbParameter("@notes17", OleDbType.LongVarWChar)).Value = Interaction.IIf(Operators.CompareString(str2, "", false) == 0, Path.GetFileNameWithoutExtension(fileName), str2);
-							sqlQuery1.Parameters.Add(new OleDbParameter("@addnote", OleDbType.LongVarWChar)).Value = str3;
-							sqlQuery1.Parameters.Add(new OleDbParameter("@refer17", OleDbType.VarWChar)).Value = str6;
+							sqlQuery1.Parameters.Add(new OleDbParameter("@notes17", OleDbType.LongVarWChar)).Value = Interaction.IIf(Operators.CompareString(note, "", false) == 0, Path.GetFileNameWithoutExtension(fileName), note);
+							sqlQuery1.Parameters.Add(new OleDbParameter("@addnote", OleDbType.LongVarWChar)).Value = additionalNote;
+							sqlQuery1.Parameters.Add(new OleDbParameter("@refer17", OleDbType.VarWChar)).Value = reference;
 							sqlQuery1.Parameters.Add(new OleDbParameter("@justnow", OleDbType.Date)).Value = DateAndTime.Now;
 							sqlQuery1.Parameters.Add(new OleDbParameter("@justmod", OleDbType.Date)).Value = DateAndTime.Now;
 							sqlQuery1.Parameters.Add(new OleDbParameter("@milsec", OleDbType.VarWChar)).Value = DBNull.Value;
@@ -464,14 +462,13 @@ namespace WindowsApplication1
 			catch (Exception exLoad)
 			{
 				ProjectData.SetProjectError(exLoad);
-				Exception exCmd = exLoad;
 				PutBackFiles(placedFiles);
 				ProgressBar1.Visible = false;
 				Button21.Enabled = true;
 				try
 				{
 					transaction.Rollback();
-					MessageBox.Show("Rollack! " + exCmd.Message.ToString() + exCmd.Source.ToString());
+					MessageBox.Show("Rollack! " + exLoad.Message.ToString() + exLoad.Source.ToString());
 					Module1.myConnection.Close();
 					ProjectData.ClearProjectError();
 					return;
@@ -479,17 +476,16 @@ namespace WindowsApplication1
 				catch (OleDbException exOLE)
 				{
 					ProjectData.SetProjectError(exOLE);
-					OleDbException exOLE2 = exOLE;
 					if (transaction.Connection != null)
 					{
-						MessageBox.Show("An exception of type " + exOLE2.GetType().ToString() + " was encountered while attempting to roll back the transaction.");
+						MessageBox.Show("An exception of type " + exOLE.GetType().ToString() + " was encountered while attempting to roll back the transaction.");
 						Module1.myConnection.Close();
 						ProjectData.ClearProjectError();
 						return;
 					}
 					ProjectData.ClearProjectError();
 				}
-				MessageBox.Show("An exception of type " + exCmd.GetType().ToString() + " was encountered while inserting the data. " + "Neither record was written to database.");
+				MessageBox.Show("An exception of type " + exLoad.GetType().ToString() + " was encountered while inserting the data. " + "Neither record was written to database.");
 				Module1.myConnection.Close();
 				ProjectData.ClearProjectError();
 				return;
