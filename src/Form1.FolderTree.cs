@@ -91,13 +91,13 @@ namespace WindowsApplication1
             DirectoryInfo dirInfo;
             try
             {
-                object tmpVar = e.Node.Tag;
-                if (object.Equals(tmpVar, ItemType.File))
+                object tag = e.Node.Tag;
+                if (object.Equals(tag, ItemType.File))
                 {
                     fi = new FileInfo(e.Node.FullPath.Replace(@"/\", "/"));
                     DisplayFSIProperties(fi);
                 }
-                else if (object.Equals(tmpVar, ItemType.Directory))
+                else if (object.Equals(tag, ItemType.Directory))
                 {
                     dirInfo = new DirectoryInfo(e.Node.FullPath.Replace(@"/\", "/"));
                     filePath = (Strings.Right(dirInfo.FullName.ToString(), 1) == @"\") ? dirInfo.FullName.ToString() : dirInfo.FullName.ToString() + @"\";
@@ -107,7 +107,7 @@ namespace WindowsApplication1
                         tvwRoot.SelectedNode.SelectedImageIndex = 2;
                     }
                 }
-                else if (object.Equals(tmpVar, ItemType.Device))
+                else if (object.Equals(tag, ItemType.Device))
                 {
                     filePath = (Strings.Right(e.Node.FullPath.ToString(), 1) == @"\") ? e.Node.FullPath.ToString() : e.Node.FullPath.ToString() + @"\";
                     Label106.Text = filePath;
@@ -157,14 +157,12 @@ namespace WindowsApplication1
 
         private void AddFiles(System.Windows.Forms.TreeNode nod) // Add files to destination node
         {
-            string strFile;
             string strPath = nod.FullPath.Replace(@"/\", "/");
             TreeView1.Nodes.Clear();
             TreeView2.Nodes.Clear();
             System.Windows.Forms.TreeNode nodNew;
-            foreach (string strFile_loopVariable in System.IO.Directory.GetFiles(strPath).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
+            foreach (string strFile in System.IO.Directory.GetFiles(strPath).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
             {
-                strFile = strFile_loopVariable;
                 nodNew = nod.Nodes.Add(System.IO.Path.GetFileName(strFile));
                 nodNew.Tag = ItemType.File;
                 if (object.Equals(nodNew.Tag, ItemType.File))
@@ -197,13 +195,11 @@ namespace WindowsApplication1
 
         private void AddFolders(System.Windows.Forms.TreeNode nod) // Add folders to destination node
         {
-            string strDir;
             string strPath = nod.FullPath.Replace(@"/\", "/");
 
             System.Windows.Forms.TreeNode nodNew;
-            foreach (string strDir_loopVariable in System.IO.Directory.GetDirectories(strPath).OrderBy(d => d, StringComparer.OrdinalIgnoreCase))
+            foreach (string strDir in System.IO.Directory.GetDirectories(strPath).OrderBy(d => d, StringComparer.OrdinalIgnoreCase))
             {
-                strDir = strDir_loopVariable;
                 nodNew = nod.Nodes.Add(System.IO.Path.GetFileName(strDir));
                 nodNew.Tag = ItemType.Directory;
                 nodNew.Nodes.Add(DUMMY);
@@ -226,14 +222,12 @@ namespace WindowsApplication1
         private void LoadTreeView() // Load Tree View
         {
             tvwRoot.Nodes.Clear();
-            string strDrive;
             string[] logicalDrives;
             System.Windows.Forms.TreeNode nodNew;
             logicalDrives = System.IO.Directory.GetLogicalDrives();
             foreach (string drive in logicalDrives)
             {
-                strDrive = drive;
-                nodNew = tvwRoot.Nodes.Add(strDrive);
+                nodNew = tvwRoot.Nodes.Add(drive);
                 nodNew.Nodes.Add(DUMMY);
                 nodNew.ImageIndex = 0;
                 nodNew = null;
