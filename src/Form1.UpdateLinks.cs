@@ -123,15 +123,14 @@ namespace WindowsApplication1
 									if (RadioButton23.Checked | Strings.LCase(System.IO.Path.GetExtension(o)) != ".txt") {
 										lupdates += 1;
 
-										OleDbCommand ComandoLote09 = dsCommandUpdate;
-										ComandoLote09.Connection = Module1.myConnection;
-										ComandoLote09.Transaction = objTrans;
-										ComandoLote09.CommandText = "update albumtable set movfile=? where numpic=? and numpage=?";
-										ComandoLote09.Parameters.AddWithValue("@movfile", o);
-										ComandoLote09.Parameters.AddWithValue("@numpic", row["numpic"]);
-										ComandoLote09.Parameters.AddWithValue("@numpage", row["numpage"]);
-										ComandoLote09.CommandTimeout = 30;
-										ComandoLote09.ExecuteNonQuery();
+										dsCommandUpdate.Connection = Module1.myConnection;
+										dsCommandUpdate.Transaction = objTrans;
+										dsCommandUpdate.CommandText = "update albumtable set movfile=? where numpic=? and numpage=?";
+										dsCommandUpdate.Parameters.AddWithValue("@movfile", o);
+										dsCommandUpdate.Parameters.AddWithValue("@numpic", row["numpic"]);
+										dsCommandUpdate.Parameters.AddWithValue("@numpage", row["numpage"]);
+										dsCommandUpdate.CommandTimeout = 30;
+										dsCommandUpdate.ExecuteNonQuery();
 									} else if (Strings.LCase(System.IO.Path.GetExtension(o)) == ".txt") {
 										
 										lupdates += 1;
@@ -139,8 +138,8 @@ namespace WindowsApplication1
 										string realnotes17="";
 										string realaddnote="";
 										string realrefer17="";
-										string vfecup1="";
-										string A="";
+										string noteLine="";
+										string line="";
 										string strBuilder="";
 										System.IO.StreamReader FileTextFileup;
 
@@ -149,14 +148,14 @@ namespace WindowsApplication1
 											realnotes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(row["notes17"])), "", RuntimeHelpers.GetObjectValue(row["notes17"])));
 											
 											strBuilder = "";
-											vfecup1 = "";
+											noteLine = "";
 											strBuilder = "";
 											FileTextFileup = File.OpenText(Module1.DBdataDir + o);
-											vfecup1 = FileTextFileup.ReadLine();
-											while (vfecup1 != null) {
-												strBuilder = strBuilder + vfecup1;
+											noteLine = FileTextFileup.ReadLine();
+											while (noteLine != null) {
+												strBuilder = strBuilder + noteLine;
 												strBuilder = strBuilder + "\r\n";
-												vfecup1 = FileTextFileup.ReadLine();
+												noteLine = FileTextFileup.ReadLine();
 												
 											}
 											FileTextFileup.Close();
@@ -169,14 +168,14 @@ namespace WindowsApplication1
 											// Used to append to addnote
 											realaddnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(row["addnote"])), "", RuntimeHelpers.GetObjectValue(row["addnote"])));
 											strBuilder = "";
-											A = "";
+											line = "";
 											strBuilder = "";
 											FileTextFileup = File.OpenText(Module1.DBdataDir + o);
-											A = FileTextFileup.ReadLine();
-											while (A != null) {
-												strBuilder = strBuilder + A;
+											line = FileTextFileup.ReadLine();
+											while (line != null) {
+												strBuilder = strBuilder + line;
 												strBuilder = strBuilder + "\r\n";
-												A = FileTextFileup.ReadLine();
+												line = FileTextFileup.ReadLine();
 												
 											}
 											FileTextFileup.Close();
@@ -188,14 +187,14 @@ namespace WindowsApplication1
 											// Used to append to refer17
 											realrefer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(row["refer17"])), "", RuntimeHelpers.GetObjectValue(row["refer17"])));
 											strBuilder = "";
-											A = "";
+											line = "";
 											strBuilder = "";
 											FileTextFileup = File.OpenText(Module1.DBdataDir + o);
-											A = FileTextFileup.ReadLine();
-											while (A != null) {
-												strBuilder = strBuilder + A;
+											line = FileTextFileup.ReadLine();
+											while (line != null) {
+												strBuilder = strBuilder + line;
 												strBuilder = strBuilder + "\r\n";
-												A = FileTextFileup.ReadLine();
+												line = FileTextFileup.ReadLine();
 												
 											}
 											FileTextFileup.Close();
