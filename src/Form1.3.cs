@@ -97,25 +97,22 @@ namespace WindowsApplication1
 
             System.Drawing.Image bmp = new System.Drawing.Bitmap((filePath + fileName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
-            w = Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.LateBinding.LateGet(bmp, null, "Width", new object[] { }, null, null));
-            h = Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.LateBinding.LateGet(bmp, null, "Height", new object[] { }, null, null));
+            w = bmp.Width;
+            h = bmp.Height;
 
-            object _ratio = 0;
-            object _lenOld = 0;
-            object _lenNew = 0;
-            object _wid = 0;
-            object _hei = 0;
+            object percentMin = 0;
+            object percentMax = 0;
+            object percentValue = 0;
+            object resizeW = 0;
+            object resizeH = 0;
 
-            Module1.resize_picture(true, 320, 158, w, h, ref _ratio, ref _lenOld, ref _lenNew, ref _wid, ref _hei);
-            _hei = Conversions.ToInteger( _hei);
-            _wid = Conversions.ToInteger( _wid);
-            _ratio = Conversions.ToInteger( _ratio);
-            _lenOld = Conversions.ToInteger( _lenOld);
-            _lenNew = Conversions.ToInteger( _lenNew);
+            Module1.resize_picture(true, 320, 158, w, h, ref percentMin, ref percentMax, ref percentValue, ref resizeW, ref resizeH);
+            resizeH = Conversions.ToInteger( resizeH);
+            resizeW = Conversions.ToInteger( resizeW);
 
 
-            PictureBox8.Width = (int)_wid;
-            PictureBox8.Height = (int)_hei; 
+            PictureBox8.Width = (int)resizeW;
+            PictureBox8.Height = (int)resizeH; 
 
             if (PictureBox8.Image != null)
             {
@@ -138,7 +135,7 @@ namespace WindowsApplication1
             OleDbCommand MyCommand;
             string strFileName, strPath;
             OleDbDataReader MyReader;
-            string strPicExt;
+            string strMovExt;
             StreamWriter sw = default;
             try
             {
@@ -206,11 +203,11 @@ namespace WindowsApplication1
                     {
                         if (!Information.IsDBNull(MyReader[3]))
                         {
-                            strPicExt = Strings.LCase(Strings.LCase(Path.GetExtension (Conversions.ToString (MyReader[3]))));
+                            strMovExt = Strings.LCase(Path.GetExtension (Conversions.ToString (MyReader[3])));
                         }
                         else
                         {
-                            strPicExt = "";
+                            strMovExt = "";
                         }
                         sw.WriteLine(Conversions.ToString( Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj ( 
                             Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj( 
@@ -224,7 +221,7 @@ namespace WindowsApplication1
                             Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj( 
                             Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj( 
                             Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(MyReader[0], '\t'), 
-                            MyReader[1]), '\t'), MyReader[4]), '\t'), MyReader[5]), '\t'), "["), strPicExt.PadRight(5)), 
+                            MyReader[1]), '\t'), MyReader[4]), '\t'), MyReader[5]), '\t'), "["), strMovExt.PadRight(5)), 
                             "]"), '\t'), MyReader[2])) );
                         
                         ProgressBar1.Value +=1;
