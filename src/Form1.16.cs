@@ -230,217 +230,195 @@ namespace WindowsApplication1
             catch (System.Exception ex)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-                System.Exception ex2 = ex;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr1.Abort();
             }
-            catch (System.Exception ex3)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex3);
-                System.Exception ex4 = ex3;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr2.Abort();
             }
-            catch (System.Exception ex5)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex5);
-                System.Exception ex6 = ex5;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr3.Abort();
             }
-            catch (System.Exception ex7)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex7);
-                System.Exception ex8 = ex7;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr4.Abort();
             }
-            catch (System.Exception ex9)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex9);
-                System.Exception ex10 = ex9;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr5.Abort();
             }
-            catch (System.Exception ex11)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex11);
-                System.Exception ex12 = ex11;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr6.Abort();
             }
-            catch (System.Exception ex13)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex13);
-                System.Exception ex14 = ex13;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr0.Join();
             }
-            catch (System.Exception ex15)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex15);
-                System.Exception ex16 = ex15;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr1.Join();
             }
-            catch (System.Exception ex17)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex17);
-                System.Exception ex18 = ex17;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr2.Join();
             }
-            catch (System.Exception ex19)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex19);
-                System.Exception ex20 = ex19;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr3.Join();
             }
-            catch (System.Exception ex21)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex21);
-                System.Exception ex22 = ex21;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr4.Join();
             }
-            catch (System.Exception ex23)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex23);
-                System.Exception ex24 = ex23;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr5.Join();
             }
-            catch (System.Exception ex25)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex25);
-                System.Exception ex26 = ex25;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr6.Join();
             }
-            catch (System.Exception ex27)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex27);
-                System.Exception ex28 = ex27;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr0 = null;
             }
-            catch (System.Exception ex29)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex29);
-                System.Exception ex30 = ex29;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr1 = null;
             }
-            catch (System.Exception ex31)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex31);
-                System.Exception ex32 = ex31;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr2 = null;
             }
-            catch (System.Exception ex33)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex33);
-                System.Exception ex34 = ex33;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr3 = null;
             }
-            catch (System.Exception ex35)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex35);
-                System.Exception ex36 = ex35;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr4 = null;
             }
-            catch (System.Exception ex37)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex37);
-                System.Exception ex38 = ex37;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr5 = null;
             }
-            catch (System.Exception ex39)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex39);
-                System.Exception ex40 = ex39;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 this.thr6 = null;
             }
-            catch (System.Exception ex41)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex41);
-                System.Exception ex42 = ex41;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
             try
             {
                 Module1.myConnection.Close();
             }
-            catch (System.Exception ex43)
+            catch (System.Exception ex)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex43);
-                System.Exception ex44 = ex43;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
@@ -695,8 +673,8 @@ namespace WindowsApplication1
             this.TabControl1.SelectedTab = this.TabPage1;
             System.Windows.Forms.Application.DoEvents();
             this.WaitForThreads();
-            System.Windows.Forms.Label[] array = new System.Windows.Forms.Label[] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
-            System.Windows.Forms.RichTextBox[] array2 = new System.Windows.Forms.RichTextBox[]
+            System.Windows.Forms.Label[] picNumLabels = new System.Windows.Forms.Label[] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
+            System.Windows.Forms.RichTextBox[] notes = new System.Windows.Forms.RichTextBox[]
             {
                 null,
                 this.RichTextBox1,
@@ -706,7 +684,7 @@ namespace WindowsApplication1
                 this.RichTextBox9,
                 this.RichTextBox11
             };
-            System.Windows.Forms.RichTextBox[] array3 = new System.Windows.Forms.RichTextBox[]
+            System.Windows.Forms.RichTextBox[] addNotes = new System.Windows.Forms.RichTextBox[]
             {
                 null,
                 this.RichTextBox2,
@@ -716,32 +694,30 @@ namespace WindowsApplication1
                 this.RichTextBox10,
                 this.RichTextBox12
             };
-            int num = 1;
+            int slot = 1;
             while (true)
             {
-                array2[num].BackColor = System.Drawing.Color.Gainsboro;
-                array3[num].BackColor = System.Drawing.Color.Gainsboro;
-                int num2 = num;
-                if (num2 == 6)
+                notes[slot].BackColor = System.Drawing.Color.Gainsboro;
+                addNotes[slot].BackColor = System.Drawing.Color.Gainsboro;
+                if (slot == 6)
                 {
                     break;
                 }
-                num = num2 + 1;
+                slot = slot + 1;
             }
-            num = 1;
+            slot = 1;
             while (true)
             {
-                if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(array[num].Text, this.selpicnum.ToString(), false) == 0)
+                if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(picNumLabels[slot].Text, this.selpicnum.ToString(), false) == 0)
                 {
-                    array2[num].BackColor = System.Drawing.Color.White;
-                    array3[num].BackColor = System.Drawing.Color.White;
+                    notes[slot].BackColor = System.Drawing.Color.White;
+                    addNotes[slot].BackColor = System.Drawing.Color.White;
                 }
-                int num2 = num;
-                if (num2 == 6)
+                if (slot == 6)
                 {
                     break;
                 }
-                num = num2 + 1;
+                slot = slot + 1;
             }
             this.VerifyEnabledButtons();
         }
@@ -770,8 +746,8 @@ namespace WindowsApplication1
             this.TabControl1.SelectedTab = this.TabPage1;
             System.Windows.Forms.Application.DoEvents();
             this.WaitForThreads();
-            System.Windows.Forms.Label[] array = new System.Windows.Forms.Label[] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
-            System.Windows.Forms.RichTextBox[] array2 = new System.Windows.Forms.RichTextBox[]
+            System.Windows.Forms.Label[] picNumLabels = new System.Windows.Forms.Label[] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
+            System.Windows.Forms.RichTextBox[] notes = new System.Windows.Forms.RichTextBox[]
             {
                 null,
                 this.RichTextBox1,
@@ -781,7 +757,7 @@ namespace WindowsApplication1
                 this.RichTextBox9,
                 this.RichTextBox11
             };
-            System.Windows.Forms.RichTextBox[] array3 = new System.Windows.Forms.RichTextBox[]
+            System.Windows.Forms.RichTextBox[] addNotes = new System.Windows.Forms.RichTextBox[]
             {
                 null,
                 this.RichTextBox2,
@@ -791,32 +767,30 @@ namespace WindowsApplication1
                 this.RichTextBox10,
                 this.RichTextBox12
             };
-            int num = 1;
+            int slot = 1;
             while (true)
             {
-                array2[num].BackColor = System.Drawing.Color.Gainsboro;
-                array3[num].BackColor = System.Drawing.Color.Gainsboro;
-                int num2 = num;
-                if (num2 == 6)
+                notes[slot].BackColor = System.Drawing.Color.Gainsboro;
+                addNotes[slot].BackColor = System.Drawing.Color.Gainsboro;
+                if (slot == 6)
                 {
                     break;
                 }
-                num = num2 + 1;
+                slot = slot + 1;
             }
-            num = 1;
+            slot = 1;
             while (true)
             {
-                if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(array[num].Text, this.selpicnum.ToString(), false) == 0)
+                if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(picNumLabels[slot].Text, this.selpicnum.ToString(), false) == 0)
                 {
-                    array2[num].BackColor = System.Drawing.Color.White;
-                    array3[num].BackColor = System.Drawing.Color.White;
+                    notes[slot].BackColor = System.Drawing.Color.White;
+                    addNotes[slot].BackColor = System.Drawing.Color.White;
                 }
-                int num2 = num;
-                if (num2 == 6)
+                if (slot == 6)
                 {
                     break;
                 }
-                num = num2 + 1;
+                slot = slot + 1;
             }
             this.VerifyEnabledButtons();
         }
