@@ -12,7 +12,7 @@ namespace WindowsApplication1
 		private void thread_Picture2()
 		{
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture2)); return; }
-			MemoryStream icoStream = null;
+			MemoryStream picStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
 			{
@@ -49,8 +49,8 @@ namespace WindowsApplication1
 				else
 				{
 					picbyte = thr2dbpic;
-					icoStream = new MemoryStream(picbyte);
-					origImg = Image.FromStream(icoStream);
+					picStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(picStream);
 					Label5.Enabled = true;
 					PictureBox2.Enabled = true;
 				}
@@ -86,8 +86,8 @@ namespace WindowsApplication1
 						V = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
-				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
+				V = Conversion.Int(V) <= 0 ? 1 : V;
 				PictureBox2.Width = tmpSz2;
 				PictureBox2.Height = V;
 				if (Module1.TQlty != 6)
@@ -128,8 +128,6 @@ namespace WindowsApplication1
 			catch (ThreadAbortException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ThreadAbortException threadAbortEx;
-				threadAbortEx = (ThreadAbortException)ex;
 				Thread.ResetAbort();
 				ProjectData.ClearProjectError();
 			}
@@ -137,21 +135,21 @@ namespace WindowsApplication1
 			{
 				origImg.Dispose();
 			}
-			if ((thr2inoutpic != 0) && icoStream != null)
+			if ((thr2inoutpic != 0) && picStream != null)
 			{
-				icoStream.Close();
+				picStream.Close();
 			}
 			origW = 0;
 			origH = 0;
 			strPath = null;
 			picbyte = null;
-			icoStream = null;
+			picStream = null;
 			thr2dbpic = null;
 		}
 		private void thread_Picture3()
 		{
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture3)); return; }
-			MemoryStream icoStream = null;
+			MemoryStream picStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
 			{
@@ -188,8 +186,8 @@ namespace WindowsApplication1
 				else
 				{
 					picbyte = thr3dbpic;
-					icoStream = new MemoryStream(picbyte);
-					origImg = Image.FromStream(icoStream);
+					picStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(picStream);
 					Label9.Enabled = true;
 					PictureBox3.Enabled = true;
 				}
@@ -225,8 +223,8 @@ namespace WindowsApplication1
 						V = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
-				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
+				V = Conversion.Int(V) <= 0 ? 1 : V;
 				PictureBox3.Width = tmpSz2;
 				PictureBox3.Height = V;
 				if (Module1.TQlty != 6)
@@ -267,8 +265,6 @@ namespace WindowsApplication1
 			catch (ThreadAbortException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ThreadAbortException threadAbortEx;
-				threadAbortEx = (ThreadAbortException)ex;
 				Thread.ResetAbort();
 				ProjectData.ClearProjectError();
 			}
@@ -276,21 +272,21 @@ namespace WindowsApplication1
 			{
 				origImg.Dispose();
 			}
-			if ((thr3inoutpic != 0) && icoStream != null)
+			if ((thr3inoutpic != 0) && picStream != null)
 			{
-				icoStream.Close();
+				picStream.Close();
 			}
 			origW = 0;
 			origH = 0;
 			strPath = null;
 			picbyte = null;
-			icoStream = null;
+			picStream = null;
 			thr3dbpic = null;
 		}
 		private void thread_Picture4()
 		{
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture4)); return; }
-			MemoryStream icoStream = null;
+			MemoryStream picStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
 			{
@@ -327,8 +323,8 @@ namespace WindowsApplication1
 				else
 				{
 					picbyte = thr4dbpic;
-					icoStream = new MemoryStream(picbyte);
-					origImg = Image.FromStream(icoStream);
+					picStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(picStream);
 					Label13.Enabled = true;
 					PictureBox4.Enabled = true;
 				}
@@ -364,8 +360,8 @@ namespace WindowsApplication1
 						V = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
-				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
+				V = Conversion.Int(V) <= 0 ? 1 : V;
 				PictureBox4.Width = tmpSz2;
 				PictureBox4.Height = V;
 				if (Module1.TQlty != 6)
@@ -406,8 +402,6 @@ namespace WindowsApplication1
 			catch (ThreadAbortException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ThreadAbortException threadAbortEx;
-				threadAbortEx = (ThreadAbortException)ex;
 				Thread.ResetAbort();
 				ProjectData.ClearProjectError();
 			}
@@ -415,21 +409,21 @@ namespace WindowsApplication1
 			{
 				origImg.Dispose();
 			}
-			if ((thr4inoutpic != 0) && icoStream != null)
+			if ((thr4inoutpic != 0) && picStream != null)
 			{
-				icoStream.Close();
+				picStream.Close();
 			}
 			origW = 0;
 			origH = 0;
 			strPath = null;
 			picbyte = null;
-			icoStream = null;
+			picStream = null;
 			thr4dbpic = null;
 		}
 		private void thread_Picture5()
 		{
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture5)); return; }
-			MemoryStream icoStream = null;
+			MemoryStream picStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
 			{
@@ -466,8 +460,8 @@ namespace WindowsApplication1
 				else
 				{
 					picbyte = thr5dbpic;
-					icoStream = new MemoryStream(picbyte);
-					origImg = Image.FromStream(icoStream);
+					picStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(picStream);
 					Label17.Enabled = true;
 					PictureBox5.Enabled = true;
 				}
@@ -503,8 +497,8 @@ namespace WindowsApplication1
 						V = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
-				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
+				V = Conversion.Int(V) <= 0 ? 1 : V;
 				PictureBox5.Width = tmpSz2;
 				PictureBox5.Height = V;
 				if (Module1.TQlty != 6)
@@ -545,8 +539,6 @@ namespace WindowsApplication1
 			catch (ThreadAbortException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ThreadAbortException threadAbortEx;
-				threadAbortEx = (ThreadAbortException)ex;
 				Thread.ResetAbort();
 				ProjectData.ClearProjectError();
 			}
@@ -554,21 +546,21 @@ namespace WindowsApplication1
 			{
 				origImg.Dispose();
 			}
-			if ((thr5inoutpic != 0) && icoStream != null)
+			if ((thr5inoutpic != 0) && picStream != null)
 			{
-				icoStream.Close();
+				picStream.Close();
 			}
 			origW = 0;
 			origH = 0;
 			strPath = null;
 			picbyte = null;
-			icoStream = null;
+			picStream = null;
 			thr5dbpic = null;
 		}
 		private void thread_Picture6()
 		{
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture6)); return; }
-			MemoryStream icoStream = null;
+			MemoryStream picStream = null;
 			Image origImg = null;
 			if (MenuItem31.Checked)
 			{
@@ -605,8 +597,8 @@ namespace WindowsApplication1
 				else
 				{
 					picbyte = thr6dbpic;
-					icoStream = new MemoryStream(picbyte);
-					origImg = Image.FromStream(icoStream);
+					picStream = new MemoryStream(picbyte);
+					origImg = Image.FromStream(picStream);
 					Label21.Enabled = true;
 					PictureBox6.Enabled = true;
 				}
@@ -642,8 +634,8 @@ namespace WindowsApplication1
 						V = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = (int)(Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2);
-				V = (int)(Conversion.Int(V) <= 0 ? 1 : V);
+				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
+				V = Conversion.Int(V) <= 0 ? 1 : V;
 				PictureBox6.Width = tmpSz2;
 				PictureBox6.Height = V;
 				if (Module1.TQlty != 6)
@@ -684,8 +676,6 @@ namespace WindowsApplication1
 			catch (ThreadAbortException ex)
 			{
 				ProjectData.SetProjectError(ex);
-				ThreadAbortException threadAbortEx;
-				threadAbortEx = (ThreadAbortException)ex;
 				Thread.ResetAbort();
 				ProjectData.ClearProjectError();
 			}
@@ -693,15 +683,15 @@ namespace WindowsApplication1
 			{
 				origImg.Dispose();
 			}
-			if ((thr6inoutpic != 0) && icoStream != null)
+			if ((thr6inoutpic != 0) && picStream != null)
 			{
-				icoStream.Close();
+				picStream.Close();
 			}
 			origW = 0;
 			origH = 0;
 			strPath = null;
 			picbyte = null;
-			icoStream = null;
+			picStream = null;
 			thr6dbpic = null;
 		}
 	}
