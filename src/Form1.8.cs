@@ -100,11 +100,11 @@ namespace WindowsApplication1
 									thr1notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr1addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr1refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture1();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr1 = new Thread(new ThreadStart(thread_Picture1));
 										thr1.IsBackground = true;
@@ -132,7 +132,7 @@ namespace WindowsApplication1
 									Label4.Text = Conversions.ToString(thr1numpic);
 									RichTextBox1.Text = thr1notes17 + "";
 									RichTextBox2.Text = thr1addnote + "";
-									TextBox12.Text = System.Convert.ToString(thr1refer17);
+									TextBox12.Text = thr1refer17;
 									RichTextBox1.Enabled = true;
 									RichTextBox2.Enabled = true;
 									TabControl2.Enabled = true;
@@ -153,11 +153,11 @@ namespace WindowsApplication1
 									thr2notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr2addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr2refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture2();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr2 = new Thread(new ThreadStart(thread_Picture2));
 										thr2.IsBackground = true;
@@ -206,11 +206,11 @@ namespace WindowsApplication1
 									thr3notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr3addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr3refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture3();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr3 = new Thread(new ThreadStart(thread_Picture3));
 										thr3.IsBackground = true;
@@ -259,11 +259,11 @@ namespace WindowsApplication1
 									thr4notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr4addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr4refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture4();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr4 = new Thread(new ThreadStart(thread_Picture4));
 										thr4.IsBackground = true;
@@ -312,11 +312,11 @@ namespace WindowsApplication1
 									thr5notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr5addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr5refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture5();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr5 = new Thread(new ThreadStart(thread_Picture5));
 										thr5.IsBackground = true;
@@ -365,11 +365,11 @@ namespace WindowsApplication1
 									thr6notes17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["notes17"]), "", myReader["notes17"]));
 									thr6addnote = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["addnote"]), "", myReader["addnote"]));
 									thr6refer17 = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["refer17"]), "", myReader["refer17"]));
-									if (Conversions.ToDouble(MenuItem23.Checked | MenuItem25.Checked) != 0)
+									if (MenuItem23.Checked | MenuItem25.Checked)
 									{
 										thread_Picture6();
 									}
-									else if (Conversions.ToDouble(MenuItem24.Checked) != 0)
+									else if (MenuItem24.Checked)
 									{
 										thr6 = new Thread(new ThreadStart(thread_Picture6));
 										thr6.IsBackground = true;
