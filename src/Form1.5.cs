@@ -284,7 +284,7 @@ namespace WindowsApplication1
 				System.Windows.Forms.MessageBox.Show("Access denied.", "Error", System.Windows.Forms.MessageBoxButtons.OK);
 				Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
 			}
-			Module1.DBro = System.Convert.ToBoolean(Microsoft.VisualBasic.Interaction.IIf((System.IO.File.GetAttributes(Module1.DBdir + Module1.DBfile) & System.IO.FileAttributes.ReadOnly) == System.IO.FileAttributes.ReadOnly, true, false));
+			Module1.DBro = (System.IO.File.GetAttributes(Module1.DBdir + Module1.DBfile) & System.IO.FileAttributes.ReadOnly) == System.IO.FileAttributes.ReadOnly;
 			if (Module1.DBro) {
 				TabControl1.TabPages[0].Enabled = true;
 				TabControl1.TabPages[1].Enabled = true;
@@ -453,7 +453,7 @@ namespace WindowsApplication1
 			// Drawn on the window's thread, as the page is (see LoadAllPictures).
 			if (InvokeRequired) { BeginInvoke(new System.Threading.ThreadStart(thread_Picture1)); return; }
 			System.IO.MemoryStream ms = default(System.IO.MemoryStream);
-			System.Drawing.Image I = default(System.Drawing.Image);
+			System.Drawing.Image origImg = default(System.Drawing.Image);
 			if (MenuItem31.Checked) {
 				Module1.constWPictureSize = 120;
 				Module1.constHPictureSize = 120;
@@ -473,7 +473,7 @@ namespace WindowsApplication1
 				if (thr1inoutpic == 0) {
 					if (System.IO.File.Exists(Module1.DBdir + "data\\" + thr1picfile)) {
 						image_fn = Module1.DBdir + "data\\" + thr1picfile;
-						I = System.Drawing.Image.FromFile(image_fn.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+						origImg = System.Drawing.Image.FromFile(image_fn.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 						PictureBox1.Enabled = true;
 						Label1.Enabled = true;
 					} else {
@@ -482,12 +482,12 @@ namespace WindowsApplication1
 				} else {
 					myImage = thr1dbpic;
 					ms = new System.IO.MemoryStream(myImage);
-					I = System.Drawing.Image.FromStream(ms);
+					origImg = System.Drawing.Image.FromStream(ms);
 					PictureBox1.Enabled = true;
 					Label1.Enabled = true;
 				}
-				width1 = I.Width;
-				height1 = I.Height;
+				width1 = origImg.Width;
+				height1 = origImg.Height;
 				if (width1 < Module1.constWPictureSize & height1 < Module1.constHPictureSize) {
 					width2 = width1;
 					height2 = height1;
@@ -530,20 +530,20 @@ namespace WindowsApplication1
 							gout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 							break;
 					}
-					gout.DrawImage(I, new System.Drawing.Rectangle(0, 0, width2, height2), 0, 0, width1, height1, System.Drawing.GraphicsUnit.Pixel);
+					gout.DrawImage(origImg, new System.Drawing.Rectangle(0, 0, width2, height2), 0, 0, width1, height1, System.Drawing.GraphicsUnit.Pixel);
 					PictureBox1.Image = bmpout;
 					bmpout = null;
 					gout.Dispose();
 				} else {
-					System.Drawing.Image im_out = I.GetThumbnailImage(width2, height2, null, System.IntPtr.Zero);
+					System.Drawing.Image im_out = origImg.GetThumbnailImage(width2, height2, null, System.IntPtr.Zero);
 					PictureBox1.Image = im_out;
 					im_out = null;
 				}
 			} catch (System.Threading.ThreadAbortException thr_abort) {
 				System.Threading.Thread.ResetAbort();
 			}
-			if (I != null) {
-				I.Dispose();
+			if (origImg != null) {
+				origImg.Dispose();
 			}
 			if (thr1inoutpic != 0 & ms != null) {
 				ms.Close();
