@@ -451,7 +451,7 @@ namespace WindowsApplication1
                 if (
                     Microsoft.VisualBasic.Conversion.Val(this.TextBox7.Text.Trim()) > 1.0
                     && Microsoft.VisualBasic.Conversion.Val(this.Label63.Text.Trim())
-                        <= (double)Module1.Num_Pages
+                        <= Module1.Num_Pages
                 )
                 {
                     Module1.cur_numpage = (int)System.Math.Round(
@@ -576,7 +576,7 @@ namespace WindowsApplication1
                         && Microsoft
                             .VisualBasic
                             .Conversion
-                            .Val(this.Label63.Text.Trim()) <= (double)Module1.Num_Pages
+                            .Val(this.Label63.Text.Trim()) <= Module1.Num_Pages
                     )
                     {
                         Module1.cur_numpage = (int)System.Math.Round(
@@ -853,8 +853,8 @@ namespace WindowsApplication1
             System.Windows.Forms.ToolBarButtonClickEventArgs e
         )
         {
-            int num = this.ToolBar3.Buttons.IndexOf(e.Button);
-            if (num == 0)
+            int index = this.ToolBar3.Buttons.IndexOf(e.Button);
+            if (index == 0)
             {
                 Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
             }
