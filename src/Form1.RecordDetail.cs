@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Drawing.Drawing2D;
 using Microsoft.VisualBasic.CompilerServices; // Conversions, etc.
-using Microsoft.VisualBasic; // Converted code from VB
+using Microsoft.VisualBasic;
 
 namespace WindowsApplication1
 {
@@ -58,7 +58,7 @@ public partial class Form1 : System.Windows.Forms.Form
                     Label85.Text = Strings.LCase(System.IO.Path.GetExtension(TextBox6.Text));
                     TextBox5.Text = "";
                     TextBox5.Text = Conversions.ToString(Interaction.IIf(Information.IsDBNull(dr["picfile"]), "", dr["picfile"]));
-                    StatusBar1.Panels[0].Text = Conversions.ToString(TextBox5.Text + Interaction.IIf(Operators.CompareString(TextBox6.Text, "", false) != 0, " have attached file.", " have not an attached file."));
+                    StatusBar1.Panels[0].Text = TextBox5.Text + Interaction.IIf(Operators.CompareString(TextBox6.Text, "", false) != 0, " have attached file.", " have not an attached file.");
                 }
 
                 if (PictureBox7.Image != null)
@@ -325,7 +325,7 @@ public partial class Form1 : System.Windows.Forms.Form
                                 {
                                     try
                                     {
-                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " refer.txt");
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0]))).Trim() + " " + fn + " refer.txt");
                                         f.Write(dr[6]);
                                         f.Flush();
                                     }
@@ -340,7 +340,7 @@ public partial class Form1 : System.Windows.Forms.Form
                                     }
                                     finally
                                     {
-                                        if ((object)f != null) { f.Close(); }
+                                        if (f != null) { f.Close(); }
                                     }
                                 }
 
@@ -348,7 +348,7 @@ public partial class Form1 : System.Windows.Forms.Form
                                 {
                                     try
                                     {
-                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " notes.txt");
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0]))).Trim() + " " + fn + " notes.txt");
                                         f.Write(dr[4]);
                                         f.Flush();
                                     }
@@ -363,14 +363,14 @@ public partial class Form1 : System.Windows.Forms.Form
                                     }
                                     finally
                                     {
-                                        if ((object)f != null) { f.Close(); }
+                                        if (f != null) { f.Close(); }
                                     }
                                 }
                                 if (Strings.Len(dr[5]) != 0 && RadioButton11.Checked)
                                 {
                                     try
                                     {
-                                        f = System.IO.File.CreateText(Module1.DBdir + Conversions.ToString(Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0])))).Trim() + " " + fn + " addnt.txt");
+                                        f = System.IO.File.CreateText(Module1.DBdir + Conversion.Str(System.Math.Abs(Conversions.ToDouble(dr[0]))).Trim() + " " + fn + " addnt.txt");
                                         f.Write(dr[5]);
                                         f.Flush();
                                     }
@@ -385,7 +385,7 @@ public partial class Form1 : System.Windows.Forms.Form
                                     }
                                     finally
                                     {
-                                        if ((object)f != null) { f.Close(); }
+                                        if (f != null) { f.Close(); }
                                     }
                                 }
                                 System.Windows.Forms.Application.DoEvents();
