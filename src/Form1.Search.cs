@@ -19,8 +19,8 @@ namespace WindowsApplication1
 			//
 			long RecordsFound;
 			int i;
-			RichTextBox box1 = new RichTextBox();
-			RichTextBox box2 = new RichTextBox();
+			RichTextBox notesBox = new RichTextBox();
+			RichTextBox addNoteBox = new RichTextBox();
 			OleDbDataAdapter myDataAdapter;
 			DataSet myDataSet;
 			string req;
@@ -334,8 +334,8 @@ namespace WindowsApplication1
 				ESC_gbl_search_stop = false;
 				System.Data.DataTable table6;
 				table6 = new System.Data.DataTable("PicRefTable");
-				System.Data.DataSet table5;
-				table5 = new System.Data.DataSet();
+				System.Data.DataSet gridSet;
+				gridSet = new System.Data.DataSet();
 				System.Data.DataColumn dataColumn;
 				dataColumn = new System.Data.DataColumn();
 				dataColumn.DataType = System.Type.GetType("System.Int32");
@@ -597,18 +597,18 @@ namespace WindowsApplication1
 					{
 					}
 
-					table5.Tables.Add(table6);
+					gridSet.Tables.Add(table6);
 					Module1.UnSelectRows(DataGrid1);
-					DataGrid1.SetDataBinding(table5, "PicRefTable");
+					DataGrid1.SetDataBinding(gridSet, "PicRefTable");
 
 					// Numbers of records
-					StatusBar1.Panels[0].Text = Conversion.Str(Math.Abs(table5.Tables["PicRefTable"].Rows.Count))
-					+ ((table5.Tables["PicRefTable"].Rows.Count > 1) ? " records" : " record") + " selected.";
+					StatusBar1.Panels[0].Text = Conversion.Str(Math.Abs(gridSet.Tables["PicRefTable"].Rows.Count))
+					+ ((gridSet.Tables["PicRefTable"].Rows.Count > 1) ? " records" : " record") + " selected.";
 				}
 
 				table6.Dispose();
 				dataColumn.Dispose();
-				table5 = null;
+				gridSet = null;
 				bdg = null;
 			}
 			else
@@ -655,8 +655,8 @@ namespace WindowsApplication1
 				ESC_gbl_search_stop = false;
 				System.Data.DataTable table6;
 				table6 = new System.Data.DataTable("NoteAddNoteTable");
-				System.Data.DataSet table5;
-				table5 = new System.Data.DataSet();
+				System.Data.DataSet gridSet;
+				gridSet = new System.Data.DataSet();
 				System.Data.DataColumn dataColumn;
 				dataColumn = new System.Data.DataColumn();
 				dataColumn.DataType = System.Type.GetType("System.Int32");
@@ -724,30 +724,30 @@ namespace WindowsApplication1
 						break;
 					}
 
-					box1.Clear();
-					box2.Clear();
+					notesBox.Clear();
+					addNoteBox.Clear();
 
 					if (RadioButton8.Checked)
 					{
-						box1.Text = (!(myDataSet.Tables["albumtable"].Rows[j][5] is DBNull)
+						notesBox.Text = (!(myDataSet.Tables["albumtable"].Rows[j][5] is DBNull)
 						? myDataSet.Tables["albumtable"].Rows[j][5].ToString() : "");
 					}
 					if (RadioButton9.Checked)
 					{
-						box2.Text = (!(myDataSet.Tables["albumtable"].Rows[j][6] is DBNull)
+						addNoteBox.Text = (!(myDataSet.Tables["albumtable"].Rows[j][6] is DBNull)
 						? myDataSet.Tables["albumtable"].Rows[j][6].ToString() : "");
 					}
 					if (RadioButton10.Checked)
 					{
-						box1.Text = (!(myDataSet.Tables["albumtable"].Rows[j][5] is DBNull)
+						notesBox.Text = (!(myDataSet.Tables["albumtable"].Rows[j][5] is DBNull)
 						? myDataSet.Tables["albumtable"].Rows[j][5].ToString() : "");
-						box2.Text = (!(myDataSet.Tables["albumtable"].Rows[j][6] is DBNull)
+						addNoteBox.Text = (!(myDataSet.Tables["albumtable"].Rows[j][6] is DBNull)
 						? myDataSet.Tables["albumtable"].Rows[j][6].ToString() : "");
 					}
 
 					// Search the text of TextBox3 in both boxes
-					traiter2 = (TextBox3.Text != "" ? box1.Find(TextBox3.Text.ToString()) : 0);
-					traiter5 = (TextBox3.Text != "" ? box2.Find(TextBox3.Text.ToString()) : 0);
+					traiter2 = (TextBox3.Text != "" ? notesBox.Find(TextBox3.Text) : 0);
+					traiter5 = (TextBox3.Text != "" ? addNoteBox.Find(TextBox3.Text) : 0);
 					if (traiter2 != -1 || traiter5 != -1)
 					{
 						RecordsFound = 1;
@@ -950,13 +950,13 @@ namespace WindowsApplication1
 					{
 					}
 
-					table5.Tables.Add(table6);
+					gridSet.Tables.Add(table6);
 					Module1.UnSelectRows(DataGrid1);
-					DataGrid1.SetDataBinding(table5, "NoteAddNoteTable");
+					DataGrid1.SetDataBinding(gridSet, "NoteAddNoteTable");
 
 					// Numbers of records
-					StatusBar1.Panels[0].Text = Conversion.Str(Math.Abs(table5.Tables["NoteAddNoteTable"].Rows.Count))
-					+ ((table5.Tables["NoteAddNoteTable"].Rows.Count > 1) ? " records" : " record") + " selected.";
+					StatusBar1.Panels[0].Text = Conversion.Str(Math.Abs(gridSet.Tables["NoteAddNoteTable"].Rows.Count))
+					+ ((gridSet.Tables["NoteAddNoteTable"].Rows.Count > 1) ? " records" : " record") + " selected.";
 				}
 				else
 				{
@@ -965,7 +965,7 @@ namespace WindowsApplication1
 
 				table6.Dispose();
 				dataColumn.Dispose();
-				table5 = null;
+				gridSet = null;
 				bdg = null;
 			}
 
