@@ -3,7 +3,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace WindowsApplication1
@@ -42,11 +41,8 @@ namespace WindowsApplication1
                     DataSet myDataSet = new DataSet();
                     myDataAdapter.Fill(myDataSet, "albumtable");
 
-                    {
-                        var withBlock = this.ComboBox1;
-                        withBlock.DataSource = myDataSet.Tables["albumtable"];
-                        withBlock.DisplayMember = "myrefer";
-                    }
+                    this.ComboBox1.DataSource = myDataSet.Tables["albumtable"];
+                    this.ComboBox1.DisplayMember = "myrefer";
 
                     if (myDataSet.Tables[0].Rows.Count == 0)
                     {
@@ -165,11 +161,8 @@ namespace WindowsApplication1
                 DataSet myDataSet = new DataSet();
                 myDataAdapter.Fill(myDataSet, "albumtable");
 
-                {
-                    var withBlock = this.ComboBox2;
-                    withBlock.DataSource = myDataSet.Tables["albumtable"];
-                    withBlock.DisplayMember = "refer17";
-                }
+                this.ComboBox2.DataSource = myDataSet.Tables["albumtable"];
+                this.ComboBox2.DisplayMember = "refer17";
 
                 myDataAdapter.Dispose();
                 myDataSet.Dispose();
@@ -222,12 +215,9 @@ namespace WindowsApplication1
                 myDataSet = new DataSet();
                 myDataAdapter.Fill(myDataSet, "albumtable");
 
-                {
-                    var withBlock = this.ComboBox3;
-                    withBlock.DataSource = myDataSet.Tables["albumtable"];
-                    withBlock.DisplayMember = "bkmname";
-                    withBlock.ValueMember = "numpic";
-                }
+                this.ComboBox3.DataSource = myDataSet.Tables["albumtable"];
+                this.ComboBox3.DisplayMember = "bkmname";
+                this.ComboBox3.ValueMember = "numpic";
 
                 this.ComboBox3.SelectedValue = System.DBNull.Value;
                 this.ComboBox3.Text = "";
@@ -262,7 +252,7 @@ namespace WindowsApplication1
             if (myReader.HasRows)
             {
                 myReader.Read();
-                milDB = Conversions.ToString(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(myReader["opermilsec"])), "", RuntimeHelpers.GetObjectValue(myReader["opermilsec"])));
+                milDB = Conversions.ToString(Interaction.IIf(Information.IsDBNull(myReader["opermilsec"]), "", myReader["opermilsec"]));
             }
             else
             {
@@ -292,12 +282,9 @@ namespace WindowsApplication1
 
                 Module1.myConnection.Close();
 
-                {
-                    var withBlock = lblPoint;
-                    withBlock.BackColor = System.Drawing.Color.LavenderBlush;
-                    withBlock.ForeColor = System.Drawing.Color.LavenderBlush;
-                    withBlock.Text = "";
-                }
+                lblPoint.BackColor = System.Drawing.Color.LavenderBlush;
+                lblPoint.ForeColor = System.Drawing.Color.LavenderBlush;
+                lblPoint.Text = "";
 
                 this.StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename(Picture_Number) + ", page:" + Conversion.Str(Page_Number) + " Bookmark removed.";
             }
@@ -319,12 +306,9 @@ namespace WindowsApplication1
 
                 Module1.myConnection.Close();
 
-                {
-                    var withBlock = lblPoint;
-                    withBlock.BackColor = this.ComboBox4.BackColor;
-                    withBlock.ForeColor = this.ComboBox4.BackColor;
-                    withBlock.Text = this.ComboBox4.Text;
-                }
+                lblPoint.BackColor = this.ComboBox4.BackColor;
+                lblPoint.ForeColor = this.ComboBox4.BackColor;
+                lblPoint.Text = this.ComboBox4.Text;
 
                 this.StatusBar1.Panels[0].Text = Module1.DBdataDir + Module1.Picture_Filename(Picture_Number) + ", page:" + Conversion.Str(Page_Number) + " Bookmarked.";
             }
@@ -338,47 +322,35 @@ namespace WindowsApplication1
                 return;
             }
 
-            if (Strings.StrComp(this.TextBox7.Text, Conversion.Str(Module1.Picture_At_Page(IntegerType.FromObject(((ComboBox)this.ComboBox3).SelectedValue))), Constants.vbTextCompare) != 0)
+            if (Strings.StrComp(this.TextBox7.Text, Conversion.Str(Module1.Picture_At_Page(IntegerType.FromObject(this.ComboBox3.SelectedValue))), Constants.vbTextCompare) != 0)
             {
-                TextBox7.Text = Conversion.Str(Module1.Picture_At_Page(IntegerType.FromObject(((ComboBox)this.ComboBox3).SelectedValue)));
+                TextBox7.Text = Conversion.Str(Module1.Picture_At_Page(IntegerType.FromObject(this.ComboBox3.SelectedValue)));
                 go_to_page();
                 WaitForThreads();
                 System.Windows.Forms.Application.DoEvents();
             }
 
             System.Windows.Forms.Label[] lbl = new System.Windows.Forms.Label[7] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
-            System.Windows.Forms.RichTextBox[] txtRight = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox1, this.RichTextBox3, this.RichTextBox5, this.RichTextBox7, this.RichTextBox9, this.RichTextBox11 };
-            System.Windows.Forms.RichTextBox[] txtLeft = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox2, this.RichTextBox4, this.RichTextBox6, this.RichTextBox8, this.RichTextBox10, this.RichTextBox12 };
+            System.Windows.Forms.RichTextBox[] txtLeft = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox1, this.RichTextBox3, this.RichTextBox5, this.RichTextBox7, this.RichTextBox9, this.RichTextBox11 };
+            System.Windows.Forms.RichTextBox[] txtRight = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox2, this.RichTextBox4, this.RichTextBox6, this.RichTextBox8, this.RichTextBox10, this.RichTextBox12 };
 
             int i;
             for (i = 1; i <= 6; i++)
             {
-                {
-                    var withBlock = txtRight[i];
-                    withBlock.BackColor = Color.Gainsboro;
-                }
+                txtLeft[i].BackColor = Color.Gainsboro;
 
-                {
-                    var withBlock = txtLeft[i];
-                    withBlock.BackColor = Color.Gainsboro;
-                }
+                txtRight[i].BackColor = Color.Gainsboro;
             }
 
-            int Pic = Module1.TotalPicturePerPage(Module1.Picture_At_Page(IntegerType.FromObject(((ComboBox)this.ComboBox3).SelectedValue)));
+            int Pic = Module1.TotalPicturePerPage(Module1.Picture_At_Page(IntegerType.FromObject(this.ComboBox3.SelectedValue)));
 
             for (i = 1; i <= Pic; i++)
             {
                 if (Operators.ConditionalCompareObjectEqual(lbl[i].Text, this.ComboBox3.SelectedValue, false))
                 {
-                    {
-                        var withBlock = txtRight[i];
-                        withBlock.BackColor = Color.White;
-                    }
+                    txtLeft[i].BackColor = Color.White;
 
-                    {
-                        var withBlock = txtLeft[i];
-                        withBlock.BackColor = Color.White;
-                    }
+                    txtRight[i].BackColor = Color.White;
                 }
             }
 
@@ -397,9 +369,9 @@ namespace WindowsApplication1
 
         private void Label4_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Label[] lbl1 = new System.Windows.Forms.Label[7] { null, this.Label114, this.Label115, this.Label116, this.Label117, this.Label118, this.Label119 };
-            System.Windows.Forms.Label[] lbl3 = new System.Windows.Forms.Label[7] { null, this.Label3, this.Label7, this.Label11, this.Label15, this.Label19, this.Label23 };
-            System.Windows.Forms.Label[] lbl4 = new System.Windows.Forms.Label[7] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
+            System.Windows.Forms.Label[] bkmLabels = new System.Windows.Forms.Label[7] { null, this.Label114, this.Label115, this.Label116, this.Label117, this.Label118, this.Label119 };
+            System.Windows.Forms.Label[] pageLabels = new System.Windows.Forms.Label[7] { null, this.Label3, this.Label7, this.Label11, this.Label15, this.Label19, this.Label23 };
+            System.Windows.Forms.Label[] picLabels = new System.Windows.Forms.Label[7] { null, this.Label4, this.Label8, this.Label12, this.Label16, this.Label20, this.Label24 };
             System.Windows.Forms.RichTextBox[] txtLeft = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox1, this.RichTextBox3, this.RichTextBox5, this.RichTextBox7, this.RichTextBox9, this.RichTextBox11 };
             System.Windows.Forms.RichTextBox[] txtRight = new System.Windows.Forms.RichTextBox[7] { null, this.RichTextBox2, this.RichTextBox4, this.RichTextBox6, this.RichTextBox8, this.RichTextBox10, this.RichTextBox12 };
 
@@ -408,25 +380,13 @@ namespace WindowsApplication1
 
             for (i = 1; i <= 6; i++)
             {
-                {
-                    var withBlock = txtLeft[i];
-                    withBlock.BackColor = Color.Gainsboro;
-                }
-                {
-                    var withBlock = txtRight[i];
-                    withBlock.BackColor = Color.Gainsboro;
-                }
+                txtLeft[i].BackColor = Color.Gainsboro;
+                txtRight[i].BackColor = Color.Gainsboro;
             }
 
-            {
-                var withBlock = txtLeft[IntegerType.FromObject(lblPoint.Tag)];
-                withBlock.BackColor = Color.White;
-            }
+            txtLeft[IntegerType.FromObject(lblPoint.Tag)].BackColor = Color.White;
 
-            {
-                var withBlock = txtRight[IntegerType.FromObject(lblPoint.Tag)];
-                withBlock.BackColor = Color.White;
-            }
+            txtRight[IntegerType.FromObject(lblPoint.Tag)].BackColor = Color.White;
 
             this.WaitForThreads();
 
@@ -436,7 +396,7 @@ namespace WindowsApplication1
                 return;
             }
 
-            this.Bookmark_Picture(Conversions.ToInteger(lbl4[IntegerType.FromObject(lblPoint.Tag)].Text), Conversions.ToInteger(lbl3[IntegerType.FromObject(lblPoint.Tag)].Text), lbl1[IntegerType.FromObject(lblPoint.Tag)]);
+            this.Bookmark_Picture(Conversions.ToInteger(picLabels[IntegerType.FromObject(lblPoint.Tag)].Text), Conversions.ToInteger(pageLabels[IntegerType.FromObject(lblPoint.Tag)].Text), bkmLabels[IntegerType.FromObject(lblPoint.Tag)]);
             this.LoadAllBookmark();
         }
 
