@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace WindowsApplication1
@@ -13,128 +12,128 @@ namespace WindowsApplication1
 	{
 		private void combo_change_color(ComboBox combo_obj)
 		{
-			string StrConv = Strings.StrConv(combo_obj.Text, VbStrConv.Lowercase, 0);
-			if (StringType.StrCmp(StrConv, "black", false) == 0)
+			string comboText = Strings.StrConv(combo_obj.Text, VbStrConv.Lowercase, 0);
+			if (StringType.StrCmp(comboText, "black", false) == 0)
 			{
 				combo_obj.BackColor = Color.Black;
 				combo_obj.ForeColor = Color.Black;
 			}
-			else if (StringType.StrCmp(StrConv, "gray", false) == 0)
+			else if (StringType.StrCmp(comboText, "gray", false) == 0)
 			{
 				combo_obj.BackColor = Color.Gray;
 				combo_obj.ForeColor = Color.Gray;
 			}
-			else if (StringType.StrCmp(StrConv, "pink", false) == 0)
+			else if (StringType.StrCmp(comboText, "pink", false) == 0)
 			{
 				combo_obj.BackColor = Color.Pink;
 				combo_obj.ForeColor = Color.Pink;
 			}
-			else if (StringType.StrCmp(StrConv, "fuchsia", false) == 0)
+			else if (StringType.StrCmp(comboText, "fuchsia", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 244, 0, 161);
 				combo_obj.ForeColor = Color.FromArgb(255, 244, 0, 161);
 			}
-			else if (StringType.StrCmp(StrConv, "purple", false) == 0)
+			else if (StringType.StrCmp(comboText, "purple", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 128, 0, 128);
 				combo_obj.ForeColor = Color.FromArgb(255, 128, 0, 128);
 			}
-			else if (StringType.StrCmp(StrConv, "amaranth", false) == 0)
+			else if (StringType.StrCmp(comboText, "amaranth", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 229, 43, 80);
 				combo_obj.ForeColor = Color.FromArgb(255, 229, 43, 80);
 			}
-			else if (StringType.StrCmp(StrConv, "magenta", false) == 0)
+			else if (StringType.StrCmp(comboText, "magenta", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 255, 0, 255);
 				combo_obj.ForeColor = Color.FromArgb(255, 255, 0, 255);
 			}
-			else if (StringType.StrCmp(StrConv, "red", false) == 0)
+			else if (StringType.StrCmp(comboText, "red", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 255, 0, 0);
 				combo_obj.ForeColor = Color.FromArgb(255, 255, 0, 0);
 			}
-			else if (StringType.StrCmp(StrConv, "orange", false) == 0)
+			else if (StringType.StrCmp(comboText, "orange", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 255, 85, 0);
 				combo_obj.ForeColor = Color.FromArgb(255, 255, 85, 0);
 			}
-			else if (StringType.StrCmp(StrConv, "yellow", false) == 0)
+			else if (StringType.StrCmp(comboText, "yellow", false) == 0)
 			{
 				combo_obj.BackColor = Color.Yellow;
 				combo_obj.ForeColor = Color.Yellow;
 			}
-			else if (StringType.StrCmp(StrConv, "ochre", false) == 0)
+			else if (StringType.StrCmp(comboText, "ochre", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 255, 170, 0);
 				combo_obj.ForeColor = Color.FromArgb(255, 255, 170, 0);
 			}
-			else if (StringType.StrCmp(StrConv, "green", false) == 0)
+			else if (StringType.StrCmp(comboText, "green", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 0, 255, 0);
 				combo_obj.ForeColor = Color.FromArgb(255, 0, 255, 0);
 			}
-			else if (StringType.StrCmp(StrConv, "lime", false) == 0)
+			else if (StringType.StrCmp(comboText, "lime", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 204, 255, 0);
 				combo_obj.ForeColor = Color.FromArgb(255, 204, 255, 0);
 			}
-			else if (StringType.StrCmp(StrConv, "cyan", false) == 0)
+			else if (StringType.StrCmp(comboText, "cyan", false) == 0)
 			{
 				combo_obj.BackColor = Color.Cyan;
 				combo_obj.ForeColor = Color.Cyan;
 			}
-			else if (StringType.StrCmp(StrConv, "blue", false) == 0)
+			else if (StringType.StrCmp(comboText, "blue", false) == 0)
 			{
 				combo_obj.BackColor = Color.Blue;
 				combo_obj.ForeColor = Color.Blue;
 			}
-			else if (StringType.StrCmp(StrConv, "indigo", false) == 0)
+			else if (StringType.StrCmp(comboText, "indigo", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 75, 0, 130);
 				combo_obj.ForeColor = Color.FromArgb(255, 75, 0, 130);
 			}
-			else if (StringType.StrCmp(StrConv, "violet", false) == 0)
+			else if (StringType.StrCmp(comboText, "violet", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 127, 0, 255);
 				combo_obj.ForeColor = Color.FromArgb(255, 127, 0, 255);
 			}
-			else if (StringType.StrCmp(StrConv, "amethyst", false) == 0)
+			else if (StringType.StrCmp(comboText, "amethyst", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 153, 102, 204);
 				combo_obj.ForeColor = Color.FromArgb(255, 153, 102, 204);
 			}
-			else if (StringType.StrCmp(StrConv, "tan", false) == 0)
+			else if (StringType.StrCmp(comboText, "tan", false) == 0)
 			{
 				combo_obj.BackColor = Color.Tan;
 				combo_obj.ForeColor = Color.Tan;
 			}
-			else if (StringType.StrCmp(StrConv, "brown", false) == 0)
+			else if (StringType.StrCmp(comboText, "brown", false) == 0)
 			{
 				combo_obj.BackColor = Color.Brown;
 				combo_obj.ForeColor = Color.Brown;
 			}
-			else if (StringType.StrCmp(StrConv, "turquoise", false) == 0)
+			else if (StringType.StrCmp(comboText, "turquoise", false) == 0)
 			{
 				combo_obj.BackColor = Color.Turquoise;
 				combo_obj.ForeColor = Color.Turquoise;
 			}
-			else if (StringType.StrCmp(StrConv, "lilac", false) == 0)
+			else if (StringType.StrCmp(comboText, "lilac", false) == 0)
 			{
 				combo_obj.BackColor = Color.FromArgb(255, 127, 127, 255);
 				combo_obj.ForeColor = Color.FromArgb(255, 127, 127, 255);
 			}
-			else if (StringType.StrCmp(StrConv, "colored bookmarks type", false) == 0)
+			else if (StringType.StrCmp(comboText, "colored bookmarks type", false) == 0)
 			{
 				combo_obj.BackColor = Color.LavenderBlush;
 				combo_obj.ForeColor = Color.Black;
 			}
-			else if (StringType.StrCmp(StrConv, "customized bookmarks type", false) == 0)
+			else if (StringType.StrCmp(comboText, "customized bookmarks type", false) == 0)
 			{
 				combo_obj.BackColor = Color.White;
 				combo_obj.ForeColor = Color.Black;
 			}
-			else if (StringType.StrCmp(StrConv, "a l l  bookmarks type", false) == 0)
+			else if (StringType.StrCmp(comboText, "a l l  bookmarks type", false) == 0)
 			{
 				combo_obj.BackColor = Color.LavenderBlush;
 				combo_obj.ForeColor = Color.Black;
@@ -166,25 +165,22 @@ namespace WindowsApplication1
 				oleDbDataAdapter.SelectCommand = selectCommand;
 				dataSet = new DataSet();
 				oleDbDataAdapter.Fill(dataSet, "albumtable");
-				ComboBox comboBox = this.ComboBox6;
-				comboBox.DataSource = dataSet.Tables["albumtable"];
-				comboBox.DisplayMember = "bkmtype";
+				this.ComboBox6.DataSource = dataSet.Tables["albumtable"];
+				this.ComboBox6.DisplayMember = "bkmtype";
 				this.ComboBox6.Text = "";
 				this.ComboBox6.SelectedIndex = -1;
-				if (checked(dataSet.Tables[0].Rows.Count) == 0)
+				if (dataSet.Tables[0].Rows.Count == 0)
 				{
 					this.StatusBar1.Panels[0].Text = "No records found.";
 				}
 				else
 				{
-					this.StatusBar1.Panels[0].Text = StringType.FromInteger(checked(dataSet.Tables[0].Rows.Count)) + " record/s found.";
+					this.StatusBar1.Panels[0].Text = StringType.FromInteger(dataSet.Tables[0].Rows.Count) + " record/s found.";
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				ProjectData.SetProjectError(ex);
 				this.StatusBar1.Panels[0].Text = "ERROR on loading Bookmark/s types.";
-				ProjectData.ClearProjectError();
 			}
 			oleDbDataAdapter.Dispose();
 			dataSet.Dispose();
@@ -222,7 +218,7 @@ namespace WindowsApplication1
 			{
 				Module1.myConnection.Close();
 			}
-			if (checked(dataSet.Tables[0].Rows.Count) == 0)
+			if (dataSet.Tables[0].Rows.Count == 0)
 			{
 				Module1.UnSelectRows(this.DataGrid5);
 				this.DataGrid5.SetDataBinding(null, null);
@@ -231,7 +227,7 @@ namespace WindowsApplication1
 			}
 			this.ESC_gbl_search_stop = false;
 			DataTable dataTable = new DataTable("ListTable");
-			object value = new DataSet();
+			DataSet listSet = new DataSet();
 			DataColumn dataColumn = new DataColumn();
 			dataColumn.DataType = Type.GetType("System.Int32");
 			dataColumn.ColumnName = "numpic";
@@ -259,16 +255,13 @@ namespace WindowsApplication1
 			dataColumn6.DataType = Type.GetType("System.String");
 			dataColumn6.ColumnName = "bkmtype";
 			dataTable.Columns.Add(dataColumn6);
-			object bindingContext = base.BindingContext[dataSet, "albumtable"];
+			BindingManagerBase bindingManager = base.BindingContext[dataSet, "albumtable"];
 			this.ProgressBar1.Visible = true;
-			this.ProgressBar1.Maximum = IntegerType.FromObject(LateBinding.LateGet(bindingContext, null, "Count", new object[0], null, null));
+			this.ProgressBar1.Maximum = bindingManager.Count;
 			this.ProgressBar1.Minimum = 0;
 			this.ProgressBar1.Value = 0;
-			LateBinding.LateSet(bindingContext, null, "Position", new object[]
-			{
-				0
-			}, null);
-			int lastIndex = IntegerType.FromObject(ObjectType.SubObj(LateBinding.LateGet(bindingContext, null, "Count", new object[0], null, null), 1));
+			bindingManager.Position = 0;
+			int lastIndex = bindingManager.Count - 1;
 			bool searchStopped = false;
 			this.i = 0;
 			while (this.i <= lastIndex)
@@ -282,15 +275,15 @@ namespace WindowsApplication1
 					break;
 				}
 				DataRow dataRow = dataTable.NewRow();
-				dataRow["numpic"] = RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["numpic"]);
-				dataRow["numpage"] = RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["numpage"]);
+				dataRow["numpic"] = dataSet.Tables["albumtable"].Rows[this.i]["numpic"];
+				dataRow["numpage"] = dataSet.Tables["albumtable"].Rows[this.i]["numpage"];
 				if (this.MenuItem30.Checked)
 				{
-					dataRow["operdata"] = RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["operdata"])), DBNull.Value, RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["operdata"])));
-					dataRow["opermodif"] = RuntimeHelpers.GetObjectValue(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["opermodif"])), DBNull.Value, RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["opermodif"])));
+					dataRow["operdata"] = Interaction.IIf(Information.IsDBNull(dataSet.Tables["albumtable"].Rows[this.i]["operdata"]), DBNull.Value, dataSet.Tables["albumtable"].Rows[this.i]["operdata"]);
+					dataRow["opermodif"] = Interaction.IIf(Information.IsDBNull(dataSet.Tables["albumtable"].Rows[this.i]["opermodif"]), DBNull.Value, dataSet.Tables["albumtable"].Rows[this.i]["opermodif"]);
 				}
-				dataRow["bkmtype"] = RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["bkmtype"]);
-				dataRow["picfile"] = RuntimeHelpers.GetObjectValue(dataSet.Tables["albumtable"].Rows[this.i]["picfile"]);
+				dataRow["bkmtype"] = dataSet.Tables["albumtable"].Rows[this.i]["bkmtype"];
+				dataRow["picfile"] = dataSet.Tables["albumtable"].Rows[this.i]["picfile"];
 				dataTable.Rows.Add(dataRow);
 				this.i = checked(this.i + 1);
 			}
@@ -363,32 +356,21 @@ namespace WindowsApplication1
 					this.DataGrid5.TableStyles.Clear();
 					this.DataGrid5.TableStyles.Add(dataGridTableStyle);
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					ProjectData.SetProjectError(ex);
-					ProjectData.ClearProjectError();
 				}
-				object[] array = new object[1];
-				array[0] = dataTable;
-				bool[] array2 = new bool[1];
-				array2[0] = true;
-				LateBinding.LateCall(LateBinding.LateGet(value, null, "Tables", new object[0], null, null), null, "Add", array, null, array2);
-				if (array2[0])
-				{
-					dataTable = (DataTable)array[0];
-				}
+				listSet.Tables.Add(dataTable);
 				Module1.UnSelectRows(this.DataGrid5);
-				this.DataGrid5.SetDataBinding(RuntimeHelpers.GetObjectValue(value), "ListTable");
+				this.DataGrid5.SetDataBinding(listSet, "ListTable");
 			}
 			dataTable.Dispose();
 			dataColumn6.Dispose();
-			value = null;
+			listSet = null;
 			oleDbDataAdapter.Dispose();
 			dataSet.Dispose();
 			this.StatusBar1.Panels[0].Text = "Loaded.";
 			this.StatusBar1.Panels[2].Text = "Ready.";
-			DateTime now = DateAndTime.Now;
-			Module1.Time_Elapsed2(now.Ticks);
+			Module1.Time_Elapsed2(DateAndTime.Now.Ticks);
 			Application.DoEvents();
 			this.StatusBar1.Panels[3].Text = Module1.TimeElapsed.TotalMilliseconds.ToString() + " ms";
 			this.ProgressBar1.Visible = false;
@@ -471,7 +453,7 @@ namespace WindowsApplication1
 				this.Label118,
 				this.Label119
 			};
-			RichTextBox[] richTextBoxes = new RichTextBox[]
+			RichTextBox[] txtLeft = new RichTextBox[]
 			{
 				null,
 				this.RichTextBox1,
@@ -481,7 +463,7 @@ namespace WindowsApplication1
 				this.RichTextBox9,
 				this.RichTextBox11
 			};
-			RichTextBox[] richTextBoxes2 = new RichTextBox[]
+			RichTextBox[] txtRight = new RichTextBox[]
 			{
 				null,
 				this.RichTextBox2,
@@ -494,20 +476,20 @@ namespace WindowsApplication1
 			this.i = 1;
 			do
 			{
-				richTextBoxes[this.i].BackColor = Color.Gainsboro;
-				richTextBoxes2[this.i].BackColor = Color.Gainsboro;
+				txtLeft[this.i].BackColor = Color.Gainsboro;
+				txtRight[this.i].BackColor = Color.Gainsboro;
 				this.i = checked(this.i + 1);
 			}
 			while (this.i <= 6);
-			richTextBoxes[IntegerType.FromObject(((Control)sender).Tag)].BackColor = Color.White;
-			richTextBoxes2[IntegerType.FromObject(((Control)sender).Tag)].BackColor = Color.White;
+			txtLeft[IntegerType.FromObject(((Control)sender).Tag)].BackColor = Color.White;
+			txtRight[IntegerType.FromObject(((Control)sender).Tag)].BackColor = Color.White;
 			this.StatusBar1.Panels[0].Text = labels[IntegerType.FromObject(((Control)sender).Tag)].Text;
 		}
 
 		private void ToolBar20_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
 		{
-			int num = this.ToolBar20.Buttons.IndexOf(e.Button);
-			if (num == 0)
+			int btnIndex = this.ToolBar20.Buttons.IndexOf(e.Button);
+			if (btnIndex == 0)
 			{
 				this.ToolBar20.Buttons[0].Enabled = false;
 				Module1.myConnection.Open();
@@ -522,13 +504,13 @@ namespace WindowsApplication1
 					oleDbDataAdapter.Fill(dataSet, "albumtable");
 					this.ComboBox7.DataSource = dataSet.Tables["albumtable"];
 					this.ComboBox7.DisplayMember = "myrefer";
-					if (checked(dataSet.Tables[0].Rows.Count) == 0)
+					if (dataSet.Tables[0].Rows.Count == 0)
 					{
 						this.StatusBar1.Panels[0].Text = "No records found.";
 					}
 					else
 					{
-						this.StatusBar1.Panels[0].Text = StringType.FromInteger(checked(dataSet.Tables[0].Rows.Count)) + " record/s found.";
+						this.StatusBar1.Panels[0].Text = StringType.FromInteger(dataSet.Tables[0].Rows.Count) + " record/s found.";
 					}
 					oleDbDataAdapter.Dispose();
 					dataSet.Dispose();
