@@ -130,12 +130,12 @@ namespace WindowsApplication1
                             if (r_pic.HasRows)
                             {
                                 r_pic.Read();
-                                var tmp = StringType.FromObject(Module1.DBdataDir + r_pic[2]);
-                                Module1.ToRecycleBin(ref tmp);
+                                var file = Module1.DBdataDir + r_pic[2];
+                                Module1.ToRecycleBin(ref file);
                                 if (!Information.IsDBNull(r_pic[3]))
                                 {
-                                    tmp = StringType.FromObject(Module1.DBdataDir + r_pic[3]);
-                                    Module1.ToRecycleBin(ref tmp);
+                                    file = Module1.DBdataDir + r_pic[3];
+                                    Module1.ToRecycleBin(ref file);
                                 }
                             }
                             r_pic.Close();
@@ -150,9 +150,9 @@ namespace WindowsApplication1
                             if (r_pic.HasRows)
                             {
                                 r_pic.Read();
-                                gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
+                                gone.Add(Module1.DBdataDir + r_pic[2]);
                                 if (!Information.IsDBNull(r_pic[3]))
-                                    gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
+                                    gone.Add(Module1.DBdataDir + r_pic[3]);
                             }
                             r_pic.Close();
                         }
@@ -226,12 +226,12 @@ namespace WindowsApplication1
                             {
                                 while (r_pic.Read())
                                 {
-                                    var tmp1 = StringType.FromObject(Module1.DBdataDir + r_pic[2]);
-                                    Module1.ToRecycleBin(ref tmp1);
+                                    var picFile = Module1.DBdataDir + r_pic[2];
+                                    Module1.ToRecycleBin(ref picFile);
                                     if (!Information.IsDBNull(r_pic[3]))
                                     {
-                                        var tmp2 = StringType.FromObject(Module1.DBdataDir + r_pic[3]);
-                                        Module1.ToRecycleBin(ref tmp2);
+                                        var movFile = Module1.DBdataDir + r_pic[3];
+                                        Module1.ToRecycleBin(ref movFile);
                                     }
                                 }
                             }
@@ -248,28 +248,28 @@ namespace WindowsApplication1
                             {
                                 while (r_pic.Read())
                                 {
-                                    gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[2]));
+                                    gone.Add(Module1.DBdataDir + r_pic[2]);
                                     if (!Information.IsDBNull(r_pic[3]))
-                                        gone.Add(StringType.FromObject(Module1.DBdataDir + r_pic[3]));
+                                        gone.Add(Module1.DBdataDir + r_pic[3]);
                                 }
                             }
                             r_pic.Close();
                         }
 
                         // Delete rows for this page
-                        OleDbCommand cmd2 = Module1.BigCmd;
-                        cmd2.CommandText = "delete from albumtable where numpage=" + Conversion.Str(bufferindex_pag1);
-                        cmd2.CommandTimeout = 30;
-                        cmd2.ExecuteNonQuery();
+                        OleDbCommand delCmd = Module1.BigCmd;
+                        delCmd.CommandText = "delete from albumtable where numpage=" + Conversion.Str(bufferindex_pag1);
+                        delCmd.CommandTimeout = 30;
+                        delCmd.ExecuteNonQuery();
 
                         insert_pic = 1;
 
                         // Recount total pictures
-                        OleDbCommand cmd3 = Module1.BigCmd;
-                        cmd3.CommandText = "SELECT Count(*) FROM albumtable";
-                        cmd3.CommandTimeout = 30;
-                        cmd3.ExecuteNonQuery();
-                        OleDbDataReader r_count = cmd3.ExecuteReader();
+                        OleDbCommand countCmd = Module1.BigCmd;
+                        countCmd.CommandText = "SELECT Count(*) FROM albumtable";
+                        countCmd.CommandTimeout = 30;
+                        countCmd.ExecuteNonQuery();
+                        OleDbDataReader r_count = countCmd.ExecuteReader();
                         r_count.Read();
                         Module1.NumPictures = LongType.FromObject(r_count[0]);
                         r_count.Close();
@@ -280,12 +280,12 @@ namespace WindowsApplication1
                         // Unlock
                         try
                         {
-                            OleDbCommand cmd4 = Module1.myConnection.CreateCommand();
-                            cmd4.Connection = Module1.myConnection;
-                            cmd4.Transaction = Module1.BigTrans;
-                            cmd4.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
-                            cmd4.CommandTimeout = 30;
-                            cmd4.ExecuteNonQuery();
+                            OleDbCommand unlockCmd = Module1.myConnection.CreateCommand();
+                            unlockCmd.Connection = Module1.myConnection;
+                            unlockCmd.Transaction = Module1.BigTrans;
+                            unlockCmd.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
+                            unlockCmd.CommandTimeout = 30;
+                            unlockCmd.ExecuteNonQuery();
                         }
                         catch (OleDbException)
                         {
@@ -316,8 +316,7 @@ namespace WindowsApplication1
                     gridsel = false;
                     DataGrid4.Enabled = true;
                     Button15.Enabled = true;
-                    var msg = ex_sql.ToString();
-                    MessageBox.Show(msg, "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex_sql.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Module1.BigTrans.Rollback();
                     Module1.myConnection.Close();
                     return;
@@ -334,14 +333,13 @@ namespace WindowsApplication1
                         Module1.myConnection.Close();
                         return;
                     }
-                    catch (OleDbException ex2)
+                    catch (OleDbException exRollback)
                     {
-                        var err = ex2;
                         if (Module1.BigTrans.Connection != null)
                         {
-                            MessageBox.Show("An exception of type " + err.GetType().ToString() +
+                            MessageBox.Show("An exception of type " + exRollback.GetType().ToString() +
                                 " was encountered while attempting to roll back the transaction.");
-                            MessageBox.Show(err.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(exRollback.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Module1.BigTrans.Rollback();
                             Module1.myConnection.Close();
                             return;
@@ -380,29 +378,29 @@ namespace WindowsApplication1
                         cmd.ExecuteNonQuery();
 
                         var t_mod = DateAndTime.Now;
-                        OleDbCommand cmd1 = Module1.BigCmd;
-                        cmd1.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
+                        OleDbCommand moveSecondCmd = Module1.BigCmd;
+                        moveSecondCmd.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                            Conversion.Str(bufferindex_pic1) + ", numpage=" + Conversion.Str(bufferindex_pag1) +
                                            " where numpic=" + Conversion.Str(bufferindex_pic2) + " and numpage=" + Conversion.Str(bufferindex_pag2);
-                        cmd1.CommandTimeout = 30;
-                        cmd1.ExecuteNonQuery();
+                        moveSecondCmd.CommandTimeout = 30;
+                        moveSecondCmd.ExecuteNonQuery();
 
-                        OleDbCommand cmd2 = Module1.BigCmd;
-                        cmd2.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
+                        OleDbCommand moveFirstCmd = Module1.BigCmd;
+                        moveFirstCmd.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                            Conversion.Str(bufferindex_pic2) + ", numpage=" + Conversion.Str(bufferindex_pag2) +
                                            " where numpic=0 and numpage=0";
-                        cmd2.CommandTimeout = 30;
-                        cmd2.ExecuteNonQuery();
+                        moveFirstCmd.CommandTimeout = 30;
+                        moveFirstCmd.ExecuteNonQuery();
 
                         // Unlock DB
                         try
                         {
-                            OleDbCommand cmd2b = Module1.myConnection.CreateCommand();
-                            cmd2b.Connection = Module1.myConnection;
-                            cmd2b.Transaction = Module1.BigTrans;
-                            cmd2b.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
-                            cmd2b.CommandTimeout = 30;
-                            cmd2b.ExecuteNonQuery();
+                            OleDbCommand unlockCmd = Module1.myConnection.CreateCommand();
+                            unlockCmd.Connection = Module1.myConnection;
+                            unlockCmd.Transaction = Module1.BigTrans;
+                            unlockCmd.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
+                            unlockCmd.CommandTimeout = 30;
+                            unlockCmd.ExecuteNonQuery();
                         }
                         catch (OleDbException)
                         {
@@ -479,12 +477,12 @@ namespace WindowsApplication1
                             adapter.Update(ds, "albumtable");
 
                             // Put the shifted start picture at the target position
-                            OleDbCommand cmd4 = Module1.BigCmd;
-                            cmd4.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
+                            OleDbCommand placeCmd = Module1.BigCmd;
+                            placeCmd.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                                Conversion.Str(bufferindex_pic2) + ", numpage=0 where numpic=" +
                                                Conversion.Str(bufferindex_pic1 + 1);
-                            cmd4.CommandTimeout = 30;
-                            cmd4.ExecuteNonQuery();
+                            placeCmd.CommandTimeout = 30;
+                            placeCmd.ExecuteNonQuery();
 
                             ProgressBar1.Visible = false;
                         }
@@ -502,12 +500,12 @@ namespace WindowsApplication1
                             resetCmd.CommandTimeout = 30;
                             resetCmd.ExecuteNonQuery();
 
-                            OleDbCommand cmd1 = Module1.BigCmd;
-                            cmd1.CommandText = "select numpic,numpage,picfile from albumtable where numpic>=" +
+                            OleDbCommand cmdSel = Module1.BigCmd;
+                            cmdSel.CommandText = "select numpic,numpage,picfile from albumtable where numpic>=" +
                                                StringType.FromLong(bufferindex_pic1) + " and numpic<=" +
                                                StringType.FromLong(bufferindex_pic2) + " order by numpic,numpage";
-                            cmd1.CommandTimeout = 30;
-                            cmd1.ExecuteNonQuery();
+                            cmdSel.CommandTimeout = 30;
+                            cmdSel.ExecuteNonQuery();
 
                             var adapter = new OleDbDataAdapter();
                             adapter.SelectCommand = Module1.BigCmd;
@@ -530,11 +528,11 @@ namespace WindowsApplication1
                             adapter.UpdateCommand = cb.GetUpdateCommand();
                             adapter.Update(ds, "albumtable");
 
-                            OleDbCommand cmd3 = Module1.BigCmd;
-                            cmd3.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
+                            OleDbCommand placeCmd = Module1.BigCmd;
+                            placeCmd.CommandText = "update albumtable set opermodif=#" + t_mod.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, numpic=" +
                                                Conversion.Str(bufferindex_pic2) + ", numpage=0 where numpic=0";
-                            cmd3.CommandTimeout = 30;
-                            cmd3.ExecuteNonQuery();
+                            placeCmd.CommandTimeout = 30;
+                            placeCmd.ExecuteNonQuery();
 
                             ProgressBar1.Visible = false;
                         }
@@ -546,12 +544,12 @@ namespace WindowsApplication1
                         // Unlock DB
                         try
                         {
-                            OleDbCommand cmd4 = Module1.myConnection.CreateCommand();
-                            cmd4.Connection = Module1.myConnection;
-                            cmd4.Transaction = Module1.BigTrans;
-                            cmd4.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
-                            cmd4.CommandTimeout = 30;
-                            cmd4.ExecuteNonQuery();
+                            OleDbCommand unlockCmd = Module1.myConnection.CreateCommand();
+                            unlockCmd.Connection = Module1.myConnection;
+                            unlockCmd.Transaction = Module1.BigTrans;
+                            unlockCmd.CommandText = "UPDATE [serialtable] SET [numser]=null WHERE [serialize]='serialize'";
+                            unlockCmd.CommandTimeout = 30;
+                            unlockCmd.ExecuteNonQuery();
                         }
                         catch (OleDbException)
                         {
@@ -595,14 +593,13 @@ namespace WindowsApplication1
                         Module1.myConnection.Close();
                         return;
                     }
-                    catch (OleDbException ex2)
+                    catch (OleDbException exRollback)
                     {
-                        var err = ex2;
                         if (Module1.BigTrans.Connection != null)
                         {
-                            MessageBox.Show("An exception of type " + err.GetType().ToString() +
+                            MessageBox.Show("An exception of type " + exRollback.GetType().ToString() +
                                 " was encountered while attempting to roll back the transaction.");
-                            MessageBox.Show(err.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(exRollback.ToString(), "SQL Exception Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Module1.BigTrans.Rollback();
                             Module1.myConnection.Close();
                             return;
