@@ -74,7 +74,7 @@ namespace WindowsApplication1
                 Module1.myConnection.Close();
                 Module1.BigTrans = null;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             Module1.Time_Elapsed1(VB.DateAndTime.Now.Ticks);
@@ -176,7 +176,6 @@ namespace WindowsApplication1
             dt2.Columns.Add(c);
 
 
-            MyBindingManagerBase = new System.Windows.Forms.BindingContext();
             MyBindingManagerBase = this.BindingContext[ds, "albumtable"];
             ProgressBar1.Visible = true;
             ProgressBar1.Maximum = VB.CompilerServices.Conversions.ToInteger(VB.Interaction.CallByName(MyBindingManagerBase, "Count", VB.CallType.Get));
@@ -310,7 +309,7 @@ namespace WindowsApplication1
                         DataGrid4.TableStyles.Clear();
                         DataGrid4.TableStyles.Add(TableStyle);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                     DataSet_Grid.Tables.Add(dt2);
@@ -324,7 +323,7 @@ namespace WindowsApplication1
                         DataGrid2.TableStyles.Clear();
                         DataGrid2.TableStyles.Add(TableStyle);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                     DataSet_Grid.Tables.Add(dt2);
@@ -367,10 +366,8 @@ namespace WindowsApplication1
             }
             try
             {
-                var myCommand = Module1.BigCmd;
-                myCommand.CommandText = "select numpage, numpic, picfile, opermodif, opermilsec from albumtable order by numpic";
-                myCommand.CommandTimeout = 30;
-                myCommand = default;
+                Module1.BigCmd.CommandText = "select numpage, numpic, picfile, opermodif, opermilsec from albumtable order by numpic";
+                Module1.BigCmd.CommandTimeout = 30;
                 Module1.BigCmd.ExecuteNonQuery();
                 OleDbDataAdapter da = new OleDbDataAdapter();
                 da.SelectCommand = Module1.BigCmd;
@@ -473,10 +470,10 @@ namespace WindowsApplication1
             Button11.Enabled = false;
             Module1.myConnection.Open();
             var command = Module1.myConnection.CreateCommand();
-            OleDbTransaction logTrans;
-            logTrans = Module1.myConnection.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
+            OleDbTransaction myTran;
+            myTran = Module1.myConnection.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
             command.Connection = Module1.myConnection;
-            command.Transaction = logTrans;
+            command.Transaction = myTran;
             Module1.Time_Elapsed1(VB.DateAndTime.Now.Ticks);
             StatusBar1.Panels[3].Text = "Time elapsed...";
             StatusBar1.Panels[0].Text = "Database pages renumbering started, please wait...";
@@ -484,7 +481,7 @@ namespace WindowsApplication1
             if (Module1.NumPictures == 0)
             {
                 StatusBar1.Panels[0].Text = "Database empty.";
-                logTrans.Rollback();
+                myTran.Rollback();
                 Module1.myConnection.Close();
                 Button11.Enabled = true;
                 return;
@@ -493,25 +490,19 @@ namespace WindowsApplication1
             // doing the job
             try
             {
-                var myCommand = command;
                 if (insert_pic != 1)
                 {
-                    myCommand.CommandText = "update albumtable set numpic=null";
-                    myCommand.CommandTimeout = 30;
-                    myCommand = null;
+                    command.CommandText = "update albumtable set numpic=null";
+                    command.CommandTimeout = 30;
                     command.ExecuteNonQuery();
-                    var myCommand1 = command;
-                    myCommand1.CommandText = "select numpage, numpic, picfile, movfile, refer17, operdata, opermodif, bkmtype from albumtable " + VB.Interaction.IIf(!string.IsNullOrEmpty(order_by), "order by " + order_by + " " + VB.Interaction.IIf(RadioButton37.Checked, "ASC", "DESC"), "");
-                    myCommand1.CommandTimeout = 30;
-                    myCommand1 = null;
+                    command.CommandText = "select numpage, numpic, picfile, movfile, refer17, operdata, opermodif, bkmtype from albumtable " + VB.Interaction.IIf(!string.IsNullOrEmpty(order_by), "order by " + order_by + " " + VB.Interaction.IIf(RadioButton37.Checked, "ASC", "DESC"), "");
+                    command.CommandTimeout = 30;
                     command.ExecuteNonQuery();
                 }
                 else
                 {
-                    var myCommand2 = command;
-                    myCommand2.CommandText = "select numpage, numpic, picfile from albumtable order by numpic";
-                    myCommand2.CommandTimeout = 30;
-                    myCommand2 = null;
+                    command.CommandText = "select numpage, numpic, picfile from albumtable order by numpic";
+                    command.CommandTimeout = 30;
                     command.ExecuteNonQuery();
                 }
                 OleDbDataAdapter da = new OleDbDataAdapter();
@@ -554,7 +545,7 @@ namespace WindowsApplication1
                         Module1.WrkPrg = false;
                         StatusBar1.Panels[0].Text = "Renumbering stopped.";
                         ProgressBar1.Visible = false;
-                        logTrans.Rollback();
+                        myTran.Rollback();
                         Module1.myConnection.Close();
                         StatusBar1.Panels[2].Text = "Ready.";
                         Button11.Enabled = true;
@@ -570,9 +561,9 @@ namespace WindowsApplication1
                 command.Dispose();
                 ProgressBar1.Value = 0;
                 ProgressBar1.Visible = false;
-                logTrans.Commit();
+                myTran.Commit();
                 Module1.myConnection.Close();
-                logTrans = null;
+                myTran = null;
 
                 // only if successful
                 StatusBar1.Panels[2].Text = "Ready.";
@@ -582,7 +573,7 @@ namespace WindowsApplication1
             catch (OleDbException ex)
             {
                 MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
-                logTrans.Rollback();
+                myTran.Rollback();
                 Module1.myConnection.Close();
                 Button11.Enabled = true;
                 return;
@@ -591,7 +582,7 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    logTrans.Rollback();
+                    myTran.Rollback();
                     MessageBox.Show("Rollack2!" + ex.Message.ToString() + ex.Source.ToString() + ex.ToString());
                     Module1.myConnection.Close();
                     Button11.Enabled = true;
@@ -600,11 +591,11 @@ namespace WindowsApplication1
 
                 catch (OleDbException exRollback)
                 {
-                    if (logTrans.Connection is not null)
+                    if (myTran.Connection is not null)
                     {
                         MessageBox.Show("An exception of type " + exRollback.GetType().ToString() + " was encountered while attempting to roll back the transaction.");
                         MessageBox.Show(exRollback.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
-                        logTrans.Rollback();
+                        myTran.Rollback();
                         Module1.myConnection.Close();
                         Button11.Enabled = true;
                         return;
@@ -612,7 +603,7 @@ namespace WindowsApplication1
                     else
                     {
                         MessageBox.Show(ex.ToString(), "SQL Exception Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
-                        logTrans.Rollback();
+                        myTran.Rollback();
                         Module1.myConnection.Close();
                         Button11.Enabled = true;
                         return;
