@@ -30,8 +30,8 @@ namespace WindowsApplication1
 
             Button14.Enabled = false;
             Module1.myConnection.Open();
-            long NumPic = 0L;
             long NumPag = 0L;
+            long NumPic = 0L;
             string OldMovie = null;
             string NewMovie = null;
             string NewPicture = null;
@@ -47,7 +47,7 @@ namespace WindowsApplication1
                 myCommand.CommandTimeout = 30;
                 myCommand.ExecuteNonQuery();
             }
-            catch (OleDbException exOle)
+            catch (OleDbException)
             {
                 StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
                 Module1.myConnection.Close();
@@ -74,8 +74,8 @@ namespace WindowsApplication1
             try
             {
                 StatusBar1.Panels[0].Text = "Renaming file(s)...";
-                NumPag = System.Convert.ToInt64(DataGrid4[DataGrid4.CurrentRowIndex, 0]);
-                NumPic = System.Convert.ToInt64(DataGrid4[DataGrid4.CurrentRowIndex, 1]);
+                NumPic = System.Convert.ToInt64(DataGrid4[DataGrid4.CurrentRowIndex, 0]);
+                NumPag = System.Convert.ToInt64(DataGrid4[DataGrid4.CurrentRowIndex, 1]);
 
                 if (File.Exists(Module1.DBdataDir + TextBox8.Text + "." + TextBox9.Text))
                 {
@@ -91,7 +91,7 @@ namespace WindowsApplication1
                 myCommand = Module1.myConnection.CreateCommand();
                 myCommand.Connection = Module1.myConnection;
                 myCommand.Transaction = myTran;
-                myCommand.CommandText = "update albumtable set picfile=@picfile where numpic=" + Strings.Trim(NumPag.ToString()) + " and numpage=" + Strings.Trim(NumPic.ToString());
+                myCommand.CommandText = "update albumtable set picfile=@picfile where numpic=" + Strings.Trim(NumPic.ToString()) + " and numpage=" + Strings.Trim(NumPag.ToString());
                 myCommand.CommandTimeout = 30;
                 myCommand.Parameters.Add(new OleDbParameter("@picfile", OleDbType.VarWChar)).Value = NewPicture;
 
@@ -115,8 +115,8 @@ namespace WindowsApplication1
                 myCommand.CommandText = "update albumtable set opermodif = @justmod where numpic = @npic and numpage = @npag";
                 myCommand.CommandTimeout = 30;
                 myCommand.Parameters.Add(new OleDbParameter("@justmod", OleDbType.Date)).Value = DateAndTime.Now;
-                myCommand.Parameters.Add(new OleDbParameter("@npic", OleDbType.Integer)).Value = NumPag;
-                myCommand.Parameters.Add(new OleDbParameter("@npag", OleDbType.Integer)).Value = NumPic;
+                myCommand.Parameters.Add(new OleDbParameter("@npic", OleDbType.Integer)).Value = NumPic;
+                myCommand.Parameters.Add(new OleDbParameter("@npag", OleDbType.Integer)).Value = NumPag;
                 myCommand.ExecuteNonQuery();
                 myCommand.Dispose();
                 myCommand = Module1.myConnection.CreateCommand();
@@ -125,8 +125,8 @@ namespace WindowsApplication1
                 myCommand.CommandText = "update albumtable set opermilsec = '@milsec' where numpic = @npic and numpage = @npag";
                 myCommand.CommandTimeout = 30;
                 myCommand.Parameters.Add(new OleDbParameter("@milsec", OleDbType.WChar)).Value = DBNull.Value;
-                myCommand.Parameters.Add(new OleDbParameter("@npic", OleDbType.Integer)).Value = NumPag;
-                myCommand.Parameters.Add(new OleDbParameter("@npag", OleDbType.Integer)).Value = NumPic;
+                myCommand.Parameters.Add(new OleDbParameter("@npic", OleDbType.Integer)).Value = NumPic;
+                myCommand.Parameters.Add(new OleDbParameter("@npag", OleDbType.Integer)).Value = NumPag;
                 myCommand.ExecuteNonQuery();
                 myCommand.Dispose();
 
@@ -136,7 +136,7 @@ namespace WindowsApplication1
                     myCommand = Module1.myConnection.CreateCommand();
                     myCommand.Connection = Module1.myConnection;
                     myCommand.Transaction = myTran;
-                    myCommand.CommandText = "select movfile from albumtable where numpic=" + NumPag.ToString() + " and numpage=" + NumPic.ToString();
+                    myCommand.CommandText = "select movfile from albumtable where numpic=" + NumPic.ToString() + " and numpage=" + NumPag.ToString();
                     myCommand.CommandTimeout = 30;
                     myCommand.ExecuteNonQuery();
                     OleDbDataReader myReader = myCommand.ExecuteReader();
@@ -155,7 +155,7 @@ namespace WindowsApplication1
                     myCommand = Module1.myConnection.CreateCommand();
                     myCommand.Connection = Module1.myConnection;
                     myCommand.Transaction = myTran;
-                    myCommand.CommandText = "update albumtable set movfile=@movfile where numpic=" + Strings.Trim(NumPag.ToString()) + " and numpage=" + Strings.Trim(NumPic.ToString());
+                    myCommand.CommandText = "update albumtable set movfile=@movfile where numpic=" + Strings.Trim(NumPic.ToString()) + " and numpage=" + Strings.Trim(NumPag.ToString());
                     myCommand.CommandTimeout = 30;
                     myCommand.Parameters.Add(new OleDbParameter("@movfile", OleDbType.VarWChar)).Value = NewMovie;
                     myCommand.ExecuteNonQuery();
@@ -171,7 +171,7 @@ namespace WindowsApplication1
                     myCommand.CommandTimeout = 30;
                     myCommand.ExecuteNonQuery();
                 }
-                catch (OleDbException exOle)
+                catch (OleDbException)
                 {
                     StatusBar1.Panels[0].Text = "Database is under update. Try again later..." + DateAndTime.Now.ToLongDateString() + ", " + DateAndTime.Now.ToLongTimeString();
                     myTran.Rollback();
@@ -266,7 +266,7 @@ namespace WindowsApplication1
 
             Button7.Enabled = false;
 
-            WindowsApplication1.Module1.Time_Elapsed1(DateAndTime.Now.Ticks);
+            Module1.Time_Elapsed1(DateAndTime.Now.Ticks);
 
             StatusBar1.Panels[3].Text = "Time elapsed...";
 
@@ -397,10 +397,10 @@ namespace WindowsApplication1
                     myReader.Read();
                     byte[] b = (byte[])(myReader["dbpic"]);
                     strFileName = Module1.DBdataDir + Conversions.ToString(myReader[0]);
-                    var Stream2 = File.Create(strFileName);
-                    Stream2.Write(b, 0, b.Length);
-                    Stream2.Flush();
-                    Stream2.Close();
+                    var picFile = File.Create(strFileName);
+                    picFile.Write(b, 0, b.Length);
+                    picFile.Flush();
+                    picFile.Close();
                     myReader.Close();
                     myReader = null;
                     myCommand.Dispose();
@@ -478,7 +478,7 @@ namespace WindowsApplication1
 
             StatusBar1.Panels[0].Text = "";
             StatusBar1.Panels[2].Text = "Ready.";
-            WindowsApplication1.Module1.Time_Elapsed2(DateAndTime.Now.Ticks);
+            Module1.Time_Elapsed2(DateAndTime.Now.Ticks);
             StatusBar1.Panels[3].Text = Module1.TimeElapsed.TotalMilliseconds.ToString() + " ms";
         }
     }
