@@ -56,43 +56,43 @@ namespace WindowsApplication1
 				}
 				origW = origImg.Width;
 				origH = origImg.Height;
-				int V;
-				int tmpSz2;
+				int thumbH;
+				int thumbW;
 				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
 				{
-					tmpSz2 = origW;
-					V = origH;
+					thumbW = origW;
+					thumbH = origH;
 				}
 				else 
 				{
 					if ((origW > origH))
 					{
-						tmpSz2 = Module1.constWPictureSize;
-						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
-						if ((V > Module1.constHPictureSize))
+						thumbW = Module1.constWPictureSize;
+						thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((thumbH > Module1.constHPictureSize))
 						{
-							V = Module1.constHPictureSize;
-							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+							thumbH = Module1.constHPictureSize;
+							thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
 						}
 					}
 					else 
 					{
-						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
-						if ((tmpSz2 > Module1.constWPictureSize))
+						thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((thumbW > Module1.constWPictureSize))
 						{
-							tmpSz2 = Module1.constWPictureSize;
-							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+							thumbW = Module1.constWPictureSize;
+							thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
 						}
-						V = Module1.constHPictureSize;
+						thumbH = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
-				V = Conversion.Int(V) <= 0 ? 1 : V;
-				PictureBox2.Width = tmpSz2;
-				PictureBox2.Height = V;
+				thumbW = Conversion.Int(thumbW) <= 0 ? 1 : thumbW;
+				thumbH = Conversion.Int(thumbH) <= 0 ? 1 : thumbH;
+				PictureBox2.Width = thumbW;
+				PictureBox2.Height = thumbH;
 				if (Module1.TQlty != 6)
 				{
-					Image resultImg = new Bitmap(tmpSz2, V);
+					Image resultImg = new Bitmap(thumbW, thumbH);
 					Graphics g = Graphics.FromImage(resultImg);
 					switch (Module1.TQlty)
 					{
@@ -113,14 +113,14 @@ namespace WindowsApplication1
 							break;
 					}
 
-					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					g.DrawImage(origImg, new Rectangle(0, 0, thumbW, thumbH), 0, 0, origW, origH, GraphicsUnit.Pixel);
 					PictureBox2.Image = resultImg;
 					resultImg = null;
 					g.Dispose();
 				}
 				else
 				{
-					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					Image resultImg = origImg.GetThumbnailImage(thumbW, thumbH, null, IntPtr.Zero);
 					PictureBox2.Image = resultImg;
 					resultImg = null;
 				}
@@ -193,43 +193,43 @@ namespace WindowsApplication1
 				}
 				origW = origImg.Width;
 				origH = origImg.Height;
-				int V;
-				int tmpSz2;
+				int thumbH;
+				int thumbW;
 				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
 				{
-					tmpSz2 = origW;
-					V = origH;
+					thumbW = origW;
+					thumbH = origH;
 				}
 				else 
 				{
 					if ((origW > origH))
 					{
-						tmpSz2 = Module1.constWPictureSize;
-						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
-						if ((V > Module1.constHPictureSize))
+						thumbW = Module1.constWPictureSize;
+						thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((thumbH > Module1.constHPictureSize))
 						{
-							V = Module1.constHPictureSize;
-							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+							thumbH = Module1.constHPictureSize;
+							thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
 						}
 					}
 					else 
 					{
-						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
-						if ((tmpSz2 > Module1.constWPictureSize))
+						thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((thumbW > Module1.constWPictureSize))
 						{
-							tmpSz2 = Module1.constWPictureSize;
-							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+							thumbW = Module1.constWPictureSize;
+							thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
 						}
-						V = Module1.constHPictureSize;
+						thumbH = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
-				V = Conversion.Int(V) <= 0 ? 1 : V;
-				PictureBox3.Width = tmpSz2;
-				PictureBox3.Height = V;
+				thumbW = Conversion.Int(thumbW) <= 0 ? 1 : thumbW;
+				thumbH = Conversion.Int(thumbH) <= 0 ? 1 : thumbH;
+				PictureBox3.Width = thumbW;
+				PictureBox3.Height = thumbH;
 				if (Module1.TQlty != 6)
 				{
-					Image resultImg = new Bitmap(tmpSz2, V);
+					Image resultImg = new Bitmap(thumbW, thumbH);
 					Graphics g = Graphics.FromImage(resultImg);
 					switch (Module1.TQlty)
 					{
@@ -250,14 +250,14 @@ namespace WindowsApplication1
 							break;
 					}
 
-					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					g.DrawImage(origImg, new Rectangle(0, 0, thumbW, thumbH), 0, 0, origW, origH, GraphicsUnit.Pixel);
 					PictureBox3.Image = resultImg;
 					resultImg = null;
 					g.Dispose();
 				}
 				else
 				{
-					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					Image resultImg = origImg.GetThumbnailImage(thumbW, thumbH, null, IntPtr.Zero);
 					PictureBox3.Image = resultImg;
 					resultImg = null;
 				}
@@ -330,43 +330,43 @@ namespace WindowsApplication1
 				}
 				origW = origImg.Width;
 				origH = origImg.Height;
-				int V;
-				int tmpSz2;
+				int thumbH;
+				int thumbW;
 				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
 				{
-					tmpSz2 = origW;
-					V = origH;
+					thumbW = origW;
+					thumbH = origH;
 				}
 				else 
 				{
 					if ((origW > origH))
 					{
-						tmpSz2 = Module1.constWPictureSize;
-						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
-						if ((V > Module1.constHPictureSize))
+						thumbW = Module1.constWPictureSize;
+						thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((thumbH > Module1.constHPictureSize))
 						{
-							V = Module1.constHPictureSize;
-							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+							thumbH = Module1.constHPictureSize;
+							thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
 						}
 					}
 					else 
 					{
-						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
-						if ((tmpSz2 > Module1.constWPictureSize))
+						thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((thumbW > Module1.constWPictureSize))
 						{
-							tmpSz2 = Module1.constWPictureSize;
-							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+							thumbW = Module1.constWPictureSize;
+							thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
 						}
-						V = Module1.constHPictureSize;
+						thumbH = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
-				V = Conversion.Int(V) <= 0 ? 1 : V;
-				PictureBox4.Width = tmpSz2;
-				PictureBox4.Height = V;
+				thumbW = Conversion.Int(thumbW) <= 0 ? 1 : thumbW;
+				thumbH = Conversion.Int(thumbH) <= 0 ? 1 : thumbH;
+				PictureBox4.Width = thumbW;
+				PictureBox4.Height = thumbH;
 				if (Module1.TQlty != 6)
 				{
-					Image resultImg = new Bitmap(tmpSz2, V);
+					Image resultImg = new Bitmap(thumbW, thumbH);
 					Graphics g = Graphics.FromImage(resultImg);
 					switch (Module1.TQlty)
 					{
@@ -387,14 +387,14 @@ namespace WindowsApplication1
 							break;
 					}
 
-					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					g.DrawImage(origImg, new Rectangle(0, 0, thumbW, thumbH), 0, 0, origW, origH, GraphicsUnit.Pixel);
 					PictureBox4.Image = resultImg;
 					resultImg = null;
 					g.Dispose();
 				}
 				else
 				{
-					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					Image resultImg = origImg.GetThumbnailImage(thumbW, thumbH, null, IntPtr.Zero);
 					PictureBox4.Image = resultImg;
 					resultImg = null;
 				}
@@ -467,43 +467,43 @@ namespace WindowsApplication1
 				}
 				origW = origImg.Width;
 				origH = origImg.Height;
-				int V;
-				int tmpSz2;
+				int thumbH;
+				int thumbW;
 				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
 				{
-					tmpSz2 = origW;
-					V = origH;
+					thumbW = origW;
+					thumbH = origH;
 				}
 				else 
 				{
 					if ((origW > origH))
 					{
-						tmpSz2 = Module1.constWPictureSize;
-						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
-						if ((V > Module1.constHPictureSize))
+						thumbW = Module1.constWPictureSize;
+						thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((thumbH > Module1.constHPictureSize))
 						{
-							V = Module1.constHPictureSize;
-							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+							thumbH = Module1.constHPictureSize;
+							thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
 						}
 					}
 					else 
 					{
-						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
-						if ((tmpSz2 > Module1.constWPictureSize))
+						thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((thumbW > Module1.constWPictureSize))
 						{
-							tmpSz2 = Module1.constWPictureSize;
-							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+							thumbW = Module1.constWPictureSize;
+							thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
 						}
-						V = Module1.constHPictureSize;
+						thumbH = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
-				V = Conversion.Int(V) <= 0 ? 1 : V;
-				PictureBox5.Width = tmpSz2;
-				PictureBox5.Height = V;
+				thumbW = Conversion.Int(thumbW) <= 0 ? 1 : thumbW;
+				thumbH = Conversion.Int(thumbH) <= 0 ? 1 : thumbH;
+				PictureBox5.Width = thumbW;
+				PictureBox5.Height = thumbH;
 				if (Module1.TQlty != 6)
 				{
-					Image resultImg = new Bitmap(tmpSz2, V);
+					Image resultImg = new Bitmap(thumbW, thumbH);
 					Graphics g = Graphics.FromImage(resultImg);
 					switch (Module1.TQlty)
 					{
@@ -524,14 +524,14 @@ namespace WindowsApplication1
 							break;
 					}
 
-					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					g.DrawImage(origImg, new Rectangle(0, 0, thumbW, thumbH), 0, 0, origW, origH, GraphicsUnit.Pixel);
 					PictureBox5.Image = resultImg;
 					resultImg = null;
 					g.Dispose();
 				}
 				else
 				{
-					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					Image resultImg = origImg.GetThumbnailImage(thumbW, thumbH, null, IntPtr.Zero);
 					PictureBox5.Image = resultImg;
 					resultImg = null;
 				}
@@ -604,43 +604,43 @@ namespace WindowsApplication1
 				}
 				origW = origImg.Width;
 				origH = origImg.Height;
-				int V;
-				int tmpSz2;
+				int thumbH;
+				int thumbW;
 				if ((origW < Module1.constWPictureSize & origH < Module1.constHPictureSize))
 				{
-					tmpSz2 = origW;
-					V = origH;
+					thumbW = origW;
+					thumbH = origH;
 				}
 				else 
 				{
 					if ((origW > origH))
 					{
-						tmpSz2 = Module1.constWPictureSize;
-						V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
-						if ((V > Module1.constHPictureSize))
+						thumbW = Module1.constWPictureSize;
+						thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+						if ((thumbH > Module1.constHPictureSize))
 						{
-							V = Module1.constHPictureSize;
-							tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+							thumbH = Module1.constHPictureSize;
+							thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
 						}
 					}
 					else 
 					{
-						tmpSz2 = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
-						if ((tmpSz2 > Module1.constWPictureSize))
+						thumbW = (int)Math.Round(((1 - (origH - Module1.constHPictureSize) / (double)origH) * origW));
+						if ((thumbW > Module1.constWPictureSize))
 						{
-							tmpSz2 = Module1.constWPictureSize;
-							V = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
+							thumbW = Module1.constWPictureSize;
+							thumbH = (int)Math.Round(((1 - (origW - Module1.constWPictureSize) / (double)origW) * origH));
 						}
-						V = Module1.constHPictureSize;
+						thumbH = Module1.constHPictureSize;
 					}
 				}
-				tmpSz2 = Conversion.Int(tmpSz2) <= 0 ? 1 : tmpSz2;
-				V = Conversion.Int(V) <= 0 ? 1 : V;
-				PictureBox6.Width = tmpSz2;
-				PictureBox6.Height = V;
+				thumbW = Conversion.Int(thumbW) <= 0 ? 1 : thumbW;
+				thumbH = Conversion.Int(thumbH) <= 0 ? 1 : thumbH;
+				PictureBox6.Width = thumbW;
+				PictureBox6.Height = thumbH;
 				if (Module1.TQlty != 6)
 				{
-					Image resultImg = new Bitmap(tmpSz2, V);
+					Image resultImg = new Bitmap(thumbW, thumbH);
 					Graphics g = Graphics.FromImage(resultImg);
 					switch (Module1.TQlty)
 					{
@@ -661,14 +661,14 @@ namespace WindowsApplication1
 							break;
 					}
 
-					g.DrawImage(origImg, new Rectangle(0, 0, tmpSz2, V), 0, 0, origW, origH, GraphicsUnit.Pixel);
+					g.DrawImage(origImg, new Rectangle(0, 0, thumbW, thumbH), 0, 0, origW, origH, GraphicsUnit.Pixel);
 					PictureBox6.Image = resultImg;
 					resultImg = null;
 					g.Dispose();
 				}
 				else
 				{
-					Image resultImg = origImg.GetThumbnailImage(tmpSz2, V, null, IntPtr.Zero);
+					Image resultImg = origImg.GetThumbnailImage(thumbW, thumbH, null, IntPtr.Zero);
 					PictureBox6.Image = resultImg;
 					resultImg = null;
 				}
